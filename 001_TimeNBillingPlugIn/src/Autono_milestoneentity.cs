@@ -1,0 +1,105 @@
+using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Messages;
+using Microsoft.Xrm.Sdk.Query;
+using System;
+using System.Linq;
+using Xrm;
+
+namespace TimeNBilling.PlugIn
+{
+    public class Autono_milestoneentity : IPlugin
+    {
+        public void Execute(IServiceProvider serviceProvider)
+        {
+            // Obtain the execution context from the service provider.
+            IPluginExecutionContext context = (IPluginExecutionContext)serviceProvider.GetService(typeof(IPluginExecutionContext));
+
+            // Obtain the organization service reference which you will need for
+            // web service calls.
+            IOrganizationServiceFactory serviceFactory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
+            IOrganizationService service = serviceFactory.CreateOrganizationService(context.UserId);
+
+            if (context.Depth > 1)
+                return;
+            XrmContext xRMSVC = new XrmContext(service);
+            if (!LiceneCheck.checkLicensing(service))
+            {
+                throw new Exception(" Please Purchase the License From LANTEBEX");
+            }
+            if (context.MessageName.ToLower() == "create")
+            {
+                privavia_milestone milestone = xRMSVC.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == (Guid?)context.PrimaryEntityId).Single();
+                if (milestone.Attributes.Contains("privavia_phase"))
+                {
+                }
+                else if (milestone.Attributes.Contains("privavia_projectid"))
+                {
+                    privavia_project projecct = xRMSVC.privavia_projectSet.Where(j => j.privavia_projectId == milestone.privavia_projectid.Id).Single();
+                    if (projecct.Attributes.Contains("privavia_autonumber"))
+                    {
+                        int milestonenumber = projecct.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(projecct.privavia_MileStoneNumber) : 0;
+                        int milestonelasindex = projecct.privavia_AutoNumber.LastIndexOf("0.0");
+                        string milestonestringtTobeAppedned = projecct.privavia_AutoNumber.ToString().Substring(0, milestonelasindex);
+                        privavia_milestone milestonecsnumber = new privavia_milestone();
+                        milestonecsnumber.Id = milestone.Id;
+                        milestonecsnumber.privavia_AutoNumber = milestonestringtTobeAppedned + (milestonenumber + 1) + ".0";
+                        service.Update(milestonecsnumber);
+                        privavia_project xrmproject = new privavia_project();
+                        xrmproject.Id = milestone.privavia_projectid.Id;
+                        xrmproject.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
+                        service.Update(xrmproject);
+                    }
+                }
+            }
+            if (context.MessageName.ToLower() == "update")
+            {
+                privavia_milestone milestone = xRMSVC.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == (Guid?)context.PrimaryEntityId).Single();
+                Entity premilestone = new Entity();
+                Entity postmilestone = new Entity();
+                if (((DataCollection<string, Entity>)context.PreEntityImages).Contains("Pre"))
+                    premilestone = ((DataCollection<string, Entity>)context.PreEntityImages)["Pre"];
+                if (((DataCollection<string, Entity>)context.PostEntityImages).Contains("Post"))
+                    postmilestone = ((DataCollection<string, Entity>)context.PostEntityImages)["Post"];
+                if (postmilestone.Attributes.Contains("privavia_phase"))
+                {
+                    privavia_phase phase = xRMSVC.privavia_phaseSet.Where(p => p.privavia_phaseId == ((EntityReference)postmilestone.Attributes["privavia_phase"]).Id).Single();
+                    if (phase.Attributes.Contains("privavia_autonumber"))
+                    {
+                        int milestonenumber = phase.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(phase.privavia_MileStoneNumber) : 0;
+                        int milestonelasindex = phase.privavia_AutoNumber.LastIndexOf("0.0");
+                        string milestonestringtTobeAppedned = phase.privavia_AutoNumber.ToString().Substring(0, milestonelasindex);
+                        privavia_milestone milestonecsnumber = new privavia_milestone();
+                        milestonecsnumber.Id = milestone.Id;
+                        milestonecsnumber.privavia_AutoNumber = (milestonestringtTobeAppedned + (milestonenumber + 1) + ".0").ToString();
+                        service.Update(milestonecsnumber);
+                        privavia_phase xrmphase = new privavia_phase();
+
+                        xrmphase.Id = phase.Id;
+                        xrmphase.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
+                        service.Update(xrmphase);
+                    }
+                }
+                else if (postmilestone.Attributes.Contains("privavia_projectid"))
+                {
+                    privavia_project project = xRMSVC.privavia_projectSet.Where(j => j.privavia_projectId == ((EntityReference)postmilestone.Attributes["privavia_projectid"]).Id).Single();
+
+                    if (project.Attributes.Contains("privavia_autonumber"))
+                    {
+                        int milestonenumber = project.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(project.privavia_MileStoneNumber) : 0;
+                        int milestonelasindex = project.privavia_AutoNumber.LastIndexOf("0.0");
+                        string milestonestringtTobeAppedned = project.privavia_AutoNumber.ToString().Substring(0, milestonelasindex);
+
+                        privavia_milestone milestonecsnumber = new privavia_milestone();
+                        milestonecsnumber.Id = milestone.Id;
+                        milestonecsnumber.privavia_AutoNumber = (milestonestringtTobeAppedned + (milestonenumber + 1) + ".0");
+                        service.Update(milestonecsnumber);
+                        privavia_project xrmproject = new privavia_project();
+                        xrmproject.Id = project.Id;
+                        xrmproject.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
+                        service.Update(xrmproject);
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Messages;
+using Microsoft.Xrm.Sdk.Query;
+using System;
+using System.Linq;
+using Xrm;
+
+namespace TimeNBilling.PlugIn
+{
+    public class Autono_phaseentity : IPlugin
+    {
+        public void Execute(IServiceProvider serviceProvider)
+        {
+            // Obtain the execution context from the service provider.
+            IPluginExecutionContext context = (IPluginExecutionContext)serviceProvider.GetService(typeof(IPluginExecutionContext));
+
+            // Obtain the organization service reference which you will need for
+            // web service calls.
+            IOrganizationServiceFactory serviceFactory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
+            IOrganizationService service = serviceFactory.CreateOrganizationService(context.UserId);
+
+            if (context.Depth > 1)
+                return;
+            XrmContext xRMSVC = new XrmContext(service);
+            if (!LiceneCheck.checkLicensing(service))
+            {
+                throw new Exception(" Please Purchase the License From LANTEBEX");
+            }
+            if (context.MessageName.ToLower() == "create")
+            {
+                privavia_phase phase = xRMSVC.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
+
+                if (phase.Attributes.Contains("privavia_projectid"))
+                {
+                    privavia_project projecct = xRMSVC.privavia_projectSet.Where(j => j.privavia_projectId == phase.privavia_projectid.Id).Single();
+                    if (projecct.Attributes.Contains("privavia_autonumber"))
+                    {
+                        int phasenumberfromproject = projecct.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(projecct.privavia_PhaseNumber) : 0;
+                        int lasindex = projecct.privavia_AutoNumber.LastIndexOf("0.0.0");
+                        string stringtTobeAppedned = projecct.privavia_AutoNumber.ToString().Substring(0, lasindex);
+                        privavia_phase phase1 = new privavia_phase();
+                        phase1.Id = phase.Id;
+                        phase1.privavia_AutoNumber = (stringtTobeAppedned + (phasenumberfromproject + 1) + ".0.0").ToString();
+                        service.Update(phase1);
+                        privavia_project xrmproject = new privavia_project();
+                        xrmproject.Id = projecct.Id;
+                        xrmproject.privavia_PhaseNumber = (phasenumberfromproject + 1).ToString();
+                        service.Update(xrmproject);
+                    }
+                }
+            }
+            if (context.MessageName.ToLower() == "update")
+            {
+                privavia_phase phase1 = xRMSVC.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
+                Entity prephase = new Entity();
+                Entity postphase = new Entity();
+                if (((DataCollection<string, Entity>)context.PreEntityImages).Contains("Pre"))
+                    prephase = ((DataCollection<string, Entity>)context.PreEntityImages)["Pre"];
+                if (((DataCollection<string, Entity>)context.PostEntityImages).Contains("Post"))
+                    postphase = ((DataCollection<string, Entity>)context.PostEntityImages)["Post"];
+                if (postphase.Attributes.Contains("privavia_projectid"))
+                {
+                    privavia_project project = xRMSVC.privavia_projectSet.Where(j => j.privavia_projectId == ((EntityReference)postphase.Attributes["privavia_projectid"]).Id).Single();
+                    if (project.Attributes.Contains("privavia_autonumber"))
+                    {
+                        int phasenumberfromproject = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
+                        int lasindexvalue = project.privavia_AutoNumber.LastIndexOf("0.0.0");
+                        string stringTobeAppeddedpostphase = project.privavia_AutoNumber.ToString().Substring(0, lasindexvalue);
+                        privavia_phase phase = new privavia_phase();
+                        phase.Id = phase1.Id;
+                        phase.privavia_AutoNumber = (stringTobeAppeddedpostphase + (phasenumberfromproject + 1) + ".0.0").ToString();
+                        service.Update(phase);
+                        privavia_project xrmproject = new privavia_project();
+                        xrmproject.Id = project.Id;
+                        xrmproject.privavia_PhaseNumber = (phasenumberfromproject + 1).ToString();
+                        service.Update(xrmproject);
+                    }
+                }
+            }
+        }
+    }
+}

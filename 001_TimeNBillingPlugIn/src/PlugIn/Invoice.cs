@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Query;
+using Microsoft.Xrm.Sdk.Messages;
+using Microsoft.Crm.Sdk.Messages;
+
+namespace TimeNBilling.PlugIn
+{
+    public class Invoice : IPlugin
+    {
+        public void Execute(IServiceProvider serviceProvider)
+        {
+            IPluginExecutionContext context = (IPluginExecutionContext)serviceProvider.GetService(typeof(IPluginExecutionContext));
+            IOrganizationServiceFactory serviceFactory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
+            IOrganizationService service = serviceFactory.CreateOrganizationService(context.UserId);
+            if (LiceneCheck.checkLicensing(service))
+            {
+                if (context.InputParameters.Contains("Target") && context.InputParameters["Target"] != null)
+                {
+                    Entity invoci = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
+                    int stataecode = 0;
+                    int statuscode = 0;
+                    Guid Id = Guid.Empty;
+                    if (invoci != null)
+                    {
+                        if (invoci.Contains("statecode") && invoci.Attributes["statecode"] != null) //  statecode
+                            stataecode = ((OptionSetValue)invoci.Attributes["statecode"]).Value;
+                        if (invoci.Contains("statuscode") && invoci.Attributes["statuscode"] != null)
+                            statuscode = ((OptionSetValue)invoci.Attributes["statuscode"]).Value;
+                        // condition for paid and each paymnet
+                        if ((stataecode == 2 && statuscode == 100001) || (stataecode == 2 && statuscode == 100002))
+                        {
+                            string AttributeName = string.Empty;
+                            string EntityName = string.Empty;
+                            if (invoci.Contains("privavia_projectid") && invoci.Attributes["privavia_projectid"] != null)
+                            {
+                                Id = ((EntityReference)invoci.Attributes["privavia_projectid"]).Id;
+                                AttributeName = "privavia_projectid";
+                                EntityName = "privavia_project";
+                            }
+                            if (invoci.Contains("privavia_caseid") && invoci.Attributes["privavia_caseid"] != null)
+                            {
+                                Id = ((EntityReference)invoci.Attributes["privavia_caseid"]).Id;
+                                AttributeName = "privavia_caseid";
+                                EntityName = "incident";
+                            }
+                            if (Id != Guid.Empty)
+                            {
+                                RetrieveProjectInvoices(service, Id, AttributeName, EntityName);
+                            }
+                        }
+                    }
+                }
+            }
+            else
+            {
+                throw new Exception(" Please Purchase the License From LANTEBEX"); // create a new error
+            }
+        }
+        private void RetrieveProjectInvoices(IOrganizationService service, Guid ProjectId, string attributeName, string entityName)
+        {
+            QueryExpression queryInvoice = new QueryExpression
+            {
+                EntityName = "invoice",
+                ColumnSet = new ColumnSet(true)
+            };
+            ConditionExpression criteria1 = new ConditionExpression
+            {
+                AttributeName = attributeName,
+                Operator = ConditionOperator.Equal,
+                Values = { ProjectId }
+            };
+            FilterExpression filter1 = new FilterExpression();
+            filter1.Conditions.Add(criteria1);
+            queryInvoice.Criteria = filter1;
+            RetrieveMultipleRequest requestQuery = new RetrieveMultipleRequest();
+            requestQuery.Query = queryInvoice;
+            RetrieveMultipleResponse responseQuery = (RetrieveMultipleResponse)service.Execute(requestQuery);
+            if (responseQuery.EntityCollection.Entities.Count > 0)
+            {
+
+                int stataecode = 0;
+                int statuscode = 0;
+                decimal amount = 0;
+
+                foreach (Entity invEntity in responseQuery.EntityCollection.Entities)
+                {
+                    if (invEntity.Contains("statecode") && invEntity.Attributes["statecode"] != null)
+                        stataecode = ((OptionSetValue)invEntity.Attributes["statecode"]).Value;
+                    if (invEntity.Contains("statuscode") && invEntity.Attributes["statuscode"] != null)
+                        statuscode = ((OptionSetValue)invEntity.Attributes["statuscode"]).Value;
+                    //invoice conditon
+                    if ((stataecode == 2 && statuscode == 100001) || (stataecode == 2 && statuscode == 100002))
+                    {
+                        if (invEntity.Contains("totalamount") && invEntity.Attributes["totalamount"] != null)
+                            amount += Convert.ToDecimal(((Money)invEntity.Attributes["totalamount"]).Value);
+                    }
+                }
+                var results = responseQuery.EntityCollection.Entities.OrderBy(e => e.Attributes["modifiedon"]);
+                DateTime torder = Convert.ToDateTime(responseQuery.EntityCollection.Entities[0].Attributes["modifiedon"]);
+                Entity invLastEntity = responseQuery.EntityCollection.Entities.SingleOrDefault(e => Convert.ToDateTime(e.Attributes["modifiedon"]) == torder);
+
+                Entity ProjectDetails = service.Retrieve(entityName, ProjectId, new ColumnSet(true));
+
+                ProjectDetails.Attributes["privavia_billedtilldate"] = new Money(amount);
+                if (ProjectDetails.Contains("privavia_nobilledamount") && ProjectDetails.Attributes["privavia_nobilledamount"] != null) //nobilledamount
+                {
+                    decimal CaseBudget = Convert.ToDecimal(((Money)ProjectDetails.Attributes["privavia_nobilledamount"]).Value);
+                    decimal Sum = CaseBudget - amount;
+                    if (Sum > 0)
+                    {
+                        ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(CaseBudget);
+                    }
+                    else
+                    {
+                        ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(CaseBudget);
+                    }
+                }
+                service.Update(ProjectDetails);
+            }
+        }
+    }
+}

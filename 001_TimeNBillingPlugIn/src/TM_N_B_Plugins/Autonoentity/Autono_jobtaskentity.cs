@@ -1,0 +1,198 @@
+using System;
+using System.Linq;
+using Microsoft.Xrm.Sdk;
+
+namespace TimeNBilling.PlugIn
+{
+    public class Autono_jobtaskentity : Microsoft.Xrm.Sdk.IPlugin
+    {
+       
+        public void Execute(IServiceProvider serviceProvider)
+        {
+            #region [D E C L A R A T I O N S]
+            var context = (Microsoft.Xrm.Sdk.IPluginExecutionContext)serviceProvider.GetService(typeof(Microsoft.Xrm.Sdk.IPluginExecutionContext));
+            Microsoft.Xrm.Sdk.IOrganizationServiceFactory factory = (Microsoft.Xrm.Sdk.IOrganizationServiceFactory)serviceProvider.GetService(typeof(Microsoft.Xrm.Sdk.IOrganizationServiceFactory));
+            IOrganizationService odsService = factory.CreateOrganizationService(context.UserId);
+            Microsoft.Xrm.Sdk.ITracingService tracingService = (Microsoft.Xrm.Sdk.ITracingService)serviceProvider.GetService(typeof(Microsoft.Xrm.Sdk.ITracingService));
+            #endregion [D E C L A R A T I O N S]
+
+            if (context.Depth > 2)
+                return;
+            #region [C O D I N G]
+
+            Xrm.XrmContext _context = new Xrm.XrmContext(odsService);
+            if (LiceneCheck.checkLicensing(odsService))
+            {
+                if (context.MessageName.ToLower() == "create")
+                {
+                    var jobtask = _context.privavia_projecttaskSet.Where(jt => jt.privavia_projecttaskId == context.PrimaryEntityId).SingleOrDefault();
+                    if (jobtask.privavia_milestoneid != null)
+                    {
+                        var milestone = _context.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == jobtask.privavia_milestoneid.Id).SingleOrDefault();
+                        if (milestone.privavia_AutoNumber != null)
+                        {
+                            int i = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
+                            int d = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
+                            string text = milestone.privavia_AutoNumber.ToString().Substring(0, d);
+                            Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
+                            e.Id = jobtask.Id;
+                            e.privavia_AutoNumber = (text + (i + 1)).ToString();
+                            odsService.Update(e);
+                            Xrm.privavia_milestone m = new Xrm.privavia_milestone();
+                            m.Id = milestone.Id;
+                            m.privavia_JobTaskNumber = (i + 1).ToString();                          
+                            odsService.Update(m);
+                        }
+                    }
+                    else
+                    {
+                        tracingService.Trace("in function");
+                        if (jobtask.privavia_projectid != null)
+                        {
+                            var p = _context.privavia_projectSet.Where(j => j.privavia_projectId == jobtask.privavia_projectid.Id).SingleOrDefault();
+                            if (p.privavia_AutoNumber != null)
+                            {
+                                tracingService.Trace("from auto number");
+                                int i = p.privavia_JobTaskNumber != null ? Convert.ToInt32(p.privavia_JobTaskNumber) : 0;
+                                int d = p.privavia_AutoNumber.ToString().LastIndexOf("0");
+                                string text = p.privavia_AutoNumber.ToString().Substring(0, d);
+                                Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
+                                e.Id = jobtask.Id;
+                                e.privavia_AutoNumber = (text + (i + 1));
+                                odsService.Update(e);
+
+                                Xrm.privavia_project pr = new Xrm.privavia_project();
+                                pr.Id = jobtask.privavia_projectid.Id;
+                                pr.privavia_JobTaskNumber = (i + 1).ToString();
+                                odsService.Update(pr);
+                            }
+                        }
+                        else
+                        {
+                            try
+                            {
+                                
+                                    Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
+                                    e.Id = jobtask.Id;
+                                    e.privavia_AutoNumber = "AD-HOC";
+                                    odsService.Update(e);
+
+                            }
+                            catch (Exception ex)
+                            {
+                                if (ex.InnerException != null)
+                                {
+                                    if (ex.InnerException.InnerException != null)
+                                    { throw new InvalidPluginExecutionException("hi 3" + ex.InnerException.InnerException.Message.ToString()); }
+                                }
+                            }
+                            
+                        }
+
+                    }
+                }
+                if (context.MessageName.ToLower() == "update")
+                {
+                    var jobtask = _context.privavia_projecttaskSet.Where(jt => jt.privavia_projecttaskId == context.PrimaryEntityId).SingleOrDefault();
+                    Microsoft.Xrm.Sdk.Entity preEntity = new Microsoft.Xrm.Sdk.Entity();
+                    Microsoft.Xrm.Sdk.Entity postjobtask = new Microsoft.Xrm.Sdk.Entity();
+                    if (context.PreEntityImages.Contains("Pre"))
+                        preEntity = context.PreEntityImages["Pre"];
+                    if (context.PostEntityImages.Contains("Post"))
+                        postjobtask = context.PostEntityImages["Post"];
+                    if (postjobtask.Attributes.Contains("privavia_milestoneid"))
+                    {
+                        var milestone = _context.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == ((Microsoft.Xrm.Sdk.EntityReference)postjobtask["privavia_milestoneid"]).Id).SingleOrDefault();
+                        #region
+                        try
+                        {
+                            if (milestone.privavia_AutoNumber != null)
+                            {
+                                int i = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
+                                int d = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
+                                string text = milestone.privavia_AutoNumber.ToString().Substring(0, d);
+                                Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
+                                e.Id = jobtask.Id;
+                                e.privavia_AutoNumber = (text + (i + 1)).ToString();
+                                odsService.Update(e);
+                                
+                                Xrm.privavia_milestone m = new Xrm.privavia_milestone();
+                                m.Id = milestone.Id;
+                                m.privavia_JobTaskNumber = (i + 1).ToString();
+                                odsService.Update(m);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            if (ex.InnerException != null)
+                            {
+                                if (ex.InnerException.InnerException != null)
+                                { throw new InvalidPluginExecutionException("hi 4" + ex.InnerException.InnerException.Message.ToString()); }
+                            }
+                        }
+                        #endregion
+                    }
+                    #region
+                    else
+                    {
+                        if (postjobtask.Attributes.Contains("privavia_projectid"))
+                        {
+                            var p = _context.privavia_projectSet.Where(j => j.privavia_projectId == ((Microsoft.Xrm.Sdk.EntityReference)postjobtask["privavia_projectid"]).Id).SingleOrDefault();
+                            if (p.privavia_AutoNumber != null)
+                            {
+                                try
+                                {
+                                    int i = p.privavia_JobTaskNumber != null ? Convert.ToInt32(p.privavia_JobTaskNumber) : 0;
+                                    int d = p.privavia_AutoNumber.ToString().LastIndexOf("0");
+                                    string text = p.privavia_AutoNumber.ToString().Substring(0, d);
+                                    jobtask.privavia_AutoNumber = (text + (i + 1)).ToString();
+                                    _context.UpdateObject(jobtask);
+                                    _context.SaveChanges();
+
+                                    Xrm.privavia_project pr = new Xrm.privavia_project();
+                                    pr.Id = jobtask.privavia_projectid.Id;
+                                    pr.privavia_JobTaskNumber = (i + 1).ToString();
+                                    odsService.Update(pr);
+                                }
+                                catch (Exception ex)
+                                {
+                                    throw new Exception(ex.Message.ToString());
+                                }
+                            }
+                        }
+                        else
+                        {
+                            try
+                            {
+                                if (!postjobtask.Attributes.Contains("privavia_projectid") && preEntity.Attributes.Contains("privavia_projectid"))
+                                {
+                                    Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
+                                    e.Id = jobtask.Id;
+                                    e.privavia_AutoNumber = "AD-HOC";
+                                    odsService.Update(e);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                if (ex.InnerException != null)
+                                {
+                                    if (ex.InnerException.InnerException != null)
+                                    { throw new InvalidPluginExecutionException("hi 6" + ex.InnerException.InnerException.Message.ToString()); }
+                                }
+
+                            }
+
+                    #endregion
+                        }
+                    }
+                }
+                #endregion
+            }
+            else
+            {
+                throw new InvalidPluginExecutionException(" Please Purchase the License From LANTEBEX");
+            }
+        }
+    }
+
+}

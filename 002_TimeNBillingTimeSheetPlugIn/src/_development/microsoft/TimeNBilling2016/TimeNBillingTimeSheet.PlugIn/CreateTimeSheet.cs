@@ -1,0 +1,8 @@
+using Microsoft.Xrm.Sdk;
+
+namespace TimeNBillingTimeSheet.PlugIn
+{
+    public class CreateTimeSheet:IPlugin
+    {
+    }
+}

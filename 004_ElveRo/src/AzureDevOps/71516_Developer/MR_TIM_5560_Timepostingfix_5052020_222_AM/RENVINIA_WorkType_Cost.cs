@@ -1,0 +1,921 @@
+using System;
+using Xrm;
+using ElveRo;
+using Microsoft.Crm.Sdk.Messages;
+using System.Diagnostics;
+using Microsoft.Xrm.Sdk;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel;
+using Microsoft.Xrm.Sdk.Client;
+using Microsoft.Xrm.Sdk.WebServiceClient;
+using Microsoft.Xrm.Sdk.Query;
+
+namespace ElveRo
+{
+    public partial class TimePosting : IPlugin
+    {
+        void CreateBillingLineItem(IOrganizationService service, privavia_timeposting ent, decimal dblHours,ITracingService trace,IPluginExecutionContext context)
+        {
+        
+          XrmContext xrmContext = new XrmContext(service);
+          decimal timeInHours = 0;
+            Entity projectEnt = null; Entity ownerEnt = null;
+            if (ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null || ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null || ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null || ent.Contains("privavia_accountid") || ent.Contains("privavia_contactid"))
+            {
+                if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && ent.Contains("privavia_projecttaskid"))
+                    projectEnt = service.Retrieve("privavia_projecttask", ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(allColumns: true));
+                if (ent.Contains("privavia_projectid")) 
+                    projectEnt = service.Retrieve("privavia_project", ((EntityReference)ent.Attributes["privavia_projectid"]).Id, new ColumnSet(allColumns: true));
+                if (!ent.Contains("privavia_projectid") && !ent.Contains("caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid")) 
+                    projectEnt = service.Retrieve("account", ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(allColumns: true));
+                if (!ent.Contains("privavia_projectid") && !ent.Contains("caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid")) 
+                    projectEnt = service.Retrieve("contact", ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(allColumns: true));
+                if (ent.Contains("privavia_caseid")) 
+                    projectEnt = service.Retrieve("incident", ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(allColumns: true));
+                if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                    ownerEnt = service.Retrieve("privavia_projecttask", ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(allColumns: true));
+                if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                    ownerEnt = service.Retrieve("incident", ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(allColumns: true));
+                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                    ownerEnt = service.Retrieve("account", ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(allColumns: true));
+                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                    ownerEnt = service.Retrieve("contact", ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(allColumns: true));
+                if ((!ent.Contains("privavia_projecttaskid")) && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                    ownerEnt = projectEnt;
+                
+                trace.Trace(projectEnt.Id + "---" + projectEnt.LogicalName + "--------" + ownerEnt.Id + "--" + ownerEnt.LogicalName);
+                if (projectEnt != null)
+                {
+                    trace.Trace("iiiiii");
+                    int billType = projectEnt.Contains("privavia_billingtype") ? ((OptionSetValue)projectEnt.Attributes["privavia_billingtype"]).Value : 0;
+                    trace.Trace("in bil type");
+                    var TimeSett = xrmContext.privavia_timeandbillingsettingsSet.ToList();
+                    var userSetting = xrmContext.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
+                    bool Bli = false;
+                    if (billType == 468780001)
+                    {
+                        if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
+                        {
+                            trace.Trace(ownerEnt.LogicalName + "--iou---");
+                            Microsoft.Xrm.Sdk.Query.QueryExpression query = new Microsoft.Xrm.Sdk.Query.QueryExpression("privavia_billinglineitems");
+                            query.ColumnSet = new Microsoft.Xrm.Sdk.Query.ColumnSet(true);
+                            if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projecttaskid"]));
+                            if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ownerEnt.Attributes["incidentid"]));
+                            if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                            {
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, ownerEnt.Attributes["accountid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Null));
+                            }
+                            if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                            {
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, ownerEnt.Attributes["contactid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Null));
+                            }
+                            if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projectid"]));
+                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                            query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
+
+                            EntityCollection entc = service.RetrieveMultiple(query);
+                            trace.Trace("in bli"+entc.Entities.Count);
+                            if (entc != null && entc.Entities.Count > 0)
+                            {
+                                if (TimeSett.Count > 0)
+                                    if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
+                                        Bli = true;
+                            }
+                            if (entc != null && entc.Entities.Count > 0 && Bli == false)
+                            {
+                                Guid blirecordguid;
+                                trace.Trace("in bli(((((" + entc.Entities.Count + "--");
+                                blirecordguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
+                                var record=xrmContext.privavia_billinglineitemsSet.Where(b=>b.Id==blirecordguid).FirstOrDefault();
+                                Money amnt = new Money(); Money amnt1 = new Money();
+                                if (record.privavia_project != null && record.privavia_project.Id == ent.privavia_projectid.Id && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id ||( record.privavia_caseid != null && record.privavia_caseid.Id == ent.privavia_caseid.Id)||(!record.Contains("privavia_project") && record.privavia_project == null && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && record.mtc_account != null && record.mtc_account.Id == ent.privavia_accountid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && !record.Contains("mtc_account") && record.mtc_contactid != null && record.mtc_contactid.Id == ent.privavia_contactid.Id) ||(!record.Contains("privavia_projecttaskid")&&record.Contains("privavia_project")&&record.privavia_project.Id==ent.privavia_projectid.Id))
+                                {
+                                    if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
+                                    {
+                                        if (ent.Attributes["privavia_isbillable"].ToString() == "True")
+                                        {
+                                            if (ent.Contains("privavia_billablehours") && ent.Attributes["privavia_billablehours"] != null)
+                                            {
+                                                trace.Trace("in bli)))))" + entc.Entities.Count);
+                                                timeInHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
+                                                if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
+                                                    timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
+                                            }
+                                            if (billType == 468780001)
+                                            {
+                                                trace.Trace("in bliggggggg"+entc.Entities.Count);
+                                                decimal costperhour = projectEnt.Contains("privavia_perhourcost") ? projectEnt.GetAttributeValue<Money>("privavia_perhourcost").Value : 0;
+                                                if (record.privavia_totalamount != null)
+                                                    amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                else
+                                                amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) );
+                                            }
+                                           
+                                            //If Billing Type is 468780002==Fixed
+                                            if (billType == 468780002)
+                                            {
+                                                decimal costperhour = projectEnt.Contains("privavia_fixedcost") ? projectEnt.GetAttributeValue<Money>("privavia_fixedcost").Value : 0;
+                                                if (record.privavia_fixedcost != null)
+                                                    amnt1 = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                else
+                                                amnt1 = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
+                                            }
+                                        }
+                                    }
+                                    
+                                    privavia_billinglineitems upbli = new privavia_billinglineitems
+                                    {
+                                        Id = record.Id,
+                                        privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
+                                        privavia_totalamount = (billType == 468780001) ? amnt : amnt1,
+                                    };
+                                    trace.Trace("in blihhhhh" + entc.Entities.Count);
+                                    service.Update(upbli);
+                                    Entity upBlitime = new Entity("privavia_timeposting");
+                                    upBlitime.Id =new Guid( ent.privavia_timepostingId.ToString());
+                                    upBlitime.Attributes["privavia_billinglineitem"] = new EntityReference
+                                    {
+                                        Id = record.Id,
+                                        Name = record.privavia_name,
+                                        LogicalName = "privavia_billinglineitems"
+                                    };
+                                    service.Update(upBlitime);
+                                }
+                            }
+                            else
+                            {
+                                trace.Trace(ownerEnt.LogicalName + "--NEW---");
+                                Entity newbli = new Entity("privavia_billinglineitems");
+                                timeInHours = 0;
+                                string dsrce = "";
+                                if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                {
+                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) { newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString(); }
+                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
+                                    {
+                                        dsrce = (ownerEnt["privavia_description"]).ToString();
+                                    }
+                                }
+                                if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                {
+                                    if (ownerEnt.Contains("title") && ownerEnt.Attributes["title"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["title"].ToString();
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce = (ownerEnt["description"]).ToString();
+                                }
+                                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                                {
+                                    if (ownerEnt.Contains("name") && ownerEnt.Attributes["name"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["name"].ToString();
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
+                                }
+                                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                                {
+                                    if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null && ownerEnt.Contains("firstname") && ownerEnt.Attributes["firstname"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["firstname"].ToString() + " " + ownerEnt.Attributes["lastname"].ToString();
+                                    else
+                                        if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["lastname"].ToString();
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
+                                }
+                                if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                                {
+                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString();
+                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
+                                        dsrce = (ownerEnt["privavia_description"]).ToString();
+                                    if (ownerEnt.Contains("privavia_account") && ownerEnt.Attributes["privavia_account"] != null)
+                                        newbli.Attributes["mtc_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]).Id;
+                                    if (ownerEnt.Contains("privavia_contactid") && ownerEnt.Attributes["privavia_contactid"] != null)
+                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]).Id;
+                                }
+                                newbli.Attributes["privavia_description"] = dsrce;
+                               
+                                trace.Trace("in blikkkkk" + entc.Entities.Count);
+                                if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
+                                {
+                                    DateTime dt = (DateTime)ent.Attributes["privavia_timepostdate"];
+                                    double setMinutesSpan = Math.Abs(Convert.ToDouble(userSetting["timezonebias"].ToString()));
+                                    dt = dt.AddMinutes(setMinutesSpan);
+                                    newbli.Attributes["privavia_name"] = newbli.Attributes["privavia_name"] + "(" + dt.ToString("MM-dd-yyyy") + ")";
+                                }
+                                if (ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                                    newbli.Attributes["privavia_project"] = ent.Attributes["privavia_projectid"];
+                                if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                    newbli.Attributes["privavia_projecttask"] = ent.Attributes["privavia_projecttaskid"];
+                                if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                    newbli.Attributes["privavia_caseid"] = ent.Attributes["privavia_caseid"];
+                                if (projectEnt.Contains("privavia_billingtype") && projectEnt.Attributes["privavia_billingtype"] != null)
+                                    newbli.Attributes["privavia_billingtype"] = projectEnt.Attributes["privavia_billingtype"];
+                                if (projectEnt.Contains("privavia_perhourcost") && projectEnt.Attributes["privavia_perhourcost"] != null)
+                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = projectEnt.Attributes["privavia_perhourcost"];
+                                if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
+                                    newbli.Attributes["privavia_resource"] = ent.Attributes["privavia_resourceid"];
+                                
+                                newbli.Attributes["privavia_override"] = false;
+                                if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
+                                {
+                                    if (ent.Attributes["privavia_isbillable"].ToString() == "True")
+                                    {
+                                        if (ent.Contains("privavia_billablehours") && ent.Attributes["privavia_billablehours"] != null)
+                                        {
+                                            timeInHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
+                                            if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
+                                                timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
+                                            newbli.Attributes["privavia_totalhours"] = timeInHours;
+                                        }
+                                        if (billType == 468780001)
+                                        {
+                                            if (projectEnt.Contains("privavia_perhourcost") && projectEnt.Attributes["privavia_perhourcost"] != null)
+                                            {
+                                                decimal costperhour = projectEnt.GetAttributeValue<Money>("privavia_perhourcost").Value;
+                                                newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
+                                            }
+                                        }
+                                        
+                                        if (billType == 468780002)
+                                        {
+                                            if (projectEnt.Contains("privavia_fixedcost") && projectEnt.Attributes["privavia_fixedcost"] != null)
+                                            {
+                                                decimal costperhour = projectEnt.GetAttributeValue<Money>("privavia_fixedcost").Value;
+                                                newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
+                                            }
+                                        }
+                                    }
+                                }
+                                trace.Trace("in blijjjjj" + entc.Entities.Count);
+                                
+                                Guid blirecordguid = service.Create(newbli);
+                                Entity bli = new Entity("privavia_timeposting");
+                                bli.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                bli.Attributes["privavia_billinglineitem"] = new EntityReference
+                                {
+                                    Id = blirecordguid,
+                                    Name = newbli.Attributes["privavia_name"].ToString(),
+                                    LogicalName = "privavia_billinglineitems"
+                                };
+                                service.Update(bli);
+                            }
+                        }
+                    }
+                    //If Billing Type is 468780000==Per Resource
+                    if (billType == 468780000)
+                    {
+                        if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
+                        {
+                            trace.Trace("in per resource");
+                            Microsoft.Xrm.Sdk.Query.QueryExpression query = new Microsoft.Xrm.Sdk.Query.QueryExpression("privavia_billinglineitems");
+                            query.ColumnSet = new Microsoft.Xrm.Sdk.Query.ColumnSet(true);
+                            if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                            {
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projecttaskid"]));
+                                trace.Trace("in task query");
+                            }
+                            if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                            {
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ownerEnt.Attributes["incidentid"]));
+                                trace.Trace("in case query");
+                            }
+                            if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                            {
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, ownerEnt.Attributes["accountid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Null));
+                                trace.Trace("in account query");
+
+                            }
+                            if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                            {
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, ownerEnt.Attributes["contactid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Null));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Null));
+                                trace.Trace("in Contact query");
+
+                            }
+                            if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                            {
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projectid"]));
+                                trace.Trace("in project query");
+                            }
+                            query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
+                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                           
+                            EntityCollection entc = service.RetrieveMultiple(query);
+                            trace.Trace("after Query");
+                            if (entc != null && entc.Entities.Count > 0)
+                            {
+                                if (TimeSett.Count > 0)
+                                    if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
+                                        Bli = true;
+                            }
+                            if (entc != null && entc.Entities.Count > 0 && Bli == false)
+                            {
+                                trace.Trace("in existing BLI");
+                                Guid blirecordguid = new Guid(entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
+                                Entity existingBli = service.Retrieve("privavia_billinglineitems", blirecordguid, new ColumnSet() { AllColumns = true });
+                               
+                                if ((existingBli.Contains("privavia_project") && (((EntityReference)existingBli.Attributes["privavia_project"]).Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id)) && (existingBli.Contains("privavia_projecttask") && (((EntityReference)existingBli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id)) || (existingBli.Contains("privavia_caseid") && ((EntityReference)existingBli.Attributes["privavia_caseid"]).Id == ent.privavia_caseid.Id) || (!existingBli.Contains("privavia_project") && existingBli.Contains("privavia_projecttask") && ((EntityReference)existingBli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id) || (!existingBli.Contains("privavia_project") && !existingBli.Contains("privavia_projecttask") && !existingBli.Contains("privavia_caseid") && ((EntityReference)existingBli.Attributes["mtc_account"]).Id == ent.privavia_accountid.Id) || (!existingBli.Contains("privavia_project") && !existingBli.Contains("privavia_projecttask") && !existingBli.Contains("privavia_caseid") && !existingBli.Contains("mtc_account") && ((EntityReference)existingBli.Attributes["mtc_contactid"]).Id == ent.privavia_contactid.Id) || (!existingBli.Contains("privavia_projecttaskid") && existingBli.Contains("privavia_project") && ((EntityReference)existingBli.Attributes["privavia_project"]).Id == ent.privavia_projectid.Id))
+                                {
+                                    if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
+                                    {
+                                        if (ent.Attributes["privavia_isbillable"].ToString() == "True")
+                                        {
+                                            if (ent.Contains("privavia_billablehours") && ent.Attributes["privavia_billablehours"] != null)
+                                            {
+                                                timeInHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
+                                                if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
+                                                    timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
+                                            }
+                                        }
+                                    }
+                                    Entity resourceEnt = service.Retrieve("privavia_resource", ((EntityReference)ent.Attributes["privavia_resourceid"]).Id, new ColumnSet(allColumns: true));
+                                    privavia_billinglineitems upbli = new privavia_billinglineitems
+                                    {
+                                        Id = existingBli.Id,
+                                        privavia_totalhours = timeInHours + Convert.ToDecimal(existingBli.Attributes["privavia_totalhours"].ToString()),
+                                        privavia_totalamount = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(resourceEnt.Attributes["privavia_priceperhour"].ToString()) + Convert.ToDecimal(existingBli.GetAttributeValue<Money>("privavia_totalamount").Value)),
+                                    };
+                                    trace.Trace("in blihhhhh" + entc.Entities.Count);
+                                    service.Update(upbli);
+                                    Entity upBlitime = new Entity("privavia_timeposting");
+                                    upBlitime.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                    upBlitime.Attributes["privavia_billinglineitem"] = new EntityReference
+                                    {
+                                        Id = existingBli.Id,
+                                        Name = existingBli.Attributes["privavia_name"].ToString(),
+                                        LogicalName = "privavia_billinglineitems"
+                                    };
+                                    service.Update(upBlitime);
+                                }
+                            }
+                            else
+                            {
+                                trace.Trace("in new BLI");
+                                string dsrce = ((EntityReference)(ent.Attributes["privavia_resourceid"])).Name;
+
+                                Entity newbli = new Entity("privavia_billinglineitems");
+
+                                string dsrce1 = "";
+                                if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                {
+                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString() + "-" + dsrce;
+                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
+                                        dsrce1 = (ownerEnt["privavia_description"]).ToString();
+                                }
+                                if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                {
+                                    if (ownerEnt.Contains("title") && ownerEnt.Attributes["title"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["title"].ToString() + "-" + dsrce;
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce1 = (ownerEnt["description"]).ToString();
+                                }
+                                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                                {
+                                    if (ownerEnt.Contains("name") && ownerEnt.Attributes["name"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["name"].ToString() + "-" + dsrce;
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce1 = ownerEnt.Attributes["description"].ToString();
+                                    newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
+                                }
+                                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                                {
+                                    if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null && ownerEnt.Contains("firstname") && ownerEnt.Attributes["firstname"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["firstname"].ToString() + " " + ownerEnt.Attributes["lastname"].ToString() + "-" + dsrce;
+                                    else if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["lastname"].ToString() + "-" + dsrce;
+
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce1 = ownerEnt.Attributes["description"].ToString();
+                                    newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
+                                }
+                                if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                                {
+                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString() + "-" + dsrce;
+                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
+                                        dsrce1 = (ownerEnt["privavia_description"]).ToString();
+                                    if (ownerEnt.Contains("privavia_account") && ownerEnt.Attributes["privavia_account"] != null)
+                                        newbli.Attributes["mtc_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]).Id;
+                                    if (ownerEnt.Contains("privavia_contactid") && ownerEnt.Attributes["privavia_contactid"] != null)
+                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]).Id;
+                                }
+                                newbli.Attributes["privavia_description"] = dsrce1;
+
+                               
+                                
+                                if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
+                                {
+                                    DateTime dt = (DateTime)ent.Attributes["privavia_timepostdate"];
+                                    double setMinutesSpan = Math.Abs(Convert.ToDouble(userSetting["timezonebias"].ToString()));
+                                    dt = dt.AddMinutes(setMinutesSpan);
+                                    newbli.Attributes["privavia_name"] = newbli.Attributes["privavia_name"] + "(" + dt.ToString("MM-dd-yyyy") + ")";
+                                }
+                                if (ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                                    newbli.Attributes["privavia_project"] = ent.Attributes["privavia_projectid"];
+                                if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                    newbli.Attributes["privavia_projecttask"] = ent.Attributes["privavia_projecttaskid"];
+                                if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                    newbli.Attributes["privavia_caseid"] = ent.Attributes["privavia_caseid"];
+                                if (projectEnt.Contains("privavia_billingtype") && projectEnt.Attributes["privavia_billingtype"] != null)
+                                    newbli.Attributes["privavia_billingtype"] = projectEnt.Attributes["privavia_billingtype"];
+                                Entity resourceEnt = service.Retrieve("privavia_resource", ((EntityReference)ent.Attributes["privavia_resourceid"]).Id, new ColumnSet(allColumns: true));
+                                if (resourceEnt.Contains("privavia_priceperhour") && resourceEnt.Attributes["privavia_priceperhour"] != null)
+                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = new Money(Convert.ToDecimal(resourceEnt.Attributes["privavia_priceperhour"].ToString()));
+                                if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
+                                    newbli.Attributes["privavia_resource"] = ent.Attributes["privavia_resourceid"];
+                                newbli.Attributes["privavia_override"] = false;
+                                if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
+                                {
+                                    if (ent.Attributes["privavia_isbillable"].ToString() == "True")
+                                    {
+                                        if (ent.Contains("privavia_billablehours") && ent.Attributes["privavia_billablehours"] != null)
+                                        {
+                                            timeInHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
+                                            if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
+                                                timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
+                                            newbli.Attributes["privavia_totalhours"] = timeInHours;
+                                        }
+                                        if (billType == 468780000)
+                                           newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(resourceEnt.Attributes["privavia_priceperhour"].ToString()));
+                                       
+                                    }
+                                }
+                                Guid blirecordguid = service.Create(newbli);
+                                Entity bli = new Entity("privavia_timeposting");
+                                bli.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                bli.Attributes["privavia_billinglineitem"] = new EntityReference
+                                {
+                                    Id = blirecordguid,
+                                    Name = newbli.Attributes["privavia_name"].ToString(),
+                                    LogicalName = "privavia_billinglineitems"
+                                };
+                                service.Update(bli);
+                            }
+                        }
+                    }
+                    if (billType == 0)
+                    {
+                        if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
+                        {
+                            Microsoft.Xrm.Sdk.Query.QueryExpression query = new Microsoft.Xrm.Sdk.Query.QueryExpression("privavia_billinglineitems");
+                            query.ColumnSet = new Microsoft.Xrm.Sdk.Query.ColumnSet(true);
+                            if ((!ent.Contains("privavia_caseid")) && (!ent.Contains("privavia_projecttaskid")) && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, ownerEnt.Attributes["accountid"]));
+                            if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, ownerEnt.Attributes["contactid"]));
+                            query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
+                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                            EntityCollection entc = service.RetrieveMultiple(query);
+                            if (entc != null && entc.Entities.Count > 0)
+                            {
+                                if (TimeSett.Count > 0)
+                                    if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
+                                        Bli = true;
+                            }
+                            if (entc != null && entc.Entities.Count > 0 && Bli == false)
+                            {
+                                Guid blirecordguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
+                                var record=xrmContext.privavia_billinglineitemsSet.Where(b=>b.Id==blirecordguid).FirstOrDefault();
+                                Money amnt = new Money(); Money amnt1 = new Money();
+                                if (record.privavia_project != null && record.privavia_project.Id == ent.privavia_projectid.Id && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id || (record.privavia_caseid != null && record.privavia_caseid.Id == ent.privavia_caseid.Id) || (!record.Contains("privavia_project") && record.privavia_project == null && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && record.mtc_account != null && record.mtc_account.Id == ent.privavia_accountid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && !record.Contains("mtc_account") && record.mtc_contactid != null && record.mtc_contactid.Id == ent.privavia_contactid.Id))
+                                {
+                                    if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
+                                    {
+                                        if (ent.Attributes["privavia_isbillable"].ToString() == "True")
+                                        {
+                                            if (ent.Contains("privavia_billablehours") && ent.Attributes["privavia_billablehours"] != null)
+                                            {
+                                                timeInHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
+                                                if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
+                                                    timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
+                                            }
+                                        }
+                                        privavia_billinglineitems upbli = new privavia_billinglineitems
+                                        {
+                                            Id = record.Id,
+                                            privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
+                                            privavia_totalamount = (billType == 468780001) ? amnt : amnt1,
+                                        };
+                                        service.Update(upbli);
+                                        Entity upBlitime = new Entity("privavia_timeposting");
+                                        upBlitime.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                        upBlitime.Attributes["privavia_billinglineitem"] = new EntityReference
+                                        {
+                                            Id = record.Id,
+                                            Name = record.privavia_name,
+                                            LogicalName = "privavia_billinglineitems"
+                                        };
+                                        service.Update(upBlitime);
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                Entity newbli = new Entity("privavia_billinglineitems");
+                                timeInHours = 0;
+                                string dsrce = "";
+                                if ((!ent.Contains("privavia_caseid")) && (!ent.Contains("privavia_projecttaskid")) && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                                {
+                                    if (ownerEnt.Contains("name") && ownerEnt.Attributes["name"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["name"].ToString();
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
+                                }
+                                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                                {
+                                    if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null && ownerEnt.Contains("firstname") && ownerEnt.Attributes["firstname"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["firstname"].ToString() + " " + ownerEnt.Attributes["lastname"].ToString();
+                                    else
+                                        if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["lastname"].ToString();
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
+                                }
+                                
+                                newbli.Attributes["privavia_description"] = dsrce;
+                                
+                                if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
+                                {
+
+                                    DateTime dt = (DateTime)ent.Attributes["privavia_timepostdate"];
+                                    double setMinutesSpan = Math.Abs(Convert.ToDouble(userSetting["timezonebias"].ToString()));
+                                    dt = dt.AddMinutes(setMinutesSpan);
+                                    newbli.Attributes["privavia_name"] = newbli.Attributes["privavia_name"] + "(" + dt.ToString("MM-dd-yyyy") + ")";
+                                }
+                                if (projectEnt.Contains("privavia_billingtype") && projectEnt.Attributes["privavia_billingtype"] != null)
+                                    newbli.Attributes["privavia_billingtype"] = projectEnt.Attributes["privavia_billingtype"];
+                                else
+                                    newbli.Attributes["privavia_billingtype"] = null;
+                                if (projectEnt.Contains("privavia_perhourcost") && projectEnt.Attributes["privavia_perhourcost"] != null)
+                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = projectEnt.Attributes["privavia_perhourcost"];
+                                else
+                                    newbli.Attributes["privavia_perhourcosts"] = new Money(0);
+                                if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
+                                    newbli.Attributes["privavia_resource"] = ent.Attributes["privavia_resourceid"];
+                                newbli.Attributes["privavia_override"] = false;
+                                if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
+                                {
+                                    if (ent.Attributes["privavia_isbillable"].ToString() == "True")
+                                    {
+                                        if (ent.Contains("privavia_billablehours") && ent.Attributes["privavia_billablehours"] != null)
+                                        {
+                                            timeInHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
+                                            if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
+                                                timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
+                                            newbli.Attributes["privavia_totalhours"] = timeInHours;
+                                        }
+                                        
+                                    }
+                                }
+                                Guid blirecordguid = service.Create(newbli);
+                                Entity bli = new Entity("privavia_timeposting");
+                                bli.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                bli.Attributes["privavia_billinglineitem"] = new EntityReference
+                                {
+                                    Id = blirecordguid,
+                                    Name = newbli.Attributes["privavia_name"].ToString(),
+                                    LogicalName = "privavia_billinglineitems"
+                                };
+                                service.Update(bli);
+                            }
+                        }
+                    }
+                    //If Billing Type is 468780004==Custom
+                    if (billType == 468780004)
+                    {
+                        if (ent.Attributes.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
+                        {
+                            trace.Trace(billType.ToString() + "--hhhhh");
+                            string strQuery = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='true'><entity name='privavia_billinglineitems'><attribute name='privavia_billinglineitemsid' /><attribute name='privavia_name' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'>";
+                            if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                strQuery = strQuery + "<condition attribute='privavia_projecttask' operator='eq'  value='" + ownerEnt.Id + "' />";
+                            if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                strQuery = strQuery + "<condition attribute='privavia_caseid' operator='eq'  value='" + ownerEnt.Id + "' />";
+                            if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                                strQuery = strQuery + "<condition attribute='mtc_account' operator='eq' value='" + ownerEnt.Id + "' />";
+                            if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                                strQuery = strQuery + "<condition attribute='mtc_contactid' operator='eq'  value='" + ownerEnt.Id + "' />";
+                            if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                                strQuery = strQuery + "<condition attribute='privavia_project' operator='eq' value='" + ownerEnt.Id + "' />";
+                            strQuery = strQuery + "<condition attribute='statecode' operator='eq' value='0' /><condition attribute='privavia_override' operator='eq' value='0' /><condition attribute='privavia_resource' operator='eq' value='" + ((EntityReference)ent.Attributes["privavia_resourceid"]).Id + "' /></filter><link-entity name='privavia_timeposting' from='privavia_billinglineitem' to='privavia_billinglineitemsid' alias='ad'><filter type='and'><condition attribute='privavia_worktypeid' operator='eq' value='" + ((EntityReference)ent.Attributes["privavia_worktypeid"]).Id + "' /></filter></link-entity></entity></fetch>";
+                            EntityCollection entc = service.RetrieveMultiple(new FetchExpression(strQuery));
+                            if (entc != null && entc.Entities.Count > 0)
+                            {
+                                if (TimeSett.Count > 0)
+                                    if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
+                                        Bli = true;
+                            }
+                            trace.Trace(entc.Entities.Count.ToString());
+                            if (entc != null && entc.Entities.Count > 0 && Bli == false)
+                            {
+                                Guid bliguid;
+                                bliguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
+                                var record = xrmContext.privavia_billinglineitemsSet.Where(bl => bl.Id == bliguid).FirstOrDefault();
+                                if (record.privavia_project != null && record.privavia_project.Id == ent.privavia_projectid.Id && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id || (record.privavia_caseid != null && record.privavia_caseid.Id == ent.privavia_caseid.Id) || (!record.Contains("privavia_project") && record.privavia_project == null && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && record.mtc_account != null && record.mtc_account.Id == ent.privavia_accountid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && !record.Contains("mtc_account") && record.mtc_contactid != null && record.mtc_contactid.Id == ent.privavia_contactid.Id) || (!record.Contains("privavia_projecttaskid") && record.Contains("privavia_project") && record.privavia_project.Id == ent.privavia_projectid.Id))
+                                {
+                                    if (ent.Attributes.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
+                                    {
+                                        if (ent.Attributes["privavia_isbillable"].ToString() == "True")
+                                        {
+                                            if (ent.Attributes.Contains("privavia_billablehours") && ent.Attributes["privavia_billablehours"] != null)
+                                            {
+                                                timeInHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
+                                                if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
+                                                    timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
+                                            }
+                                            if (ent.Attributes.Contains("privavia_worktypeid"))
+                                            {
+                                                Guid WorkTypeId = ent.Attributes.Contains("privavia_worktypeid") ? ((EntityReference)ent.Attributes["privavia_worktypeid"]).Id : Guid.Empty;
+                                                Guid ResourceId = ent.Attributes.Contains("privavia_resourceid") ? ((EntityReference)ent.Attributes["privavia_resourceid"]).Id : Guid.Empty;
+                                                List<privavia_worktypecost> worktypeCost = new List<privavia_worktypecost>();
+                                                Money amnt = new Money();
+                                                if (ent.Attributes.Contains("privavia_projecttaskid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobtaskid.Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                                else if (ent.Attributes.Contains("privavia_projectid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobid.Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                                else if (ent.Attributes.Contains("privavia_caseid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_caseid.Id == ((EntityReference)ent.Attributes["privavia_caseid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                                else if (ent.Attributes.Contains("privavia_accountid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_accountid.Id == ((EntityReference)ent.Attributes["privavia_accountid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                                else if (ent.Attributes.Contains("privavia_contactid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_contactid.Id == ((EntityReference)ent.Attributes["privavia_contactid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                                trace.Trace(worktypeCost.Count.ToString());
+                                                if (worktypeCost.Count == 0)
+                                                {
+                                                    if (ent.Attributes.Contains("privavia_projecttaskid"))
+                                                        worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobtaskid.Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                    else if (ent.Attributes.Contains("privavia_projectid"))
+                                                        worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobid.Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                    else if (ent.Attributes.Contains("privavia_caseid"))
+                                                        worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_caseid.Id == ((EntityReference)ent.Attributes["privavia_caseid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                    else if (ent.Attributes.Contains("privavia_accountid"))
+                                                        worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_accountid.Id == ((EntityReference)ent.Attributes["privavia_accountid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                    else if (ent.Attributes.Contains("privavia_contactid"))
+                                                        worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_contactid.Id == ((EntityReference)ent.Attributes["privavia_contactid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                }
+                                                trace.Trace("with out resource " + worktypeCost.Count.ToString());
+                                                EntityCollection resourceEntc = new EntityCollection();
+                                                if (worktypeCost.Count == 0)
+                                                {
+                                                    resourceEntc = service.RetrieveMultiple(new FetchExpression("<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='createdon' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_price' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value='" + ((EntityReference)ent["privavia_resourceid"]).Id + "' /><condition attribute='privavia_defaultworktypeid' operator='eq' value='" + ((EntityReference)ent["privavia_worktypeid"]).Id + "' /></filter></entity></fetch>"));
+                                                }
+                                                trace.Trace("before Resource Id Selecting" + ((EntityReference)ent["privavia_resourceid"]).Id);
+                                                if (resourceEntc.Entities.Count == 0)
+                                                {
+                                                    
+                                                    resourceEntc = service.RetrieveMultiple(new FetchExpression("<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='createdon' /><attribute name='privavia_priceperhour' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value='" + ((EntityReference)ent["privavia_resourceid"]).Id + "' /></filter></entity></fetch>"));
+                                                    trace.Trace("Entered or not");
+                                                }
+                                                trace.Trace("before Resource Id Selecting1" + ((EntityReference)ent["privavia_resourceid"]).Id);
+                                                if (worktypeCost.Count > 0 || (resourceEntc != null && resourceEntc.Entities.Count > 0))
+                                                {
+                                                    decimal totalamnt = 0;
+                                                    if (worktypeCost.Count > 0)
+                                                        totalamnt = worktypeCost[0].privavia_price.Value;
+                                                    else
+                                                    {
+                                                        if (resourceEntc.Entities[0].LogicalName == "privavia_resourceworktypecost")
+                                                        {
+                                                            if (resourceEntc.Entities[0].Attributes.Contains("privavia_price"))
+                                                                totalamnt = ((Money)resourceEntc.Entities[0].Attributes["privavia_price"]).Value;
+                                                        }
+                                                        else if (resourceEntc.Entities[0].LogicalName == "privavia_resource")
+                                                        {
+                                                            if (resourceEntc.Entities[0].Attributes.Contains("privavia_priceperhour"))
+                                                                totalamnt = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
+                                                        }
+                                                    }
+                                                    if (record.privavia_totalamount != null)
+                                                        amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                    else
+                                                    amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt) );
+                                                    privavia_billinglineitems upbli = new privavia_billinglineitems
+                                                    {
+                                                        privavia_perhourcost= new Money( totalamnt),
+                                                        Id = record.Id,
+                                                        privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
+                                                        privavia_totalamount = amnt,
+                                                    };
+                                                    service.Update(upbli);
+                                                    Entity upBlitime = new Entity("privavia_timeposting");
+                                                    upBlitime.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                                    upBlitime.Attributes["privavia_billinglineitem"] = new EntityReference
+                                                    {
+                                                        Id = record.Id,
+                                                        Name = record.privavia_name,
+                                                        LogicalName = "privavia_billinglineitems"
+                                                    };
+                                                    service.Update(upBlitime);
+                                                }
+                                                else
+                                                {
+                                                    throw new InvalidPluginExecutionException("Work type cost doesnot exist, you need to create");
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                Entity newbli = new Entity("privavia_billinglineitems");
+                                timeInHours = 0;
+                                string dsrce = "";
+                                if (ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                {
+                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString();
+                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
+                                        dsrce = (ownerEnt["privavia_description"]).ToString();
+                                }
+                                trace.Trace("privavia_projecttaskid");
+                                if (ent.Attributes.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                {
+                                    if (ownerEnt.Contains("title") && ownerEnt.Attributes["title"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["title"].ToString();
+                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce = (ownerEnt["description"]).ToString();
+                                }
+                                trace.Trace("privavia_caseid");
+                                if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_caseid") && ent.Attributes.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
+                                {
+                                    if (ownerEnt.Attributes.Contains("name") && ownerEnt.Attributes["name"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["name"].ToString();
+                                    if (ownerEnt.Attributes.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
+                                }
+                                trace.Trace("privavia_projectid");
+                                if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_caseid") && !ent.Attributes.Contains("privavia_accountid") && ent.Attributes.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
+                                {
+                                    if (ownerEnt.Attributes.Contains("firstname") && ownerEnt.Attributes["firstname"] != null && ownerEnt.Attributes.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["firstname"].ToString() + " " + ownerEnt.Attributes["lastname"].ToString();
+                                    else
+                                        if (ownerEnt.Attributes.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["lastname"].ToString();
+                                    if (ownerEnt.Attributes.Contains("description") && ownerEnt.Attributes["description"] != null)
+                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
+                                }
+                                trace.Trace("privavia_projectid1");
+                                if (!ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                                {
+                                    if (ownerEnt.Attributes.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString();
+                                    if (ownerEnt.Attributes.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
+                                        dsrce = (ownerEnt["privavia_description"]).ToString();
+                                    if (ownerEnt.Contains("privavia_account") && ownerEnt.Attributes["privavia_account"] != null)
+                                        newbli.Attributes["mtc_account"] = ((EntityReference)ownerEnt.Attributes["privavia_account"]).Id;
+                                    if (ownerEnt.Contains("privavia_contactid") && ownerEnt.Attributes["privavia_contactid"] != null)
+                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ownerEnt.Attributes["privavia_contactid"]).Id;
+                                }
+                                trace.Trace("privavia_projecttaskid1");
+                                newbli.Attributes["privavia_description"] = dsrce;
+                                
+                                if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
+                                {
+                                    DateTime dt = (DateTime)ent.Attributes["privavia_timepostdate"];
+                                    double setMinutesSpan = Math.Abs(Convert.ToDouble(userSetting["timezonebias"].ToString()));
+                                    dt = dt.AddMinutes(setMinutesSpan);
+                                    newbli.Attributes["privavia_name"] = newbli.Attributes["privavia_name"] + "(" + dt.ToString("MM-dd-yyyy") + ")";
+                                }
+                                if (ent.Attributes.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                                    newbli.Attributes["privavia_project"] = ent.Attributes["privavia_projectid"];
+                                if (ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                    newbli.Attributes["privavia_projecttask"] = ent.Attributes["privavia_projecttaskid"];
+                                if (ent.Attributes.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                    newbli.Attributes["privavia_caseid"] = ent.Attributes["privavia_caseid"];
+                                if (projectEnt.Attributes.Contains("privavia_billingtype") && projectEnt.Attributes["privavia_billingtype"] != null)
+                                    newbli.Attributes["privavia_billingtype"] = projectEnt.Attributes["privavia_billingtype"];
+                                if (projectEnt.Contains("privavia_perhourcost") && projectEnt.Attributes["privavia_perhourcost"] != null)
+                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = projectEnt.Attributes["privavia_perhourcost"];
+                                if (ent.Attributes.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
+                                    newbli.Attributes["privavia_resource"] = ent.Attributes["privavia_resourceid"];
+                                trace.Trace("before Billable Checking");
+                                newbli.Attributes["privavia_override"] = false;
+                                if (ent.Attributes.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
+                                {
+                                    if (ent.Attributes["privavia_isbillable"].ToString() == "True")
+                                    {
+                                        trace.Trace("it is billable");
+                                        if (ent.Attributes.Contains("privavia_billablehours") && ent.Attributes["privavia_billablehours"] != null)
+                                        {
+                                            timeInHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
+                                            if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
+                                                timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
+                                            newbli.Attributes["privavia_totalhours"] = timeInHours;
+                                        }
+                                        if (billType == 468780004)
+                                        {
+                                            trace.Trace("Custom Billing type");
+                                            Guid WorkTypeId = ((EntityReference)ent.Attributes["privavia_worktypeid"]).Id;
+                                            Guid ResourceId = ent.Attributes.Contains("privavia_resourceid") ? ((EntityReference)ent.Attributes["privavia_resourceid"]).Id : Guid.Empty;
+                                            List<privavia_worktypecost> worktypeCost = new List<privavia_worktypecost>();
+                                            if (ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_projectid"))
+                                                worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobtaskid.Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                            else if (ent.Attributes.Contains("privavia_projectid"))
+                                                worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobid.Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                            else if (ent.Attributes.Contains("privavia_caseid"))
+                                                worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_caseid.Id == ((EntityReference)ent.Attributes["privavia_caseid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                            else if (ent.Attributes.Contains("privavia_accountid"))
+                                                worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_accountid.Id == ((EntityReference)ent.Attributes["privavia_accountid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                            else if (ent.Attributes.Contains("privavia_contactid"))
+                                                worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_contactid.Id == ((EntityReference)ent.Attributes["privavia_contactid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
+                                            if (worktypeCost.Count == 0)
+                                            {
+                                                if (ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_projectid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobtaskid.Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                else if (ent.Attributes.Contains("privavia_projectid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobid.Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                else if (ent.Attributes.Contains("privavia_caseid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_caseid.Id == ((EntityReference)ent.Attributes["privavia_caseid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                else if (ent.Attributes.Contains("privavia_accountid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_accountid.Id == ((EntityReference)ent.Attributes["privavia_accountid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                                else if (ent.Attributes.Contains("privavia_contactid"))
+                                                    worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_contactid.Id == ((EntityReference)ent.Attributes["privavia_contactid"]).Id && wtc.privavia_resourceid == null).ToList();
+                                            }
+                                            EntityCollection resourceEntc = new EntityCollection();
+                                            if (worktypeCost.Count == 0)
+                                            {
+                                                resourceEntc = service.RetrieveMultiple(new FetchExpression("<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='createdon' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_price' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value='" + ((EntityReference)ent["privavia_resourceid"]).Id + "' /><condition attribute='privavia_defaultworktypeid' operator='eq' value='" + ((EntityReference)ent["privavia_worktypeid"]).Id + "' /></filter></entity></fetch>"));
+                                            }
+                                            trace.Trace("before Resource Id Selecting" + ((EntityReference)ent["privavia_resourceid"]).Id);
+                                            if (resourceEntc.Entities.Count == 0)
+                                            {
+                                                string strResource = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='true'><entity name='privavia_resourcegroup'><attribute name='privavia_resourcegroupid' /><attribute name='privavia_name' /><attribute name='createdon' /><attribute name='privavia_priceperhour' /><attribute name='privavia_costperhour' /><order attribute='privavia_name' descending='false' /><link-entity name='privavia_resource' from='privavia_resourcegroupid' to='privavia_resourcegroupid' alias='ah'><filter type='and'><condition attribute='privavia_resourceid' operator='eq'  value='" + ((EntityReference)ent["privavia_resourceid"]).Id + "' /></filter></link-entity></entity></fetch>";
+                                                resourceEntc = service.RetrieveMultiple(new FetchExpression(strResource));
+                                                if (resourceEntc.Entities.Count == 0)
+                                                {
+                                                    resourceEntc = service.RetrieveMultiple(new FetchExpression("<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='createdon' /><attribute name='privavia_priceperhour' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value='" + ((EntityReference)ent["privavia_resourceid"]).Id + "' /></filter></entity></fetch>"));
+                                                }
+                                            }
+                                            if (worktypeCost.Count > 0 || resourceEntc.Entities.Count > 0)
+                                            {
+                                                decimal totalamnt = 0;
+                                                if (worktypeCost.Count > 0)
+                                                    totalamnt = worktypeCost[0].privavia_price.Value;
+                                                else
+                                                {
+                                                    if (resourceEntc.Entities[0].LogicalName == "privavia_resourceworktypecost")
+                                                    {
+                                                        if (resourceEntc.Entities[0].Attributes.Contains("privavia_price"))
+                                                            totalamnt = ((Money)resourceEntc.Entities[0].Attributes["privavia_price"]).Value;
+                                                    }
+                                                    else if (resourceEntc.Entities[0].LogicalName == "privavia_resourcegroup")
+                                                    {
+                                                        if (resourceEntc.Entities[0].Attributes.Contains("privavia_priceperhour"))
+                                                            totalamnt = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
+                                                    }
+                                                    else
+                                                    {
+                                                        if (resourceEntc.Entities[0].Attributes.Contains("privavia_priceperhour"))
+                                                            totalamnt = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
+                                                    }
+                                                }
+                                                newbli.Attributes["privavia_perhourcost"] = new Money(totalamnt);
+                                                newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt));
+                                                
+                                            }
+                                            else
+                                            {
+                                              
+                                                throw new InvalidPluginExecutionException("Work type cost doesnot exist, you need to create");
+                                            }
+                                        }
+                                    }
+                                }
+                                Guid blirecordguid = service.Create(newbli);
+                                Entity bli = new Entity("privavia_timeposting");
+                                bli.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                bli.Attributes["privavia_billinglineitem"] = new EntityReference
+                                {
+                                    Id = blirecordguid,
+                                    Name = newbli.Attributes["privavia_name"].ToString(),
+                                    LogicalName = "privavia_billinglineitems"
+                                };
+                                service.Update(bli);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+}
