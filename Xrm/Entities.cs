@@ -722,7 +722,7 @@ namespace Xrm
 	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("account")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class Account : Microsoft.Xrm.Sdk.Entity
+	public partial class Account : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
 	{
 		
 		/// <summary>
@@ -734,6 +734,1782 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "account";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("accountid")]
+		public System.Nullable<System.Guid> AccountId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("accountid");
+			}
+			set
+			{
+				this.OnPropertyChanging("AccountId");
+				this.SetAttributeValue("accountid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("AccountId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("accountid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.AccountId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("name")]
+		public string name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("name");
+			}
+			set
+			{
+				this.OnPropertyChanging("name");
+				this.SetAttributeValue("name", value);
+				this.OnPropertyChanged("name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("contact")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class Contact : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public Contact() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "contact";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("contactid")]
+		public System.Nullable<System.Guid> ContactId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("contactid");
+			}
+			set
+			{
+				this.OnPropertyChanging("ContactId");
+				this.SetAttributeValue("contactid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("ContactId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("contactid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.ContactId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("firstname")]
+		public string firstname
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("firstname");
+			}
+			set
+			{
+				this.OnPropertyChanging("firstname");
+				this.SetAttributeValue("firstname", value);
+				this.OnPropertyChanged("firstname");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("lastname")]
+		public string lastname
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("lastname");
+			}
+			set
+			{
+				this.OnPropertyChanging("lastname");
+				this.SetAttributeValue("lastname", value);
+				this.OnPropertyChanged("lastname");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("incident")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class Incident : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public Incident() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "incident";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("incidentid")]
+		public System.Nullable<System.Guid> IncidentId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("incidentid");
+			}
+			set
+			{
+				this.OnPropertyChanging("IncidentId");
+				this.SetAttributeValue("incidentid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("IncidentId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("incidentid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.IncidentId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("title")]
+		public string title
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("title");
+			}
+			set
+			{
+				this.OnPropertyChanging("title");
+				this.SetAttributeValue("title", value);
+				this.OnPropertyChanged("title");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("customerid")]
+		public Microsoft.Xrm.Sdk.EntityReference customerid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("customerid");
+			}
+			set
+			{
+				this.OnPropertyChanging("customerid");
+				this.SetAttributeValue("customerid", value);
+				this.OnPropertyChanged("customerid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_billinglineitems")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_billinglineitems : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_billinglineitems() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_billinglineitems";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinglineitemsid")]
+		public System.Nullable<System.Guid> privavia_billinglineitemsId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_billinglineitemsid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinglineitemsId");
+				this.SetAttributeValue("privavia_billinglineitemsid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_billinglineitemsId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinglineitemsid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_billinglineitemsId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_description")]
+		public string privavia_description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_description");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_description");
+				this.SetAttributeValue("privavia_description", value);
+				this.OnPropertyChanged("privavia_description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_override")]
+		public System.Nullable<bool> privavia_override
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_override");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_override");
+				this.SetAttributeValue("privavia_override", value);
+				this.OnPropertyChanged("privavia_override");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcosts")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcosts
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcosts");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcosts");
+				this.SetAttributeValue("privavia_perhourcosts", value);
+				this.OnPropertyChanged("privavia_perhourcosts");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_totalamount")]
+		public Microsoft.Xrm.Sdk.Money privavia_totalamount
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_totalamount");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_totalamount");
+				this.SetAttributeValue("privavia_totalamount", value);
+				this.OnPropertyChanged("privavia_totalamount");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_totalhours")]
+		public System.Nullable<decimal> privavia_totalhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_totalhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_totalhours");
+				this.SetAttributeValue("privavia_totalhours", value);
+				this.OnPropertyChanged("privavia_totalhours");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_project")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_project
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_project");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_project");
+				this.SetAttributeValue("privavia_project", value);
+				this.OnPropertyChanged("privavia_project");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projecttask")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_projecttask
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_projecttask");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projecttask");
+				this.SetAttributeValue("privavia_projecttask", value);
+				this.OnPropertyChanged("privavia_projecttask");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_caseid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_caseid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_caseid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_caseid");
+				this.SetAttributeValue("privavia_caseid", value);
+				this.OnPropertyChanged("privavia_caseid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("mtc_account")]
+		public Microsoft.Xrm.Sdk.EntityReference mtc_account
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("mtc_account");
+			}
+			set
+			{
+				this.OnPropertyChanging("mtc_account");
+				this.SetAttributeValue("mtc_account", value);
+				this.OnPropertyChanged("mtc_account");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("mtc_contactid")]
+		public Microsoft.Xrm.Sdk.EntityReference mtc_contactid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("mtc_contactid");
+			}
+			set
+			{
+				this.OnPropertyChanging("mtc_contactid");
+				this.SetAttributeValue("mtc_contactid", value);
+				this.OnPropertyChanged("mtc_contactid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resource")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_resource
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_resource");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resource");
+				this.SetAttributeValue("privavia_resource", value);
+				this.OnPropertyChanged("privavia_resource");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_timeposting")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_timeposting
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_timeposting");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_timeposting");
+				this.SetAttributeValue("privavia_timeposting", value);
+				this.OnPropertyChanged("privavia_timeposting");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statecode");
+				this.SetAttributeValue("statecode", value);
+				this.OnPropertyChanged("statecode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statuscode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statuscode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statuscode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statuscode");
+				this.SetAttributeValue("statuscode", value);
+				this.OnPropertyChanged("statuscode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdon")]
+		public System.Nullable<System.DateTime> createdon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("createdon");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdon");
+				this.SetAttributeValue("createdon", value);
+				this.OnPropertyChanged("createdon");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_project")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_project : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_project() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_project";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
+		public System.Nullable<System.Guid> privavia_projectId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_projectid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projectId");
+				this.SetAttributeValue("privavia_projectid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_projectId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_projectId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_consumedhours")]
+		public System.Nullable<decimal> privavia_consumedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_consumedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_consumedhours");
+				this.SetAttributeValue("privavia_consumedhours", value);
+				this.OnPropertyChanged("privavia_consumedhours");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_projecttask")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_projecttask : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_projecttask() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_projecttask";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projecttaskid")]
+		public System.Nullable<System.Guid> privavia_projecttaskId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_projecttaskid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projecttaskId");
+				this.SetAttributeValue("privavia_projecttaskid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_projecttaskId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projecttaskid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_projecttaskId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_projectid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_projectid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projectid");
+				this.SetAttributeValue("privavia_projectid", value);
+				this.OnPropertyChanged("privavia_projectid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_consumedhours")]
+		public System.Nullable<decimal> privavia_consumedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_consumedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_consumedhours");
+				this.SetAttributeValue("privavia_consumedhours", value);
+				this.OnPropertyChanged("privavia_consumedhours");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_resource")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_resource : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_resource() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_resource";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourceid")]
+		public System.Nullable<System.Guid> privavia_resourceId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_resourceid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourceId");
+				this.SetAttributeValue("privavia_resourceid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_resourceId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourceid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_resourceId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_priceperhour")]
+		public System.Nullable<decimal> privavia_priceperhour
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_priceperhour");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_priceperhour");
+				this.SetAttributeValue("privavia_priceperhour", value);
+				this.OnPropertyChanged("privavia_priceperhour");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourcegroupid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_resourcegroupid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_resourcegroupid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourcegroupid");
+				this.SetAttributeValue("privavia_resourcegroupid", value);
+				this.OnPropertyChanged("privavia_resourcegroupid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdon")]
+		public System.Nullable<System.DateTime> createdon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("createdon");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdon");
+				this.SetAttributeValue("createdon", value);
+				this.OnPropertyChanged("createdon");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_resourcegroup")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_resourcegroup : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_resourcegroup() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_resourcegroup";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourcegroupid")]
+		public System.Nullable<System.Guid> privavia_resourcegroupId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_resourcegroupid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourcegroupId");
+				this.SetAttributeValue("privavia_resourcegroupid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_resourcegroupId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourcegroupid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_resourcegroupId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_priceperhour")]
+		public System.Nullable<decimal> privavia_priceperhour
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_priceperhour");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_priceperhour");
+				this.SetAttributeValue("privavia_priceperhour", value);
+				this.OnPropertyChanged("privavia_priceperhour");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_costperhour")]
+		public System.Nullable<decimal> privavia_costperhour
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_costperhour");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_costperhour");
+				this.SetAttributeValue("privavia_costperhour", value);
+				this.OnPropertyChanged("privavia_costperhour");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdon")]
+		public System.Nullable<System.DateTime> createdon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("createdon");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdon");
+				this.SetAttributeValue("createdon", value);
+				this.OnPropertyChanged("createdon");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_resourceworktypecost")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_resourceworktypecost : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_resourceworktypecost() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_resourceworktypecost";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourceworktypecostid")]
+		public System.Nullable<System.Guid> privavia_resourceworktypecostId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_resourceworktypecostid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourceworktypecostId");
+				this.SetAttributeValue("privavia_resourceworktypecostid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_resourceworktypecostId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourceworktypecostid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_resourceworktypecostId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_price")]
+		public Microsoft.Xrm.Sdk.Money privavia_price
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_price");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_price");
+				this.SetAttributeValue("privavia_price", value);
+				this.OnPropertyChanged("privavia_price");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourceid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_resourceid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_resourceid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourceid");
+				this.SetAttributeValue("privavia_resourceid", value);
+				this.OnPropertyChanged("privavia_resourceid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_defaultworktypeid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_defaultworktypeid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_defaultworktypeid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_defaultworktypeid");
+				this.SetAttributeValue("privavia_defaultworktypeid", value);
+				this.OnPropertyChanged("privavia_defaultworktypeid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdon")]
+		public System.Nullable<System.DateTime> createdon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("createdon");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdon");
+				this.SetAttributeValue("createdon", value);
+				this.OnPropertyChanged("createdon");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_timeandbillingsettings")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_timeandbillingsettings : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_timeandbillingsettings() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_timeandbillingsettings";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_timeandbillingsettingsid")]
+		public System.Nullable<System.Guid> privavia_timeandbillingsettingsId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_timeandbillingsettingsid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_timeandbillingsettingsId");
+				this.SetAttributeValue("privavia_timeandbillingsettingsid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_timeandbillingsettingsId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_timeandbillingsettingsid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_timeandbillingsettingsId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_createnewbliforeachtimeposting")]
+		public System.Nullable<bool> privavia_createnewbliforeachtimeposting
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_createnewbliforeachtimeposting");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_createnewbliforeachtimeposting");
+				this.SetAttributeValue("privavia_createnewbliforeachtimeposting", value);
+				this.OnPropertyChanged("privavia_createnewbliforeachtimeposting");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_worktypecost")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_worktypecost : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_worktypecost() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_worktypecost";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_worktypecostid")]
+		public System.Nullable<System.Guid> privavia_worktypecostId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_worktypecostid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_worktypecostId");
+				this.SetAttributeValue("privavia_worktypecostid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_worktypecostId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_worktypecostid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_worktypecostId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cost")]
+		public Microsoft.Xrm.Sdk.Money privavia_cost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_cost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cost");
+				this.SetAttributeValue("privavia_cost", value);
+				this.OnPropertyChanged("privavia_cost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_price")]
+		public Microsoft.Xrm.Sdk.Money privavia_price
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_price");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_price");
+				this.SetAttributeValue("privavia_price", value);
+				this.OnPropertyChanged("privavia_price");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_worktype")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_worktype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_worktype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_worktype");
+				this.SetAttributeValue("privavia_worktype", value);
+				this.OnPropertyChanged("privavia_worktype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourceid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_resourceid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_resourceid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourceid");
+				this.SetAttributeValue("privavia_resourceid", value);
+				this.OnPropertyChanged("privavia_resourceid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accountid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_accountid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_accountid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_accountid");
+				this.SetAttributeValue("privavia_accountid", value);
+				this.OnPropertyChanged("privavia_accountid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contactid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contactid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contactid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contactid");
+				this.SetAttributeValue("privavia_contactid", value);
+				this.OnPropertyChanged("privavia_contactid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_jobid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_jobid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_jobid");
+				this.SetAttributeValue("privavia_jobid", value);
+				this.OnPropertyChanged("privavia_jobid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtaskid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_jobtaskid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_jobtaskid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_jobtaskid");
+				this.SetAttributeValue("privavia_jobtaskid", value);
+				this.OnPropertyChanged("privavia_jobtaskid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_caseid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_caseid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_caseid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_caseid");
+				this.SetAttributeValue("privavia_caseid", value);
+				this.OnPropertyChanged("privavia_caseid");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -1213,23 +2989,6 @@ namespace Xrm
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("contact")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class Contact : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public Contact() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "contact";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("contract")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class Contract : Microsoft.Xrm.Sdk.Entity
@@ -1686,23 +3445,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "importmap";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("incident")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class Incident : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public Incident() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "incident";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -2386,23 +4128,6 @@ namespace Xrm
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_billinglineitems")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_billinglineitems : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_billinglineitems() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_billinglineitems";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_contact")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_contact : Microsoft.Xrm.Sdk.Entity
@@ -2709,23 +4434,6 @@ namespace Xrm
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_project")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_project : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_project() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_project";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_projectresource")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_projectresource : Microsoft.Xrm.Sdk.Entity
@@ -2740,23 +4448,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "privavia_projectresource";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_projecttask")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_projecttask : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_projecttask() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_projecttask";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -2777,40 +4468,6 @@ namespace Xrm
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_resource")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_resource : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_resource() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_resource";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_resourcegroup")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_resourcegroup : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_resourcegroup() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_resourcegroup";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_resourceutil")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_resourceutil : Microsoft.Xrm.Sdk.Entity
@@ -2825,40 +4482,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "privavia_resourceutil";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_resourceworktypecost")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_resourceworktypecost : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_resourceworktypecost() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_resourceworktypecost";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_timeandbillingsettings")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_timeandbillingsettings : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_timeandbillingsettings() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_timeandbillingsettings";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -2910,23 +4533,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "privavia_worktype";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_worktypecost")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_worktypecost : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_worktypecost() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_worktypecost";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]

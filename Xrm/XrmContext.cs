@@ -19,11 +19,91 @@ namespace Xrm
 			}
 		}
 		
+		public System.Linq.IQueryable<Xrm.privavia_timeposting> privavia_timepostingSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_timeposting>();
+			}
+		}
+		
 		public System.Linq.IQueryable<Xrm.UserSettings> UserSettingsSet
 		{
 			get
 			{
 				return this.CreateQuery<Xrm.UserSettings>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.Account> AccountSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.Account>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.Contact> ContactSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.Contact>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.Incident> IncidentSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.Incident>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_billinglineitems> privavia_billinglineitemsSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_billinglineitems>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_project> privavia_projectSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_project>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_projecttask> privavia_projecttaskSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_projecttask>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_resource> privavia_resourceSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_resource>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_timeandbillingsettings> privavia_timeandbillingsettingsSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_timeandbillingsettings>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_worktypecost> privavia_worktypecostSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_worktypecost>();
 			}
 		}
 	}

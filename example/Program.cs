@@ -21,6 +21,7 @@ class Program
     static readonly Assembly[] Parts =
     {
         typeof(TimeNBillingTimeSheet.PlugIn.ApproveTimePosting).Assembly,
+        typeof(ElveRo.GettingWTCForJob).Assembly,
     };
 
     static int Main(string[] args)
@@ -68,15 +69,19 @@ class Program
             return 2;
         }
 
+        var stdout = Console.Out;
         try
         {
+            Console.SetOut(Console.Error); // the plug-in's trace goes to stderr
             org.ExecutePluginWith(step, plugin);
         }
         catch (Exception e)
         {
+            Console.SetOut(stdout);
             Console.WriteLine("Error: " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException.Message : e.Message));
             return 1;
         }
+        Console.SetOut(stdout);
 
         if (step.InputParameters.TryGetValue("Target", out var after) && after is Entity entity) Print("Target " + entity.LogicalName, entity);
         else if (after != null) Console.WriteLine("Target " + Format(after));

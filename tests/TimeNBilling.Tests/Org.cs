@@ -29,8 +29,8 @@ namespace TimeNBilling.Tests
             return context;
         }
 
-        /// <summary>Runs plug-in T for one message; target is the Target or, for SetState, the EntityMoniker.</summary>
-        public static void Run<T>(IXrmFakedContext context, string message, object target, Entity pre = null, params (string Key, object Value)[] inputs) where T : IPlugin, new()
+        /// <summary>Runs the plug-in for one message; target is the Target or, for SetState, the EntityMoniker.</summary>
+        public static void Run(IXrmFakedContext context, IPlugin plugin, string message, object target, Entity pre = null, params (string Key, object Value)[] inputs)
         {
             var step = context.GetDefaultPluginContext();
             step.MessageName = message;
@@ -42,7 +42,7 @@ namespace TimeNBilling.Tests
             step.InputParameters = new ParameterCollection { { message == "SetState" ? "EntityMoniker" : "Target", target } };
             foreach (var input in inputs) step.InputParameters[input.Key] = input.Value;
             if (pre != null) step.PreEntityImages = new EntityImageCollection { { "Pre", pre } };
-            context.ExecutePluginWith<T>(step);
+            context.ExecutePluginWith(step, plugin);
         }
 
         /// <summary>Every record of the organization, as (logical name, id, attribute count).</summary>
