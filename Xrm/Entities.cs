@@ -1622,6 +1622,51 @@ namespace Xrm
 				this.OnPropertyChanged("privavia_consumedhours");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtemplate")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_jobtemplate
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_jobtemplate");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_jobtemplate");
+				this.SetAttributeValue("privavia_jobtemplate", value);
+				this.OnPropertyChanged("privavia_jobtemplate");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_account")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_account
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_account");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_account");
+				this.SetAttributeValue("privavia_account", value);
+				this.OnPropertyChanged("privavia_account");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contactid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contactid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contactid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contactid");
+				this.SetAttributeValue("privavia_contactid", value);
+				this.OnPropertyChanged("privavia_contactid");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -1785,6 +1830,96 @@ namespace Xrm
 				this.OnPropertyChanged("privavia_consumedhours");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accountid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_AccountId
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_accountid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_AccountId");
+				this.SetAttributeValue("privavia_accountid", value);
+				this.OnPropertyChanged("privavia_AccountId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contactid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contactId
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contactid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contactId");
+				this.SetAttributeValue("privavia_contactid", value);
+				this.OnPropertyChanged("privavia_contactId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_startdate")]
+		public System.Nullable<System.DateTime> privavia_StartDate
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("privavia_startdate");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_StartDate");
+				this.SetAttributeValue("privavia_startdate", value);
+				this.OnPropertyChanged("privavia_StartDate");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_enddate")]
+		public System.Nullable<System.DateTime> privavia_EndDate
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("privavia_enddate");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_EndDate");
+				this.SetAttributeValue("privavia_enddate", value);
+				this.OnPropertyChanged("privavia_EndDate");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_priority")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_priority
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_priority");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_priority");
+				this.SetAttributeValue("privavia_priority", value);
+				this.OnPropertyChanged("privavia_priority");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_estimatedhours")]
+		public System.Nullable<decimal> privavia_estimatedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_estimatedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_estimatedhours");
+				this.SetAttributeValue("privavia_estimatedhours", value);
+				this.OnPropertyChanged("privavia_estimatedhours");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -1916,6 +2051,96 @@ namespace Xrm
 				this.OnPropertyChanging("createdon");
 				this.SetAttributeValue("createdon", value);
 				this.OnPropertyChanged("createdon");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforfuturedates")]
+		public System.Nullable<bool> privavia_cantimepostforfuturedates
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforfuturedates");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforfuturedates");
+				this.SetAttributeValue("privavia_cantimepostforfuturedates", value);
+				this.OnPropertyChanged("privavia_cantimepostforfuturedates");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforjobtask")]
+		public System.Nullable<bool> privavia_cantimepostforjobtask
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforjobtask");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforjobtask");
+				this.SetAttributeValue("privavia_cantimepostforjobtask", value);
+				this.OnPropertyChanged("privavia_cantimepostforjobtask");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforjob")]
+		public System.Nullable<bool> privavia_cantimepostforjob
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforjob");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforjob");
+				this.SetAttributeValue("privavia_cantimepostforjob", value);
+				this.OnPropertyChanged("privavia_cantimepostforjob");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforcase")]
+		public System.Nullable<bool> privavia_cantimepostforcase
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforcase");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforcase");
+				this.SetAttributeValue("privavia_cantimepostforcase", value);
+				this.OnPropertyChanged("privavia_cantimepostforcase");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforaccount")]
+		public System.Nullable<bool> privavia_cantimepostforaccount
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforaccount");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforaccount");
+				this.SetAttributeValue("privavia_cantimepostforaccount", value);
+				this.OnPropertyChanged("privavia_cantimepostforaccount");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforcontact")]
+		public System.Nullable<bool> privavia_cantimepostforcontact
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforcontact");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforcontact");
+				this.SetAttributeValue("privavia_cantimepostforcontact", value);
+				this.OnPropertyChanged("privavia_cantimepostforcontact");
 			}
 		}
 	}
@@ -2508,6 +2733,212 @@ namespace Xrm
 				this.OnPropertyChanging("privavia_caseid");
 				this.SetAttributeValue("privavia_caseid", value);
 				this.OnPropertyChanged("privavia_caseid");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_jobtasktemplate")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_jobtasktemplate : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_jobtasktemplate() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_jobtasktemplate";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtasktemplateid")]
+		public System.Nullable<System.Guid> privavia_jobtasktemplateId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_jobtasktemplateid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_jobtasktemplateId");
+				this.SetAttributeValue("privavia_jobtasktemplateid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_jobtasktemplateId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtasktemplateid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_jobtasktemplateId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtemplate")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_jobtemplate
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_jobtemplate");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_jobtemplate");
+				this.SetAttributeValue("privavia_jobtemplate", value);
+				this.OnPropertyChanged("privavia_jobtemplate");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_estimatedhours")]
+		public System.Nullable<decimal> privavia_EstimatedHours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_estimatedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_EstimatedHours");
+				this.SetAttributeValue("privavia_estimatedhours", value);
+				this.OnPropertyChanged("privavia_EstimatedHours");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_priority")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_Priority
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_priority");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_Priority");
+				this.SetAttributeValue("privavia_priority", value);
+				this.OnPropertyChanged("privavia_Priority");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_projecttemplate")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_projecttemplate : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_projecttemplate() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_projecttemplate";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projecttemplateid")]
+		public System.Nullable<System.Guid> privavia_projecttemplateId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_projecttemplateid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projecttemplateId");
+				this.SetAttributeValue("privavia_projecttemplateid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_projecttemplateId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projecttemplateid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_projecttemplateId = value;
 			}
 		}
 	}
@@ -4366,23 +4797,6 @@ namespace Xrm
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_jobtasktemplate")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_jobtasktemplate : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_jobtasktemplate() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_jobtasktemplate";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_jobtasktemplatedependency")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_jobtasktemplatedependency : Microsoft.Xrm.Sdk.Entity
@@ -4448,23 +4862,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "privavia_projectresource";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_projecttemplate")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_projecttemplate : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_projecttemplate() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_projecttemplate";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]

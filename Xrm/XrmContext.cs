@@ -106,5 +106,21 @@ namespace Xrm
 				return this.CreateQuery<Xrm.privavia_worktypecost>();
 			}
 		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_jobtasktemplate> privavia_jobtasktemplateSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_jobtasktemplate>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_projecttemplate> privavia_projecttemplateSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_projecttemplate>();
+			}
+		}
 	}
 }

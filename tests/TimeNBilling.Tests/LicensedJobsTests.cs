@@ -8,7 +8,10 @@ namespace TimeNBilling.Tests
     public class LicensedJobsTests
     {
         [Theory]
-        [InlineData(typeof(ElveRo.TimePosting), "SetState", "privavia_timeposting", "Please Purchase the License")]
+        [InlineData(typeof(ElveRo.TimePosting), "SetState", "privavia_timeposting", "Please Purchase the License From LANTEBEX")]
+        [InlineData(typeof(RENVINIATemplates.TemplatesonJobCreation), "Create", "privavia_project", "Purchase License from LANTEBEX")]
+        [InlineData(typeof(RENVINIATemplates.RENVINIASettingsPlugin), "Create", "privavia_timeandbillingsettings", null)]
+        [InlineData(typeof(RENVINIATemplates.ValidateTimepostForFutureDates), "Create", "privavia_timeposting", "Please Purchase the License From Example Vendor")]
         public void WithoutLicence_ChangesNothing(Type job, string message, string entity, string refusal)
         {
             var record = new Entity(entity, Guid.NewGuid()) { ["statecode"] = new OptionSetValue(0), ["statuscode"] = new OptionSetValue(1) };
