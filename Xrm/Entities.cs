@@ -116,6 +116,13 @@ namespace Xrm
 	public partial class privavia_timesheet : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
 	{
 		
+		public static class Fields
+		{
+			public const string privavia_billablehours = "privavia_billablehours";
+			public const string privavia_nonbillablehours = "privavia_nonbillablehours";
+			public const string privavia_grandtotal = "privavia_grandtotal";
+		}
+		
 		/// <summary>
 		/// Default Constructor.
 		/// </summary>
@@ -308,6 +315,23 @@ namespace Xrm
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_timeposting : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
 	{
+		
+		public static class Fields
+		{
+			public const string privavia_ProjectTaskId = "privavia_projecttaskid";
+			public const string privavia_ProjectId = "privavia_projectid";
+			public const string privavia_AccountId = "privavia_accountid";
+			public const string privavia_ContactId = "privavia_contactid";
+			public const string privavia_AccountRENVINIA = "privavia_accounttnb";
+			public const string privavia_ContactRENVINIA = "privavia_contacttnb";
+			public const string privavia_CaseId = "privavia_caseid";
+			public const string privavia_IssueId = "privavia_issueid";
+			public const string privavia_ResourceId = "privavia_resourceid";
+			public const string privavia_timepostdate = "privavia_timepostdate";
+			public const string privavia_actualbillablehours = "privavia_actualbillablehours";
+			public const string privavia_nonbillablehours = "privavia_nonbillablehours";
+			public const string privavia_billablehours = "privavia_billablehours";
+		}
 		
 		/// <summary>
 		/// Default Constructor.
@@ -629,6 +653,111 @@ namespace Xrm
 				this.OnPropertyChanged("createdby");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accounttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_accounttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_accounttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_accounttnb");
+				this.SetAttributeValue("privavia_accounttnb", value);
+				this.OnPropertyChanged("privavia_accounttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contacttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contacttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contacttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contacttnb");
+				this.SetAttributeValue("privavia_contacttnb", value);
+				this.OnPropertyChanged("privavia_contacttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_isbillable")]
+		public System.Nullable<bool> privavia_isbillable
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_isbillable");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_isbillable");
+				this.SetAttributeValue("privavia_isbillable", value);
+				this.OnPropertyChanged("privavia_isbillable");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statecode");
+				this.SetAttributeValue("statecode", value);
+				this.OnPropertyChanged("statecode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_issueid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_issueid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_issueid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_issueid");
+				this.SetAttributeValue("privavia_issueid", value);
+				this.OnPropertyChanged("privavia_issueid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdon")]
+		public System.Nullable<System.DateTime> createdon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("createdon");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdon");
+				this.SetAttributeValue("createdon", value);
+				this.OnPropertyChanged("createdon");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_account")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_account
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_account");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_account");
+				this.SetAttributeValue("privavia_account", value);
+				this.OnPropertyChanged("privavia_account");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -715,6 +844,21 @@ namespace Xrm
 				this.OnPropertyChanging("timezonebias");
 				this.SetAttributeValue("timezonebias", value);
 				this.OnPropertyChanged("timezonebias");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("timezonebias")]
+		public System.Nullable<int> TimeZoneBias
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<int>>("timezonebias");
+			}
+			set
+			{
+				this.OnPropertyChanging("TimeZoneBias");
+				this.SetAttributeValue("timezonebias", value);
+				this.OnPropertyChanged("TimeZoneBias");
 			}
 		}
 	}
@@ -833,6 +977,81 @@ namespace Xrm
 				this.OnPropertyChanging("privavia_perhourcost");
 				this.SetAttributeValue("privavia_perhourcost", value);
 				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("description")]
+		public string description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("description");
+			}
+			set
+			{
+				this.OnPropertyChanging("description");
+				this.SetAttributeValue("description", value);
+				this.OnPropertyChanged("description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_consumedhours")]
+		public System.Nullable<decimal> privavia_consumedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_consumedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_consumedhours");
+				this.SetAttributeValue("privavia_consumedhours", value);
+				this.OnPropertyChanged("privavia_consumedhours");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinginformation")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_billinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_billinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinginformation");
+				this.SetAttributeValue("privavia_billinginformation", value);
+				this.OnPropertyChanged("privavia_billinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_overridebillinginformation")]
+		public System.Nullable<bool> privavia_overridebillinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_overridebillinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_overridebillinginformation");
+				this.SetAttributeValue("privavia_overridebillinginformation", value);
+				this.OnPropertyChanged("privavia_overridebillinginformation");
 			}
 		}
 	}
@@ -968,6 +1187,81 @@ namespace Xrm
 				this.OnPropertyChanged("privavia_perhourcost");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("description")]
+		public string description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("description");
+			}
+			set
+			{
+				this.OnPropertyChanging("description");
+				this.SetAttributeValue("description", value);
+				this.OnPropertyChanged("description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinginformation")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_billinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_billinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinginformation");
+				this.SetAttributeValue("privavia_billinginformation", value);
+				this.OnPropertyChanged("privavia_billinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_overridebillinginformation")]
+		public System.Nullable<bool> privavia_overridebillinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_overridebillinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_overridebillinginformation");
+				this.SetAttributeValue("privavia_overridebillinginformation", value);
+				this.OnPropertyChanged("privavia_overridebillinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_consumedhours")]
+		public System.Nullable<decimal> privavia_consumedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_consumedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_consumedhours");
+				this.SetAttributeValue("privavia_consumedhours", value);
+				this.OnPropertyChanged("privavia_consumedhours");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -975,6 +1269,11 @@ namespace Xrm
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class Incident : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
 	{
+		
+		public static class Fields
+		{
+			public const string CustomerId = "customerid";
+		}
 		
 		/// <summary>
 		/// Default Constructor.
@@ -1114,6 +1413,141 @@ namespace Xrm
 				this.OnPropertyChanging("privavia_perhourcost");
 				this.SetAttributeValue("privavia_perhourcost", value);
 				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_consumedhours")]
+		public System.Nullable<decimal> privavia_consumedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_consumedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_consumedhours");
+				this.SetAttributeValue("privavia_consumedhours", value);
+				this.OnPropertyChanged("privavia_consumedhours");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("description")]
+		public string description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("description");
+			}
+			set
+			{
+				this.OnPropertyChanging("description");
+				this.SetAttributeValue("description", value);
+				this.OnPropertyChanged("description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("customerid")]
+		public Microsoft.Xrm.Sdk.EntityReference CustomerId
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("customerid");
+			}
+			set
+			{
+				this.OnPropertyChanging("CustomerId");
+				this.SetAttributeValue("customerid", value);
+				this.OnPropertyChanged("CustomerId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statecode");
+				this.SetAttributeValue("statecode", value);
+				this.OnPropertyChanged("statecode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_lastbilled")]
+		public System.Nullable<System.DateTime> privavia_lastbilled
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("privavia_lastbilled");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_lastbilled");
+				this.SetAttributeValue("privavia_lastbilled", value);
+				this.OnPropertyChanged("privavia_lastbilled");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinginformation")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_billinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_billinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinginformation");
+				this.SetAttributeValue("privavia_billinginformation", value);
+				this.OnPropertyChanged("privavia_billinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_overridebillinginformation")]
+		public System.Nullable<bool> privavia_overridebillinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_overridebillinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_overridebillinginformation");
+				this.SetAttributeValue("privavia_overridebillinginformation", value);
+				this.OnPropertyChanged("privavia_overridebillinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billedtilldate")]
+		public Microsoft.Xrm.Sdk.Money privavia_billedtilldate
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_billedtilldate");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billedtilldate");
+				this.SetAttributeValue("privavia_billedtilldate", value);
+				this.OnPropertyChanged("privavia_billedtilldate");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_nobilledamount")]
+		public Microsoft.Xrm.Sdk.Money privavia_nobilledamount
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_nobilledamount");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_nobilledamount");
+				this.SetAttributeValue("privavia_nobilledamount", value);
+				this.OnPropertyChanged("privavia_nobilledamount");
 			}
 		}
 	}
@@ -1431,16 +1865,31 @@ namespace Xrm
 		}
 		
 		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
-		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		public System.Nullable<Xrm.privavia_billinglineitemsState> statecode
 		{
 			get
 			{
-				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+				Microsoft.Xrm.Sdk.OptionSetValue optionSet = this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+				if ((optionSet != null))
+				{
+					return ((Xrm.privavia_billinglineitemsState)(System.Enum.ToObject(typeof(Xrm.privavia_billinglineitemsState), optionSet.Value)));
+				}
+				else
+				{
+					return null;
+				}
 			}
 			set
 			{
 				this.OnPropertyChanging("statecode");
-				this.SetAttributeValue("statecode", value);
+				if ((value == null))
+				{
+					this.SetAttributeValue("statecode", null);
+				}
+				else
+				{
+					this.SetAttributeValue("statecode", new Microsoft.Xrm.Sdk.OptionSetValue(((int)(value))));
+				}
 				this.OnPropertyChanged("statecode");
 			}
 		}
@@ -1474,6 +1923,156 @@ namespace Xrm
 				this.OnPropertyChanged("createdon");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accounttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_accounttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_accounttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_accounttnb");
+				this.SetAttributeValue("privavia_accounttnb", value);
+				this.OnPropertyChanged("privavia_accounttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contacttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contacttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contacttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contacttnb");
+				this.SetAttributeValue("privavia_contacttnb", value);
+				this.OnPropertyChanged("privavia_contacttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("lantebex_account")]
+		public Microsoft.Xrm.Sdk.EntityReference lantebex_account
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("lantebex_account");
+			}
+			set
+			{
+				this.OnPropertyChanging("lantebex_account");
+				this.SetAttributeValue("lantebex_account", value);
+				this.OnPropertyChanged("lantebex_account");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("lantebex_contactid")]
+		public Microsoft.Xrm.Sdk.EntityReference lantebex_contactid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("lantebex_contactid");
+			}
+			set
+			{
+				this.OnPropertyChanging("lantebex_contactid");
+				this.SetAttributeValue("lantebex_contactid", value);
+				this.OnPropertyChanged("lantebex_contactid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinginformation")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_billinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_billinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinginformation");
+				this.SetAttributeValue("privavia_billinginformation", value);
+				this.OnPropertyChanged("privavia_billinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_overridebillinginformation")]
+		public System.Nullable<bool> privavia_overridebillinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_overridebillinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_overridebillinginformation");
+				this.SetAttributeValue("privavia_overridebillinginformation", value);
+				this.OnPropertyChanged("privavia_overridebillinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("modifiedon")]
+		public System.Nullable<System.DateTime> modifiedon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("modifiedon");
+			}
+			set
+			{
+				this.OnPropertyChanging("modifiedon");
+				this.SetAttributeValue("modifiedon", value);
+				this.OnPropertyChanged("modifiedon");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_issueid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_issueid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_issueid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_issueid");
+				this.SetAttributeValue("privavia_issueid", value);
+				this.OnPropertyChanged("privavia_issueid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_milestone")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_milestone
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_milestone");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_milestone");
+				this.SetAttributeValue("privavia_milestone", value);
+				this.OnPropertyChanged("privavia_milestone");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_projectid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_projectid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projectid");
+				this.SetAttributeValue("privavia_projectid", value);
+				this.OnPropertyChanged("privavia_projectid");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -1481,6 +2080,13 @@ namespace Xrm
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_project : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
 	{
+		
+		public static class Fields
+		{
+			public const string privavia_AccountRENVINIA = "privavia_accounttnb";
+			public const string privavia_ContactRENVINIA = "privavia_contacttnb";
+			public const string privavia_ContactId = "privavia_contactid";
+		}
 		
 		/// <summary>
 		/// Default Constructor.
@@ -1667,6 +2273,216 @@ namespace Xrm
 				this.OnPropertyChanged("privavia_contactid");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_description")]
+		public string privavia_description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_description");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_description");
+				this.SetAttributeValue("privavia_description", value);
+				this.OnPropertyChanged("privavia_description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accounttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_accounttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_accounttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_accounttnb");
+				this.SetAttributeValue("privavia_accounttnb", value);
+				this.OnPropertyChanged("privavia_accounttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contacttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contacttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contacttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contacttnb");
+				this.SetAttributeValue("privavia_contacttnb", value);
+				this.OnPropertyChanged("privavia_contacttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_autonumber")]
+		public string privavia_AutoNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_autonumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_AutoNumber");
+				this.SetAttributeValue("privavia_autonumber", value);
+				this.OnPropertyChanged("privavia_AutoNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtasknumber")]
+		public string privavia_JobTaskNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_jobtasknumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_JobTaskNumber");
+				this.SetAttributeValue("privavia_jobtasknumber", value);
+				this.OnPropertyChanged("privavia_JobTaskNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_estimatedhours")]
+		public System.Nullable<decimal> privavia_estimatedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_estimatedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_estimatedhours");
+				this.SetAttributeValue("privavia_estimatedhours", value);
+				this.OnPropertyChanged("privavia_estimatedhours");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_lastbilled")]
+		public System.Nullable<System.DateTime> privavia_lastbilled
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("privavia_lastbilled");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_lastbilled");
+				this.SetAttributeValue("privavia_lastbilled", value);
+				this.OnPropertyChanged("privavia_lastbilled");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinginformation")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_billinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_billinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinginformation");
+				this.SetAttributeValue("privavia_billinginformation", value);
+				this.OnPropertyChanged("privavia_billinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_overridebillinginformation")]
+		public System.Nullable<bool> privavia_overridebillinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_overridebillinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_overridebillinginformation");
+				this.SetAttributeValue("privavia_overridebillinginformation", value);
+				this.OnPropertyChanged("privavia_overridebillinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_milestonenumber")]
+		public string privavia_MileStoneNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_milestonenumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_MileStoneNumber");
+				this.SetAttributeValue("privavia_milestonenumber", value);
+				this.OnPropertyChanged("privavia_MileStoneNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_phasenumber")]
+		public string privavia_PhaseNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_phasenumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_PhaseNumber");
+				this.SetAttributeValue("privavia_phasenumber", value);
+				this.OnPropertyChanged("privavia_PhaseNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_percentagecompleted")]
+		public System.Nullable<double> privavia_percentagecompleted
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<double>>("privavia_percentagecompleted");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_percentagecompleted");
+				this.SetAttributeValue("privavia_percentagecompleted", value);
+				this.OnPropertyChanged("privavia_percentagecompleted");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_nobilledamount")]
+		public Microsoft.Xrm.Sdk.Money privavia_nobilledamount
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_nobilledamount");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_nobilledamount");
+				this.SetAttributeValue("privavia_nobilledamount", value);
+				this.OnPropertyChanged("privavia_nobilledamount");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billedtilldate")]
+		public Microsoft.Xrm.Sdk.Money privavia_billedtilldate
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_billedtilldate");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billedtilldate");
+				this.SetAttributeValue("privavia_billedtilldate", value);
+				this.OnPropertyChanged("privavia_billedtilldate");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -1674,6 +2490,15 @@ namespace Xrm
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_projecttask : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
 	{
+		
+		public static class Fields
+		{
+			public const string privavia_ProjectId = "privavia_projectid";
+			public const string privavia_AccountId = "privavia_accountid";
+			public const string privavia_ContactId = "privavia_contactid";
+			public const string privavia_AccountRENVINIA = "privavia_accounttnb";
+			public const string privavia_ContactRENVINIA = "privavia_contacttnb";
+		}
 		
 		/// <summary>
 		/// Default Constructor.
@@ -1920,6 +2745,141 @@ namespace Xrm
 				this.OnPropertyChanged("privavia_estimatedhours");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_description")]
+		public string privavia_description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_description");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_description");
+				this.SetAttributeValue("privavia_description", value);
+				this.OnPropertyChanged("privavia_description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinginformation")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_billinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_billinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinginformation");
+				this.SetAttributeValue("privavia_billinginformation", value);
+				this.OnPropertyChanged("privavia_billinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_overridebillinginformation")]
+		public System.Nullable<bool> privavia_overridebillinginformation
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_overridebillinginformation");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_overridebillinginformation");
+				this.SetAttributeValue("privavia_overridebillinginformation", value);
+				this.OnPropertyChanged("privavia_overridebillinginformation");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accounttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_accounttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_accounttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_accounttnb");
+				this.SetAttributeValue("privavia_accounttnb", value);
+				this.OnPropertyChanged("privavia_accounttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contacttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contacttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contacttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contacttnb");
+				this.SetAttributeValue("privavia_contacttnb", value);
+				this.OnPropertyChanged("privavia_contacttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_milestoneid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_milestoneid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_milestoneid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_milestoneid");
+				this.SetAttributeValue("privavia_milestoneid", value);
+				this.OnPropertyChanged("privavia_milestoneid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_autonumber")]
+		public string privavia_AutoNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_autonumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_AutoNumber");
+				this.SetAttributeValue("privavia_autonumber", value);
+				this.OnPropertyChanged("privavia_AutoNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_percentagecompleted")]
+		public System.Nullable<double> privavia_percentagecompleted
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<double>>("privavia_percentagecompleted");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_percentagecompleted");
+				this.SetAttributeValue("privavia_percentagecompleted", value);
+				this.OnPropertyChanged("privavia_percentagecompleted");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_phaseid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_phaseid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_phaseid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_phaseid");
+				this.SetAttributeValue("privavia_phaseid", value);
+				this.OnPropertyChanged("privavia_phaseid");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -2143,6 +3103,306 @@ namespace Xrm
 				this.OnPropertyChanged("privavia_cantimepostforcontact");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_user")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_user
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_user");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_user");
+				this.SetAttributeValue("privavia_user", value);
+				this.OnPropertyChanged("privavia_user");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statuscode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statuscode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statuscode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statuscode");
+				this.SetAttributeValue("statuscode", value);
+				this.OnPropertyChanged("statuscode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statecode");
+				this.SetAttributeValue("statecode", value);
+				this.OnPropertyChanged("statecode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("overriddencreatedon")]
+		public System.Nullable<System.DateTime> overriddencreatedon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("overriddencreatedon");
+			}
+			set
+			{
+				this.OnPropertyChanging("overriddencreatedon");
+				this.SetAttributeValue("overriddencreatedon", value);
+				this.OnPropertyChanged("overriddencreatedon");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("modifiedon")]
+		public System.Nullable<System.DateTime> modifiedon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("modifiedon");
+			}
+			set
+			{
+				this.OnPropertyChanging("modifiedon");
+				this.SetAttributeValue("modifiedon", value);
+				this.OnPropertyChanged("modifiedon");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("modifiedonbehalfby")]
+		public Microsoft.Xrm.Sdk.EntityReference modifiedonbehalfby
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("modifiedonbehalfby");
+			}
+			set
+			{
+				this.OnPropertyChanging("modifiedonbehalfby");
+				this.SetAttributeValue("modifiedonbehalfby", value);
+				this.OnPropertyChanged("modifiedonbehalfby");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("modifiedby")]
+		public Microsoft.Xrm.Sdk.EntityReference modifiedby
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("modifiedby");
+			}
+			set
+			{
+				this.OnPropertyChanging("modifiedby");
+				this.SetAttributeValue("modifiedby", value);
+				this.OnPropertyChanged("modifiedby");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdonbehalfby")]
+		public Microsoft.Xrm.Sdk.EntityReference createdonbehalfby
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("createdonbehalfby");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdonbehalfby");
+				this.SetAttributeValue("createdonbehalfby", value);
+				this.OnPropertyChanged("createdonbehalfby");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdby")]
+		public Microsoft.Xrm.Sdk.EntityReference createdby
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("createdby");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdby");
+				this.SetAttributeValue("createdby", value);
+				this.OnPropertyChanged("createdby");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_designationid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_designationid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_designationid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_designationid");
+				this.SetAttributeValue("privavia_designationid", value);
+				this.OnPropertyChanged("privavia_designationid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_defaultworktypeid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_defaultworktypeid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_defaultworktypeid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_defaultworktypeid");
+				this.SetAttributeValue("privavia_defaultworktypeid", value);
+				this.OnPropertyChanged("privavia_defaultworktypeid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cancreateexpensetimepostforothers")]
+		public System.Nullable<bool> privavia_cancreateexpensetimepostforothers
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cancreateexpensetimepostforothers");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cancreateexpensetimepostforothers");
+				this.SetAttributeValue("privavia_cancreateexpensetimepostforothers", value);
+				this.OnPropertyChanged("privavia_cancreateexpensetimepostforothers");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("new_cancompletestopjobtask")]
+		public System.Nullable<bool> new_cancompletestopjobtask
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("new_cancompletestopjobtask");
+			}
+			set
+			{
+				this.OnPropertyChanging("new_cancompletestopjobtask");
+				this.SetAttributeValue("new_cancompletestopjobtask", value);
+				this.OnPropertyChanged("new_cancompletestopjobtask");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cancompletestopjobtask")]
+		public System.Nullable<bool> privavia_cancompletestopjobtask
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cancompletestopjobtask");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cancompletestopjobtask");
+				this.SetAttributeValue("privavia_cancompletestopjobtask", value);
+				this.OnPropertyChanged("privavia_cancompletestopjobtask");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canapproverejecttimesheets")]
+		public System.Nullable<bool> privavia_canapproverejecttimesheets
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canapproverejecttimesheets");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canapproverejecttimesheets");
+				this.SetAttributeValue("privavia_canapproverejecttimesheets", value);
+				this.OnPropertyChanged("privavia_canapproverejecttimesheets");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canapprovetimepostings")]
+		public System.Nullable<bool> privavia_canapprovetimepostings
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canapprovetimepostings");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canapprovetimepostings");
+				this.SetAttributeValue("privavia_canapprovetimepostings", value);
+				this.OnPropertyChanged("privavia_canapprovetimepostings");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canapproverejectexpenses")]
+		public System.Nullable<bool> privavia_canapproverejectexpenses
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canapproverejectexpenses");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canapproverejectexpenses");
+				this.SetAttributeValue("privavia_canapproverejectexpenses", value);
+				this.OnPropertyChanged("privavia_canapproverejectexpenses");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canunapprovetimesheets")]
+		public System.Nullable<bool> privavia_canunapprovetimesheets
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canunapprovetimesheets");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canunapprovetimesheets");
+				this.SetAttributeValue("privavia_canunapprovetimesheets", value);
+				this.OnPropertyChanged("privavia_canunapprovetimesheets");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canunapproveexpenses")]
+		public System.Nullable<bool> privavia_canunapproveexpenses
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canunapproveexpenses");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canunapproveexpenses");
+				this.SetAttributeValue("privavia_canunapproveexpenses", value);
+				this.OnPropertyChanged("privavia_canunapproveexpenses");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforissue")]
+		public System.Nullable<bool> privavia_cantimepostforissue
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforissue");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforissue");
+				this.SetAttributeValue("privavia_cantimepostforissue", value);
+				this.OnPropertyChanged("privavia_cantimepostforissue");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -2274,6 +3534,246 @@ namespace Xrm
 				this.OnPropertyChanging("createdon");
 				this.SetAttributeValue("createdon", value);
 				this.OnPropertyChanged("createdon");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canapproverejecttimepostings")]
+		public System.Nullable<bool> privavia_canapproverejecttimepostings
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canapproverejecttimepostings");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canapproverejecttimepostings");
+				this.SetAttributeValue("privavia_canapproverejecttimepostings", value);
+				this.OnPropertyChanged("privavia_canapproverejecttimepostings");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canapproverejecttimesheets")]
+		public System.Nullable<bool> privavia_canapproverejecttimesheets
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canapproverejecttimesheets");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canapproverejecttimesheets");
+				this.SetAttributeValue("privavia_canapproverejecttimesheets", value);
+				this.OnPropertyChanged("privavia_canapproverejecttimesheets");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canapproverejectexpenses")]
+		public System.Nullable<bool> privavia_canapproverejectexpenses
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canapproverejectexpenses");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canapproverejectexpenses");
+				this.SetAttributeValue("privavia_canapproverejectexpenses", value);
+				this.OnPropertyChanged("privavia_canapproverejectexpenses");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforfuturedates")]
+		public System.Nullable<bool> privavia_cantimepostforfuturedates
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforfuturedates");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforfuturedates");
+				this.SetAttributeValue("privavia_cantimepostforfuturedates", value);
+				this.OnPropertyChanged("privavia_cantimepostforfuturedates");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cancompletestopjobtasks")]
+		public System.Nullable<bool> privavia_cancompletestopjobtasks
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cancompletestopjobtasks");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cancompletestopjobtasks");
+				this.SetAttributeValue("privavia_cancompletestopjobtasks", value);
+				this.OnPropertyChanged("privavia_cancompletestopjobtasks");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cancreateexpensetimepostingsforothers")]
+		public System.Nullable<bool> privavia_cancreateexpensetimepostingsforothers
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cancreateexpensetimepostingsforothers");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cancreateexpensetimepostingsforothers");
+				this.SetAttributeValue("privavia_cancreateexpensetimepostingsforothers", value);
+				this.OnPropertyChanged("privavia_cancreateexpensetimepostingsforothers");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforjob")]
+		public System.Nullable<bool> privavia_cantimepostforjob
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforjob");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforjob");
+				this.SetAttributeValue("privavia_cantimepostforjob", value);
+				this.OnPropertyChanged("privavia_cantimepostforjob");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforjobtask")]
+		public System.Nullable<bool> privavia_cantimepostforjobtask
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforjobtask");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforjobtask");
+				this.SetAttributeValue("privavia_cantimepostforjobtask", value);
+				this.OnPropertyChanged("privavia_cantimepostforjobtask");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforaccount")]
+		public System.Nullable<bool> privavia_cantimepostforaccount
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforaccount");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforaccount");
+				this.SetAttributeValue("privavia_cantimepostforaccount", value);
+				this.OnPropertyChanged("privavia_cantimepostforaccount");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_timepostforcontact")]
+		public System.Nullable<bool> privavia_timepostforcontact
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_timepostforcontact");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_timepostforcontact");
+				this.SetAttributeValue("privavia_timepostforcontact", value);
+				this.OnPropertyChanged("privavia_timepostforcontact");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforcase")]
+		public System.Nullable<bool> privavia_cantimepostforcase
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforcase");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforcase");
+				this.SetAttributeValue("privavia_cantimepostforcase", value);
+				this.OnPropertyChanged("privavia_cantimepostforcase");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cantimepostforissue")]
+		public System.Nullable<bool> privavia_cantimepostforissue
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_cantimepostforissue");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cantimepostforissue");
+				this.SetAttributeValue("privavia_cantimepostforissue", value);
+				this.OnPropertyChanged("privavia_cantimepostforissue");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canunapprovetimesheets")]
+		public System.Nullable<bool> privavia_canunapprovetimesheets
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canunapprovetimesheets");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canunapprovetimesheets");
+				this.SetAttributeValue("privavia_canunapprovetimesheets", value);
+				this.OnPropertyChanged("privavia_canunapprovetimesheets");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canunapproveexpenses")]
+		public System.Nullable<bool> privavia_canunapproveexpenses
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canunapproveexpenses");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canunapproveexpenses");
+				this.SetAttributeValue("privavia_canunapproveexpenses", value);
+				this.OnPropertyChanged("privavia_canunapproveexpenses");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canunapproveexpense")]
+		public System.Nullable<bool> privavia_canunapproveexpense
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canunapproveexpense");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_canunapproveexpense");
+				this.SetAttributeValue("privavia_canunapproveexpense", value);
+				this.OnPropertyChanged("privavia_canunapproveexpense");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_defaultworktypeid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_defaultworktypeid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_defaultworktypeid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_defaultworktypeid");
+				this.SetAttributeValue("privavia_defaultworktypeid", value);
+				this.OnPropertyChanged("privavia_defaultworktypeid");
 			}
 		}
 	}
@@ -2424,6 +3924,66 @@ namespace Xrm
 				this.OnPropertyChanged("createdon");
 			}
 		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statecode");
+				this.SetAttributeValue("statecode", value);
+				this.OnPropertyChanged("statecode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("ownerid")]
+		public Microsoft.Xrm.Sdk.EntityReference ownerid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("ownerid");
+			}
+			set
+			{
+				this.OnPropertyChanging("ownerid");
+				this.SetAttributeValue("ownerid", value);
+				this.OnPropertyChanged("ownerid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_cost")]
+		public Microsoft.Xrm.Sdk.Money privavia_cost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_cost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_cost");
+				this.SetAttributeValue("privavia_cost", value);
+				this.OnPropertyChanged("privavia_cost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourcegroupid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_resourcegroupid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_resourcegroupid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourcegroupid");
+				this.SetAttributeValue("privavia_resourcegroupid", value);
+				this.OnPropertyChanged("privavia_resourcegroupid");
+			}
+		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -2431,6 +3991,11 @@ namespace Xrm
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_timeandbillingsettings : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
 	{
+		
+		public static class Fields
+		{
+			public const string privavia_CustomerType = "privavia_customertype";
+		}
 		
 		/// <summary>
 		/// Default Constructor.
@@ -2510,6 +4075,66 @@ namespace Xrm
 				this.OnPropertyChanging("privavia_createnewbliforeachtimeposting");
 				this.SetAttributeValue("privavia_createnewbliforeachtimeposting", value);
 				this.OnPropertyChanged("privavia_createnewbliforeachtimeposting");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_customertype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_customertype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_customertype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_customertype");
+				this.SetAttributeValue("privavia_customertype", value);
+				this.OnPropertyChanged("privavia_customertype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_customertype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_CustomerType
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_customertype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_CustomerType");
+				this.SetAttributeValue("privavia_customertype", value);
+				this.OnPropertyChanged("privavia_CustomerType");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobnumber")]
+		public string privavia_JobNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_jobnumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_JobNumber");
+				this.SetAttributeValue("privavia_jobnumber", value);
+				this.OnPropertyChanged("privavia_JobNumber");
 			}
 		}
 	}
@@ -2939,6 +4564,2123 @@ namespace Xrm
 			set
 			{
 				this.privavia_projecttemplateId = value;
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_account")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_account : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_account() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_account";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accountid")]
+		public System.Nullable<System.Guid> privavia_accountId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_accountid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_accountId");
+				this.SetAttributeValue("privavia_accountid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_accountId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accountid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_accountId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("name")]
+		public string name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("name");
+			}
+			set
+			{
+				this.OnPropertyChanging("name");
+				this.SetAttributeValue("name", value);
+				this.OnPropertyChanged("name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("description")]
+		public string description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("description");
+			}
+			set
+			{
+				this.OnPropertyChanging("description");
+				this.SetAttributeValue("description", value);
+				this.OnPropertyChanged("description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accounttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_accounttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_accounttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_accounttnb");
+				this.SetAttributeValue("privavia_accounttnb", value);
+				this.OnPropertyChanged("privavia_accounttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_consumedhours")]
+		public System.Nullable<decimal> privavia_consumedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_consumedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_consumedhours");
+				this.SetAttributeValue("privavia_consumedhours", value);
+				this.OnPropertyChanged("privavia_consumedhours");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_billinginformation")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_billinginformation : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_billinginformation() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_billinginformation";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinginformationid")]
+		public System.Nullable<System.Guid> privavia_billinginformationId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_billinginformationid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinginformationId");
+				this.SetAttributeValue("privavia_billinginformationid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_billinginformationId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinginformationid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_billinginformationId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_contact")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_contact : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_contact() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_contact";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contactid")]
+		public System.Nullable<System.Guid> privavia_contactId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_contactid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contactId");
+				this.SetAttributeValue("privavia_contactid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_contactId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contactid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_contactId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("firstname")]
+		public string firstname
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("firstname");
+			}
+			set
+			{
+				this.OnPropertyChanging("firstname");
+				this.SetAttributeValue("firstname", value);
+				this.OnPropertyChanged("firstname");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("lastname")]
+		public string lastname
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("lastname");
+			}
+			set
+			{
+				this.OnPropertyChanging("lastname");
+				this.SetAttributeValue("lastname", value);
+				this.OnPropertyChanged("lastname");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("description")]
+		public string description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("description");
+			}
+			set
+			{
+				this.OnPropertyChanging("description");
+				this.SetAttributeValue("description", value);
+				this.OnPropertyChanged("description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contacttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contacttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contacttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contacttnb");
+				this.SetAttributeValue("privavia_contacttnb", value);
+				this.OnPropertyChanged("privavia_contacttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billingtype")]
+		public Microsoft.Xrm.Sdk.OptionSetValue privavia_billingtype
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("privavia_billingtype");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billingtype");
+				this.SetAttributeValue("privavia_billingtype", value);
+				this.OnPropertyChanged("privavia_billingtype");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_perhourcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_perhourcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_perhourcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_perhourcost");
+				this.SetAttributeValue("privavia_perhourcost", value);
+				this.OnPropertyChanged("privavia_perhourcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_consumedhours")]
+		public System.Nullable<decimal> privavia_consumedhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("privavia_consumedhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_consumedhours");
+				this.SetAttributeValue("privavia_consumedhours", value);
+				this.OnPropertyChanged("privavia_consumedhours");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("invoicedetail")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class InvoiceDetail : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public InvoiceDetail() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "invoicedetail";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billinglineitem")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_billinglineitem
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_billinglineitem");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billinglineitem");
+				this.SetAttributeValue("privavia_billinglineitem", value);
+				this.OnPropertyChanged("privavia_billinglineitem");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_expenses")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_expenses
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_expenses");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_expenses");
+				this.SetAttributeValue("privavia_expenses", value);
+				this.OnPropertyChanged("privavia_expenses");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("isproductoverridden")]
+		public System.Nullable<bool> isproductoverridden
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("isproductoverridden");
+			}
+			set
+			{
+				this.OnPropertyChanging("isproductoverridden");
+				this.SetAttributeValue("isproductoverridden", value);
+				this.OnPropertyChanged("isproductoverridden");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("productdescription")]
+		public string productdescription
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("productdescription");
+			}
+			set
+			{
+				this.OnPropertyChanging("productdescription");
+				this.SetAttributeValue("productdescription", value);
+				this.OnPropertyChanged("productdescription");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("priceperunit")]
+		public Microsoft.Xrm.Sdk.Money priceperunit
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("priceperunit");
+			}
+			set
+			{
+				this.OnPropertyChanging("priceperunit");
+				this.SetAttributeValue("priceperunit", value);
+				this.OnPropertyChanged("priceperunit");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("quantity")]
+		public System.Nullable<decimal> quantity
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<decimal>>("quantity");
+			}
+			set
+			{
+				this.OnPropertyChanging("quantity");
+				this.SetAttributeValue("quantity", value);
+				this.OnPropertyChanged("quantity");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("invoicedetailid")]
+		public System.Nullable<System.Guid> InvoiceDetailId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("invoicedetailid");
+			}
+			set
+			{
+				this.OnPropertyChanging("InvoiceDetailId");
+				this.SetAttributeValue("invoicedetailid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("InvoiceDetailId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("invoicedetailid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.InvoiceDetailId = value;
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_expense")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_expense : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_expense() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_expense";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_amount")]
+		public Microsoft.Xrm.Sdk.Money privavia_amount
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_amount");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_amount");
+				this.SetAttributeValue("privavia_amount", value);
+				this.OnPropertyChanged("privavia_amount");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_isbilled")]
+		public System.Nullable<bool> privavia_isbilled
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<bool>>("privavia_isbilled");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_isbilled");
+				this.SetAttributeValue("privavia_isbilled", value);
+				this.OnPropertyChanged("privavia_isbilled");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_job")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_job
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_job");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_job");
+				this.SetAttributeValue("privavia_job", value);
+				this.OnPropertyChanged("privavia_job");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_case")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_case
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_case");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_case");
+				this.SetAttributeValue("privavia_case", value);
+				this.OnPropertyChanged("privavia_case");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("modifiedon")]
+		public System.Nullable<System.DateTime> modifiedon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("modifiedon");
+			}
+			set
+			{
+				this.OnPropertyChanging("modifiedon");
+				this.SetAttributeValue("modifiedon", value);
+				this.OnPropertyChanged("modifiedon");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_expenseid")]
+		public System.Nullable<System.Guid> privavia_expenseId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_expenseid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_expenseId");
+				this.SetAttributeValue("privavia_expenseid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_expenseId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_expenseid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_expenseId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtask")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_jobtask
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_jobtask");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_jobtask");
+				this.SetAttributeValue("privavia_jobtask", value);
+				this.OnPropertyChanged("privavia_jobtask");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_account")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_account
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_account");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_account");
+				this.SetAttributeValue("privavia_account", value);
+				this.OnPropertyChanged("privavia_account");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contactid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contactid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contactid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contactid");
+				this.SetAttributeValue("privavia_contactid", value);
+				this.OnPropertyChanged("privavia_contactid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statuscode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statuscode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statuscode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statuscode");
+				this.SetAttributeValue("statuscode", value);
+				this.OnPropertyChanged("statuscode");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_issue")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_issue : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		public static class Fields
+		{
+			public const string privavia_billablehours = "privavia_billablehours";
+			public const string privavia_nonbillablehours = "privavia_nonbillablehours";
+			public const string privavia_totalhours = "privavia_totalhours";
+			public const string privavia_JobTask = "privavia_jobtask";
+			public const string privavia_Job = "privavia_job";
+			public const string privavia_AccountRENVINIA = "privavia_accounttnb";
+			public const string privavia_ContactRENVINIA = "privavia_contacttnb";
+			public const string privavia_Account = "privavia_account";
+			public const string privavia_Contact = "privavia_contact";
+		}
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_issue() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_issue";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_issueid")]
+		public System.Nullable<System.Guid> privavia_issueId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_issueid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_issueId");
+				this.SetAttributeValue("privavia_issueid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_issueId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_issueid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_issueId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_billablehours")]
+		public System.Nullable<int> privavia_billablehours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<int>>("privavia_billablehours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_billablehours");
+				this.SetAttributeValue("privavia_billablehours", value);
+				this.OnPropertyChanged("privavia_billablehours");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_nonbillablehours")]
+		public System.Nullable<int> privavia_nonbillablehours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<int>>("privavia_nonbillablehours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_nonbillablehours");
+				this.SetAttributeValue("privavia_nonbillablehours", value);
+				this.OnPropertyChanged("privavia_nonbillablehours");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_totalhours")]
+		public System.Nullable<int> privavia_totalhours
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<int>>("privavia_totalhours");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_totalhours");
+				this.SetAttributeValue("privavia_totalhours", value);
+				this.OnPropertyChanged("privavia_totalhours");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtask")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_JobTask
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_jobtask");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_JobTask");
+				this.SetAttributeValue("privavia_jobtask", value);
+				this.OnPropertyChanged("privavia_JobTask");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_job")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_Job
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_job");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_Job");
+				this.SetAttributeValue("privavia_job", value);
+				this.OnPropertyChanged("privavia_Job");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_accounttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_accounttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_accounttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_accounttnb");
+				this.SetAttributeValue("privavia_accounttnb", value);
+				this.OnPropertyChanged("privavia_accounttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contacttnb")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_contacttnb
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contacttnb");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_contacttnb");
+				this.SetAttributeValue("privavia_contacttnb", value);
+				this.OnPropertyChanged("privavia_contacttnb");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_account")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_Account
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_account");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_Account");
+				this.SetAttributeValue("privavia_account", value);
+				this.OnPropertyChanged("privavia_Account");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_contact")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_Contact
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_contact");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_Contact");
+				this.SetAttributeValue("privavia_contact", value);
+				this.OnPropertyChanged("privavia_Contact");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_jobtaskresource")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_jobtaskresource : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_jobtaskresource() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_jobtaskresource";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtaskresourceid")]
+		public System.Nullable<System.Guid> privavia_jobtaskresourceId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_jobtaskresourceid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_jobtaskresourceId");
+				this.SetAttributeValue("privavia_jobtaskresourceid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_jobtaskresourceId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtaskresourceid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_jobtaskresourceId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtask")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_jobtask
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_jobtask");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_jobtask");
+				this.SetAttributeValue("privavia_jobtask", value);
+				this.OnPropertyChanged("privavia_jobtask");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resource")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_resource
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_resource");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resource");
+				this.SetAttributeValue("privavia_resource", value);
+				this.OnPropertyChanged("privavia_resource");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdon")]
+		public System.Nullable<System.DateTime> createdon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("createdon");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdon");
+				this.SetAttributeValue("createdon", value);
+				this.OnPropertyChanged("createdon");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_milestone")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_milestone : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_milestone() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_milestone";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_milestoneid")]
+		public System.Nullable<System.Guid> privavia_milestoneId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_milestoneid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_milestoneId");
+				this.SetAttributeValue("privavia_milestoneid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_milestoneId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_milestoneid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_milestoneId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_autonumber")]
+		public string privavia_AutoNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_autonumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_AutoNumber");
+				this.SetAttributeValue("privavia_autonumber", value);
+				this.OnPropertyChanged("privavia_AutoNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_jobtasknumber")]
+		public string privavia_JobTaskNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_jobtasknumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_JobTaskNumber");
+				this.SetAttributeValue("privavia_jobtasknumber", value);
+				this.OnPropertyChanged("privavia_JobTaskNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_phase")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_phase
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_phase");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_phase");
+				this.SetAttributeValue("privavia_phase", value);
+				this.OnPropertyChanged("privavia_phase");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_projectid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_projectid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projectid");
+				this.SetAttributeValue("privavia_projectid", value);
+				this.OnPropertyChanged("privavia_projectid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_percentagecompleted")]
+		public System.Nullable<double> privavia_percentagecompleted
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<double>>("privavia_percentagecompleted");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_percentagecompleted");
+				this.SetAttributeValue("privavia_percentagecompleted", value);
+				this.OnPropertyChanged("privavia_percentagecompleted");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statuscode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statuscode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statuscode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statuscode");
+				this.SetAttributeValue("statuscode", value);
+				this.OnPropertyChanged("statuscode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statecode");
+				this.SetAttributeValue("statecode", value);
+				this.OnPropertyChanged("statecode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_caseid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_caseid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_caseid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_caseid");
+				this.SetAttributeValue("privavia_caseid", value);
+				this.OnPropertyChanged("privavia_caseid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_description")]
+		public string privavia_description
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_description");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_description");
+				this.SetAttributeValue("privavia_description", value);
+				this.OnPropertyChanged("privavia_description");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_fixedcost")]
+		public Microsoft.Xrm.Sdk.Money privavia_fixedcost
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("privavia_fixedcost");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_fixedcost");
+				this.SetAttributeValue("privavia_fixedcost", value);
+				this.OnPropertyChanged("privavia_fixedcost");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("ownerid")]
+		public Microsoft.Xrm.Sdk.EntityReference ownerid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("ownerid");
+			}
+			set
+			{
+				this.OnPropertyChanging("ownerid");
+				this.SetAttributeValue("ownerid", value);
+				this.OnPropertyChanged("ownerid");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_projectresource")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_projectresource : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_projectresource() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_projectresource";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectresourceid")]
+		public System.Nullable<System.Guid> privavia_projectresourceId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_projectresourceid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projectresourceId");
+				this.SetAttributeValue("privavia_projectresourceid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_projectresourceId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectresourceid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_projectresourceId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_projectid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_projectid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projectid");
+				this.SetAttributeValue("privavia_projectid", value);
+				this.OnPropertyChanged("privavia_projectid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourceid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_resourceid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_resourceid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourceid");
+				this.SetAttributeValue("privavia_resourceid", value);
+				this.OnPropertyChanged("privavia_resourceid");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_phase")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_phase : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_phase() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_phase";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_phaseid")]
+		public System.Nullable<System.Guid> privavia_phaseId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_phaseid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_phaseId");
+				this.SetAttributeValue("privavia_phaseid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_phaseId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_phaseid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_phaseId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_projectid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_projectid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projectid");
+				this.SetAttributeValue("privavia_projectid", value);
+				this.OnPropertyChanged("privavia_projectid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_autonumber")]
+		public string privavia_AutoNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_autonumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_AutoNumber");
+				this.SetAttributeValue("privavia_autonumber", value);
+				this.OnPropertyChanged("privavia_AutoNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_milestonenumber")]
+		public string privavia_MileStoneNumber
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_milestonenumber");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_MileStoneNumber");
+				this.SetAttributeValue("privavia_milestonenumber", value);
+				this.OnPropertyChanged("privavia_MileStoneNumber");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_percentagecompleted")]
+		public System.Nullable<double> privavia_percentagecompleted
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<double>>("privavia_percentagecompleted");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_percentagecompleted");
+				this.SetAttributeValue("privavia_percentagecompleted", value);
+				this.OnPropertyChanged("privavia_percentagecompleted");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_privavia_resourcegroup_privavia_worktype")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_privavia_resourcegroup_privavia_worktype : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_privavia_resourcegroup_privavia_worktype() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_privavia_resourcegroup_privavia_worktype";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_privavia_resourcegroup_privavia_worktypeid")]
+		public System.Nullable<System.Guid> privavia_privavia_resourcegroup_privavia_worktypeId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_privavia_resourcegroup_privavia_worktypeid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_privavia_resourcegroup_privavia_worktypeId");
+				this.SetAttributeValue("privavia_privavia_resourcegroup_privavia_worktypeid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_privavia_resourcegroup_privavia_worktypeId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_privavia_resourcegroup_privavia_worktypeid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_privavia_resourcegroup_privavia_worktypeId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_worktypeid")]
+		public System.Nullable<System.Guid> privavia_worktypeid
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_worktypeid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_worktypeid");
+				this.SetAttributeValue("privavia_worktypeid", value);
+				this.OnPropertyChanged("privavia_worktypeid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_resourcegroupid")]
+		public System.Nullable<System.Guid> privavia_resourcegroupid
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_resourcegroupid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_resourcegroupid");
+				this.SetAttributeValue("privavia_resourcegroupid", value);
+				this.OnPropertyChanged("privavia_resourcegroupid");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_worktype")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class privavia_worktype : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public privavia_worktype() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "privavia_worktype";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_worktypeid")]
+		public System.Nullable<System.Guid> privavia_worktypeId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("privavia_worktypeid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_worktypeId");
+				this.SetAttributeValue("privavia_worktypeid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("privavia_worktypeId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_worktypeid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.privavia_worktypeId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_name")]
+		public string privavia_name
+		{
+			get
+			{
+				return this.GetAttributeValue<string>("privavia_name");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_name");
+				this.SetAttributeValue("privavia_name", value);
+				this.OnPropertyChanged("privavia_name");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("createdon")]
+		public System.Nullable<System.DateTime> createdon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("createdon");
+			}
+			set
+			{
+				this.OnPropertyChanging("createdon");
+				this.SetAttributeValue("createdon", value);
+				this.OnPropertyChanged("createdon");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statecode");
+				this.SetAttributeValue("statecode", value);
+				this.OnPropertyChanged("statecode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("ownerid")]
+		public Microsoft.Xrm.Sdk.EntityReference ownerid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("ownerid");
+			}
+			set
+			{
+				this.OnPropertyChanging("ownerid");
+				this.SetAttributeValue("ownerid", value);
+				this.OnPropertyChanged("ownerid");
+			}
+		}
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("invoice")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public partial class Invoice : Microsoft.Xrm.Sdk.Entity, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public Invoice() : 
+				base(EntityLogicalName)
+		{
+		}
+		
+		public const string EntityLogicalName = "invoice";
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+		
+		private void OnPropertyChanged(string propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void OnPropertyChanging(string propertyName)
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, new System.ComponentModel.PropertyChangingEventArgs(propertyName));
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("invoiceid")]
+		public System.Nullable<System.Guid> InvoiceId
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.Guid>>("invoiceid");
+			}
+			set
+			{
+				this.OnPropertyChanging("InvoiceId");
+				this.SetAttributeValue("invoiceid", value);
+				if (value.HasValue)
+				{
+					base.Id = value.Value;
+				}
+				else
+				{
+					base.Id = System.Guid.Empty;
+				}
+				this.OnPropertyChanged("InvoiceId");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("invoiceid")]
+		public override System.Guid Id
+		{
+			get
+			{
+				return base.Id;
+			}
+			set
+			{
+				this.InvoiceId = value;
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statecode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statecode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statecode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statecode");
+				this.SetAttributeValue("statecode", value);
+				this.OnPropertyChanged("statecode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("statuscode")]
+		public Microsoft.Xrm.Sdk.OptionSetValue statuscode
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.OptionSetValue>("statuscode");
+			}
+			set
+			{
+				this.OnPropertyChanging("statuscode");
+				this.SetAttributeValue("statuscode", value);
+				this.OnPropertyChanged("statuscode");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_projectid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_projectid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_projectid");
+				this.SetAttributeValue("privavia_projectid", value);
+				this.OnPropertyChanged("privavia_projectid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_caseid")]
+		public Microsoft.Xrm.Sdk.EntityReference privavia_caseid
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_caseid");
+			}
+			set
+			{
+				this.OnPropertyChanging("privavia_caseid");
+				this.SetAttributeValue("privavia_caseid", value);
+				this.OnPropertyChanged("privavia_caseid");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("totalamount")]
+		public Microsoft.Xrm.Sdk.Money totalamount
+		{
+			get
+			{
+				return this.GetAttributeValue<Microsoft.Xrm.Sdk.Money>("totalamount");
+			}
+			set
+			{
+				this.OnPropertyChanging("totalamount");
+				this.SetAttributeValue("totalamount", value);
+				this.OnPropertyChanged("totalamount");
+			}
+		}
+		
+		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("modifiedon")]
+		public System.Nullable<System.DateTime> modifiedon
+		{
+			get
+			{
+				return this.GetAttributeValue<System.Nullable<System.DateTime>>("modifiedon");
+			}
+			set
+			{
+				this.OnPropertyChanging("modifiedon");
+				this.SetAttributeValue("modifiedon", value);
+				this.OnPropertyChanged("modifiedon");
 			}
 		}
 	}
@@ -3913,40 +7655,6 @@ namespace Xrm
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("invoice")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class Invoice : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public Invoice() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "invoice";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("invoicedetail")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class InvoiceDetail : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public InvoiceDetail() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "invoicedetail";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("isvconfig")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class IsvConfig : Microsoft.Xrm.Sdk.Entity
@@ -4525,57 +8233,6 @@ namespace Xrm
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_account")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_account : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_account() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_account";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_billinginformation")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_billinginformation : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_billinginformation() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_billinginformation";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_contact")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_contact : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_contact() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_contact";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_customeraddress")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_customeraddress : Microsoft.Xrm.Sdk.Entity
@@ -4641,23 +8298,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "privavia_estimatelineitems";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_expense")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_expense : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_expense() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_expense";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -4729,23 +8369,6 @@ namespace Xrm
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_issue")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_issue : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_issue() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_issue";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_jobtaskdependencie")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
 	public partial class privavia_jobtaskdependencie : Microsoft.Xrm.Sdk.Entity
@@ -4760,23 +8383,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "privavia_jobtaskdependencie";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_jobtaskresource")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_jobtaskresource : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_jobtaskresource() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_jobtaskresource";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -4811,57 +8417,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "privavia_jobtasktemplatedependency";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_milestone")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_milestone : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_milestone() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_milestone";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_phase")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_phase : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_phase() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_phase";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_projectresource")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_projectresource : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_projectresource() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_projectresource";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -4913,23 +8468,6 @@ namespace Xrm
 		}
 		
 		public const string EntityLogicalName = "privavia_timesheettemplatelineitems";
-	}
-	
-	[System.Runtime.Serialization.DataContractAttribute()]
-	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("privavia_worktype")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
-	public partial class privavia_worktype : Microsoft.Xrm.Sdk.Entity
-	{
-		
-		/// <summary>
-		/// Default Constructor.
-		/// </summary>
-		public privavia_worktype() : 
-				base(EntityLogicalName)
-		{
-		}
-		
-		public const string EntityLogicalName = "privavia_worktype";
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]

@@ -7,4 +7,30 @@
 
 namespace Xrm
 {
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public enum privavia_Billingtype
+	{
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		ResourcewIse = 468780000,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Time = 468780001,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Fixed = 468780002,
+	}
+	
+	[System.Runtime.Serialization.DataContractAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("CrmSvcUtil", "9.1.0.60-beta2")]
+	public enum privavia_billinglineitemsState
+	{
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Active = 0,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Inactive = 1,
+	}
 }

@@ -91,6 +91,14 @@ namespace Xrm
 			}
 		}
 		
+		public System.Linq.IQueryable<Xrm.privavia_resourcegroup> privavia_resourcegroupSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_resourcegroup>();
+			}
+		}
+		
 		public System.Linq.IQueryable<Xrm.privavia_timeandbillingsettings> privavia_timeandbillingsettingsSet
 		{
 			get
@@ -120,6 +128,86 @@ namespace Xrm
 			get
 			{
 				return this.CreateQuery<Xrm.privavia_projecttemplate>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_account> privavia_accountSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_account>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_billinginformation> privavia_billinginformationSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_billinginformation>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_contact> privavia_contactSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_contact>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.InvoiceDetail> InvoiceDetailSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.InvoiceDetail>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_expense> privavia_expenseSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_expense>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_issue> privavia_issueSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_issue>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_jobtaskresource> privavia_jobtaskresourceSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_jobtaskresource>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_milestone> privavia_milestoneSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_milestone>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_projectresource> privavia_projectresourceSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_projectresource>();
+			}
+		}
+		
+		public System.Linq.IQueryable<Xrm.privavia_phase> privavia_phaseSet
+		{
+			get
+			{
+				return this.CreateQuery<Xrm.privavia_phase>();
 			}
 		}
 	}

@@ -21,6 +21,7 @@ class Program
     static readonly Assembly[] Parts =
     {
         typeof(TimeNBillingTimeSheet.PlugIn.ApproveTimePosting).Assembly,
+        typeof(TimeNBilling.PlugIn.PreCreateofAccount).Assembly,
         typeof(RENVINIATemplates.TemplatesonJobCreation).Assembly,
         typeof(ElveRo.GettingWTCForJob).Assembly,
     };

@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.Serialization.Json;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Query;
-using System.Activities;
 using Microsoft.Crm.Sdk.Messages;
 namespace TimeNBilling.PlugIn
 {

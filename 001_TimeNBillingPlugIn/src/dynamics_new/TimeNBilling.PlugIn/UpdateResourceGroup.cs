@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Query;
-using TimeNBilling.Helper;
 
 
 namespace TimeNBilling.PlugIn

@@ -4,7 +4,6 @@ using Microsoft.Crm.Sdk.Messages;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Query;
 using System.Runtime;
-using TimeNBilling.Helper;
 using System.Xml.Serialization;
 
 namespace TimeNBilling.PlugIn
