@@ -3747,21 +3747,6 @@ namespace Xrm
 			}
 		}
 		
-		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_canunapproveexpense")]
-		public System.Nullable<bool> privavia_canunapproveexpense
-		{
-			get
-			{
-				return this.GetAttributeValue<System.Nullable<bool>>("privavia_canunapproveexpense");
-			}
-			set
-			{
-				this.OnPropertyChanging("privavia_canunapproveexpense");
-				this.SetAttributeValue("privavia_canunapproveexpense", value);
-				this.OnPropertyChanged("privavia_canunapproveexpense");
-			}
-		}
-		
 		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_defaultworktypeid")]
 		public Microsoft.Xrm.Sdk.EntityReference privavia_defaultworktypeid
 		{

@@ -44,7 +44,7 @@ namespace TimeNBilling.Tests
             var inputs = new (string, object)[] { ("State", new OptionSetValue(1)), ("Status", new OptionSetValue(2)), ("Relationship", new Relationship("privavia_privavia_resourcegroup_privavia_resource")),
                 ("RelatedEntities", new EntityReferenceCollection { new EntityReference("privavia_resource", Guid.NewGuid()) }) };
 
-            var run = Record.Exception(() => Org.Run(org, (IPlugin)Activator.CreateInstance(job), message, target, record, inputs));
+            var run = Record.Exception(() => Org.Run(org, (IPlugin)Activator.CreateInstance(job), message, target, record, "Pre", inputs));
 
             if (refusal == null) Assert.Null(run);
             else Assert.Contains(refusal, Assert.IsAssignableFrom<Exception>(run).Message);

@@ -30,7 +30,7 @@ namespace TimeNBilling.Tests
         }
 
         /// <summary>Runs the plug-in for one message; target is the Target or, for SetState, the EntityMoniker.</summary>
-        public static void Run(IXrmFakedContext context, IPlugin plugin, string message, object target, Entity pre = null, params (string Key, object Value)[] inputs)
+        public static void Run(IXrmFakedContext context, IPlugin plugin, string message, object target, Entity pre = null, string preName = "Pre", params (string Key, object Value)[] inputs)
         {
             var step = context.GetDefaultPluginContext();
             step.MessageName = message;
@@ -41,7 +41,7 @@ namespace TimeNBilling.Tests
             step.PrimaryEntityId = reference.Id;
             step.InputParameters = new ParameterCollection { { message == "SetState" ? "EntityMoniker" : "Target", target } };
             foreach (var input in inputs) step.InputParameters[input.Key] = input.Value;
-            if (pre != null) step.PreEntityImages = new EntityImageCollection { { "Pre", pre } };
+            if (pre != null) step.PreEntityImages = new EntityImageCollection { { preName, pre } };
             context.ExecutePluginWith(step, plugin);
         }
 

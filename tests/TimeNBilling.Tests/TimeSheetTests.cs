@@ -33,7 +33,7 @@ namespace TimeNBilling.Tests
             var org = Org.New(Records(sheetId));
             var before = Org.Snapshot(org, "privavia_timesheet", "privavia_timeposting");
 
-            Org.Run(org, new ApproveTimePosting(), "SetState", new EntityReference("privavia_timesheet", sheetId), null,
+            Org.Run(org, new ApproveTimePosting(), "SetState", new EntityReference("privavia_timesheet", sheetId), null, "Pre",
                 ("State", new OptionSetValue(1)), ("Status", new OptionSetValue(468780002)));
 
             Assert.Equal(before, Org.Snapshot(org, "privavia_timesheet", "privavia_timeposting"));

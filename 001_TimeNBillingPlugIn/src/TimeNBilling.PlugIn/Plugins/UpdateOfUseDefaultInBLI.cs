@@ -76,7 +76,7 @@ namespace TimeNBilling.PlugIn
                                         update = true;
                                         decimal consumedMinutes = consumedHours(xrmContext, context);
                                         bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
-                                        bliEnt_Target.Attributes["privavia_perhourcost"] = resource.privavia_priceperhour;
+                                        bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
                                         bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
                                         bliEnt_Target.Attributes["privavia_fixedcost"] = new Money(0);
                                     }
@@ -126,7 +126,7 @@ namespace TimeNBilling.PlugIn
                                             update = true;
                                             decimal consumedMinutes = consumedHours(xrmContext, context);
                                             bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
-                                            bliEnt_Target.Attributes["privavia_perhourcost"] = resource.privavia_priceperhour;
+                                            bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
                                             bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
                                             bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                         }
@@ -182,7 +182,7 @@ namespace TimeNBilling.PlugIn
                                     update = true;
                                     decimal consumedMinutes = consumedHours(xrmContext, context);
                                     bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
-                                    bliEnt_Target.Attributes["privavia_perhourcost"] = resource.privavia_priceperhour;
+                                    bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
                                     bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                 }
@@ -231,7 +231,7 @@ namespace TimeNBilling.PlugIn
                                     update = true;
                                     decimal consumedMinutes = consumedHours(xrmContext, context);
                                     bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
-                                    bliEnt_Target.Attributes["privavia_perhourcost"] = resource.privavia_priceperhour;
+                                    bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
                                     bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                 }
@@ -276,7 +276,7 @@ namespace TimeNBilling.PlugIn
                                     update = true;
                                     decimal consumedMinutes = consumedHours(xrmContext, context);
                                     bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
-                                    bliEnt_Target.Attributes["privavia_perhourcost"] = resource.privavia_priceperhour;
+                                    bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
                                     bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
                                 }
                             }
@@ -323,7 +323,7 @@ namespace TimeNBilling.PlugIn
                                     update = true;
                                     decimal consumedMinutes = consumedHours(xrmContext, context);
                                     bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
-                                    bliEnt_Target.Attributes["privavia_perhourcost"] = resource.privavia_priceperhour;
+                                    bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
                                     bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
                                 }
                             }

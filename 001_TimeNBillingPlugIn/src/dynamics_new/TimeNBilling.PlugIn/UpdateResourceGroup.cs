@@ -134,7 +134,7 @@ namespace TimeNBilling.PlugIn
                                 bool newCASE = target.Attributes.Contains("privavia_cantimepostforcase") ? target.GetAttributeValue<bool>("privavia_cantimepostforcase") : false;
                                 bool newISSUE = target.Attributes.Contains("privavia_cantimepostforissue") ? target.GetAttributeValue<bool>("privavia_cantimepostforissue") : false;
                                 bool newRejectTimeSheet = target.Attributes.Contains("privavia_canunapprovetimesheets") ? target.GetAttributeValue<bool>("privavia_canunapprovetimesheets") : false;
-                                bool newRejectExpense = target.Attributes.Contains("privavia_canunapproveexpense") ? target.GetAttributeValue<bool>("privavia_canunapproveexpense") : false;
+                                bool newRejectExpense = target.Attributes.Contains("privavia_canunapproveexpenses") ? target.GetAttributeValue<bool>("privavia_canunapproveexpenses") : false;
                                 if (preimagecanapprovetimeposting != newTP)
                                     entity["privavia_canapprovetimepostings"] = newTP;
                                 if (preimagecanapprovetimesheets != newTS)
