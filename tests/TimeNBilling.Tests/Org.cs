@@ -45,7 +45,7 @@ namespace TimeNBilling.Tests
             context.ExecutePluginWith(step, plugin);
         }
 
-        /// <summary>Every record of the organization, as (logical name, id, attribute count).</summary>
+        /// <summary>The records of the given logical names, each with its attributes, as one string to compare.</summary>
         public static string Snapshot(IXrmFakedContext context, params string[] logicalNames) =>
             string.Join("|", logicalNames.SelectMany(n => context.CreateQuery(n).ToList()
                 .Select(e => n + ":" + e.Id + ":" + string.Join(",", e.Attributes.OrderBy(a => a.Key).Select(a => a.Key + "=" + Format(a.Value))))));
