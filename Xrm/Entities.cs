@@ -743,21 +743,6 @@ namespace Xrm
 				this.OnPropertyChanged("createdon");
 			}
 		}
-		
-		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_account")]
-		public Microsoft.Xrm.Sdk.EntityReference privavia_account
-		{
-			get
-			{
-				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_account");
-			}
-			set
-			{
-				this.OnPropertyChanging("privavia_account");
-				this.SetAttributeValue("privavia_account", value);
-				this.OnPropertyChanged("privavia_account");
-			}
-		}
 	}
 	
 	[System.Runtime.Serialization.DataContractAttribute()]
@@ -2056,21 +2041,6 @@ namespace Xrm
 				this.OnPropertyChanging("privavia_milestone");
 				this.SetAttributeValue("privavia_milestone", value);
 				this.OnPropertyChanged("privavia_milestone");
-			}
-		}
-		
-		[Microsoft.Xrm.Sdk.AttributeLogicalNameAttribute("privavia_projectid")]
-		public Microsoft.Xrm.Sdk.EntityReference privavia_projectid
-		{
-			get
-			{
-				return this.GetAttributeValue<Microsoft.Xrm.Sdk.EntityReference>("privavia_projectid");
-			}
-			set
-			{
-				this.OnPropertyChanging("privavia_projectid");
-				this.SetAttributeValue("privavia_projectid", value);
-				this.OnPropertyChanged("privavia_projectid");
 			}
 		}
 	}

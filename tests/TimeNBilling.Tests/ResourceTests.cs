@@ -75,12 +75,13 @@ namespace TimeNBilling.Tests
         }
 
         [Fact]
-        public void JobTaskResources_RefusesTheSameResourceTwiceOnOneJobTask()
+        public void JobTaskResources_RefusesTheSameResourceTwiceOnOneJobTask_ButLetsItsRowBeRenamed()
         {
-            Guid task = Guid.NewGuid(), resource = Guid.NewGuid();
+            Guid task = Guid.NewGuid(), resource = Guid.NewGuid(), row = Guid.NewGuid();
             var org = Org.New(
                 new Entity("privavia_projecttask", task),
-                new Entity("privavia_jobtaskresource", Guid.NewGuid()) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", resource) });
+                new Entity("privavia_jobtaskresource", row) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", resource) });
+            Org.Run(org, new JobTaskResources(), "Update", new Entity("privavia_jobtaskresource", row) { ["privavia_name"] = "Renamed" });
             var again = new Entity("privavia_jobtaskresource", Guid.NewGuid()) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", resource) };
             var another = new Entity("privavia_jobtaskresource", Guid.NewGuid()) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", Guid.NewGuid()) };
 

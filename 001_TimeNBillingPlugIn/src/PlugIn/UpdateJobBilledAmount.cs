@@ -26,9 +26,9 @@ namespace TimeNBilling.PlugIn
                 {
                     Entity BillingLine = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
                     Guid projectId = Guid.Empty;
-                    if (BillingLine.Contains("privavia_projectid"))
+                    if (BillingLine.Contains("privavia_project"))
                     {
-                        projectId = (BillingLine["privavia_projectid"] as EntityReference).Id;
+                        projectId = (BillingLine["privavia_project"] as EntityReference).Id;
                     }
                     else
                     {
@@ -38,11 +38,11 @@ namespace TimeNBilling.PlugIn
                     XrmContext xrm = new XrmContext(service); ;
 
                     decimal totalbillingamount = xrm.privavia_billinglineitemsSet.Where
-                        (bl => bl.privavia_project.Id == projectId && bl.statecode == privavia_billinglineitemsState.Inactive).Sum(bl =>
+                        (bl => bl.privavia_project.Id == projectId && bl.statecode == privavia_billinglineitemsState.Inactive).ToList().Sum(bl =>
                         bl.privavia_totalamount != null ? bl.privavia_totalamount.Value : 0);
 
                     decimal totalnonbilled = xrm.privavia_billinglineitemsSet.Where
-                        (bl => bl.privavia_project.Id == projectId && bl.statecode == privavia_billinglineitemsState.Active).Sum(bl =>
+                        (bl => bl.privavia_project.Id == projectId && bl.statecode == privavia_billinglineitemsState.Active).ToList().Sum(bl =>
                         bl.privavia_totalamount != null ? bl.privavia_totalamount.Value : 0);
 
                     Entity billingamt = new Entity(privavia_project.EntityLogicalName);

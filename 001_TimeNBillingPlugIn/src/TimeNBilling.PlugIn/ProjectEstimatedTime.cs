@@ -69,11 +69,11 @@ namespace TimeNBilling.PlugIn
                                 privavia_project project = ctx.privavia_projectSet.SingleOrDefault(p => p.Id == projectId);
                                 if (estValue >= 0)
                                 {
-                                    project.Attributes["privavia_estimatedhours"] = estValue;
+                                    project.Attributes["privavia_estimatedhours"] = (decimal)estValue;
                                 }
                                 if (actValue >= 0)
                                 {
-                                    project.Attributes["privavia_consumedhours"] = actValue;
+                                    project.Attributes["privavia_consumedhours"] = (decimal)actValue;
                                 }
 
                                 if (project.Contains("privavia_billingtype") && project.Attributes["privavia_billingtype"] != null)
@@ -97,6 +97,7 @@ namespace TimeNBilling.PlugIn
                                 }
 
                                 ctx.UpdateObject(project);
+                                ctx.SaveChanges();
                             }
                         }
                     }

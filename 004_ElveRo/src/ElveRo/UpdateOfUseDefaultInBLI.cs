@@ -40,7 +40,7 @@ namespace ElveRo
                                     isBLIUpdated = true;
                                     target.Attributes["privavia_totalamount"] = new Money(projectTask.privavia_fixedcost.Value);
                                     target.Attributes["privavia_fixedcost"] = new Money(projectTask.privavia_fixedcost.Value);
-                                    target.Attributes["privavia_totalhours"] = 1;
+                                    target.Attributes["privavia_totalhours"] = 1M;
                                     target.Attributes["privavia_perhourcost"] = new Money(0);
                                 }
                             }
@@ -100,7 +100,7 @@ namespace ElveRo
                                         isBLIUpdated = true;
                                         target.Attributes["privavia_totalamount"] = new Money(project.privavia_fixedcost.Value);
                                         target.Attributes["privavia_fixedcost"] = new Money(project.privavia_fixedcost.Value);
-                                        target.Attributes["privavia_totalhours"] = 1;
+                                        target.Attributes["privavia_totalhours"] = 1M;
                                         target.Attributes["privavia_perhourcost"] = new Money(0);
                                     }
                                 }
@@ -165,7 +165,7 @@ namespace ElveRo
                                 isBLIUpdated = true;
                                 target.Attributes["privavia_totalamount"] = new Money(project.privavia_fixedcost.Value);
                                 target.Attributes["privavia_fixedcost"] = new Money(project.privavia_fixedcost.Value);
-                                target.Attributes["privavia_totalhours"] = 1;
+                                target.Attributes["privavia_totalhours"] = 1M;
                                 target.Attributes["privavia_perhourcost"] = new Money(0);
                             }
                         }
@@ -223,7 +223,7 @@ namespace ElveRo
                                 isBLIUpdated = true;
                                 target.Attributes["privavia_totalamount"] = new Money(incident.privavia_fixedcost.Value);
                                 target.Attributes["privavia_fixedcost"] = new Money(incident.privavia_fixedcost.Value);
-                                target.Attributes["privavia_totalhours"] = 1;
+                                target.Attributes["privavia_totalhours"] = 1M;
                             }
                         }
                         if (incident.privavia_billingtype.Value == 468780001)//per hour
@@ -278,7 +278,7 @@ namespace ElveRo
                             isBLIUpdated = true;
                             target.Attributes["privavia_totalamount"] = new Money(0);
                             target.Attributes["privavia_fixedcost"] = new Money(0);
-                            target.Attributes["privavia_totalhours"] = 1;
+                            target.Attributes["privavia_totalhours"] = 1M;
                             target.Attributes["privavia_perhourcost"] = new Money(0);
                         }
                         if (account.privavia_billingtype.Value == 468780001)//per hour
@@ -333,7 +333,7 @@ namespace ElveRo
                             isBLIUpdated = true;
                             target.Attributes["privavia_totalamount"] = new Money(0);
                             target.Attributes["privavia_fixedcost"] = new Money(0);
-                            target.Attributes["privavia_totalhours"] = 1;
+                            target.Attributes["privavia_totalhours"] = 1M;
                             target.Attributes["privavia_perhourcost"] = new Money(0);
                         }
                         if (contact.privavia_billingtype.Value == 468780001)//per hour

@@ -49,7 +49,7 @@ namespace TimeNBilling.PlugIn
                                         update = true;
                                         bliEnt_Target.Attributes["privavia_totalamount"] = new Money(projectTask.privavia_fixedcost.Value);
                                         bliEnt_Target.Attributes["privavia_fixedcost"] = projectTask.privavia_fixedcost;
-                                        bliEnt_Target.Attributes["privavia_totalhours"] = 1;
+                                        bliEnt_Target.Attributes["privavia_totalhours"] = 1M;
                                         bliEnt_Target.Attributes["privavia_perhourcost"] = new Money( 0);
                                     }
                                 }
@@ -99,7 +99,7 @@ namespace TimeNBilling.PlugIn
                                             update = true;
                                             bliEnt_Target.Attributes["privavia_totalamount"] = new Money(project.privavia_fixedcost.Value);
                                             bliEnt_Target.Attributes["privavia_fixedcost"] = project.privavia_fixedcost;
-                                            bliEnt_Target.Attributes["privavia_totalhours"] = 1;
+                                            bliEnt_Target.Attributes["privavia_totalhours"] = 1M;
                                             bliEnt_Target.Attributes["privavia_perhourcost"] = new Money( 0);
                                         }
                                     }
@@ -156,7 +156,7 @@ namespace TimeNBilling.PlugIn
                                     update = true;
                                     bliEnt_Target.Attributes["privavia_totalamount"] = new Money(project.privavia_fixedcost.Value);
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = project.privavia_fixedcost;
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = 1;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = 1M;
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = new Money( 0);
                                 }
                             }
@@ -206,7 +206,7 @@ namespace TimeNBilling.PlugIn
                                     update = true;
                                     bliEnt_Target.Attributes["privavia_totalamount"] = new Money(incident.privavia_fixedcost.Value);
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = incident.privavia_fixedcost;
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = 1;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = 1M;
                                 }
                             }
                             if (incident.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)
@@ -253,7 +253,7 @@ namespace TimeNBilling.PlugIn
                                 update = true;
                                 bliEnt_Target.Attributes["privavia_totalamount"] = new Money(0);
                                 bliEnt_Target.Attributes["privavia_fixedcost"] = new Money(0);
-                                bliEnt_Target.Attributes["privavia_totalhours"] = 1;
+                                bliEnt_Target.Attributes["privavia_totalhours"] = 1M;
                             }
                             if (account.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)
                             {
@@ -296,8 +296,8 @@ namespace TimeNBilling.PlugIn
                                 bliEnt_Target.Attributes["privavia_billingtype"] = contact.privavia_billingtype;
                                 update = true;
                                 bliEnt_Target.Attributes["privavia_totalamount"] = new Money(0);
-                                bliEnt_Target.Attributes["privavia_fixedcost"] = 0;
-                                bliEnt_Target.Attributes["privavia_totalhours"] = 1;
+                                bliEnt_Target.Attributes["privavia_fixedcost"] = new Money(0);
+                                bliEnt_Target.Attributes["privavia_totalhours"] = 1M;
                                 bliEnt_Target.Attributes["privavia_billingtype"] = contact.privavia_billingtype;
                             }
                             if (contact.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)
@@ -333,7 +333,7 @@ namespace TimeNBilling.PlugIn
                     if (update != true)
                     {
                         bliEnt_Target.Attributes["privavia_totalamount"] = new Money(0);
-                        bliEnt_Target.Attributes["privavia_perhourcost"] = 0;
+                        bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(0);
                         bliEnt_Target.Attributes["privavia_totalhours"] = consumedHours(xrmContext, context);
                     }
                 }

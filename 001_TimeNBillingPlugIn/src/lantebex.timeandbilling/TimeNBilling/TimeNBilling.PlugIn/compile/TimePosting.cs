@@ -375,7 +375,7 @@ namespace TimeNBilling.PlugIn
                                     || (!(bli.Contains("privavia_project")) && !(bli.Contains("privavia_projecttask")) && !(bli.Contains("privavia_caseid")) && !(bli.Contains("privavia_accounttnb")) && bli.privavia_contacttnb != null && bli.privavia_contacttnb.Id == ent.privavia_contacttnb.Id)//for Contact
                                     || (!(bli.Contains("privavia_project")) && !(bli.Contains("privavia_projecttask")) && !(bli.Contains("privavia_caseid")) && bli.lantebex_account != null && bli.lantebex_account.Id == ent.privavia_accountid.Id)//for Account
                                     || (!(bli.Contains("privavia_project")) && !(bli.Contains("privavia_projecttask")) && !(bli.Contains("privavia_caseid")) && !(bli.Contains("lantebex_account")) && bli.lantebex_contactid != null && bli.lantebex_contactid.Id == ent.privavia_contactid.Id)//for Contact
-                                    || (!(bli.Contains("privavia_projecttaskid")) && bli.Contains("privavia_project") && bli.privavia_project.Id == ent.privavia_projectid.Id))//for job
+                                    || (!(bli.Contains("privavia_projecttask")) && bli.Contains("privavia_project") && bli.privavia_project.Id == ent.privavia_projectid.Id))//for job
                                 {
                                     if (ent.Attributes.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
                                     {
@@ -517,16 +517,16 @@ namespace TimeNBilling.PlugIn
                                     if (customertype == 3)
                                     {
                                      if (accordingCharged.Contains("privavia_accounttnb") && accordingCharged.Attributes["privavia_accounttnb"] != null)
-                                       newBillingLineItem.Attributes["privavia_accounttnb"] = ((EntityReference)ent.Attributes["privavia_accounttnb"]).Id;
+                                       newBillingLineItem.Attributes["privavia_accounttnb"] = ((EntityReference)ent.Attributes["privavia_accounttnb"]);
                                      if (accordingCharged.Contains("privavia_contacttnb") && accordingCharged.Attributes["privavia_contacttnb"] != null)
-                                       newBillingLineItem.Attributes["privavia_contacttnb"] = ((EntityReference)ent.Attributes["privavia_contacttnb"]).Id;
+                                       newBillingLineItem.Attributes["privavia_contacttnb"] = ((EntityReference)ent.Attributes["privavia_contacttnb"]);
                                     }
                                     else
                                     {
                                         if (accordingCharged.Contains("privavia_account") && accordingCharged.Attributes["privavia_account"] != null)
-                                            newBillingLineItem.Attributes["lantebex_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]).Id;
+                                            newBillingLineItem.Attributes["lantebex_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]);
                                         if (accordingCharged.Contains("privavia_contactid") && accordingCharged.Attributes["privavia_contactid"] != null)
-                                            newBillingLineItem.Attributes["lantebex_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]).Id;
+                                            newBillingLineItem.Attributes["lantebex_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]);
                                     }  
                                 }
                                 newBillingLineItem.Attributes["privavia_description"] = strDesc;
@@ -633,7 +633,7 @@ namespace TimeNBilling.PlugIn
                                         || (!entbli.Contains("privavia_project") && entbli.Contains("privavia_projecttask") && ((EntityReference)entbli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id)//for task
                                         || (!(entbli.Contains("privavia_project")) && !(entbli.Contains("privavia_projecttask")) && !(entbli.Contains("privavia_caseid")) && ((EntityReference)entbli.Attributes["lantebex_account"]).Id == ent.privavia_accountid.Id)//for Account
                                         || (!(entbli.Contains("privavia_project")) && !(entbli.Contains("privavia_projecttask")) && !(entbli.Contains("privavia_caseid")) && !(entbli.Contains("lantebex_account")) && ((EntityReference)entbli.Attributes["lantebex_contactid"]).Id == ent.privavia_contactid.Id)//for Contact
-                                        || (!(entbli.Contains("privavia_projecttaskid")) && entbli.Contains("privavia_project") && ((EntityReference)entbli.Attributes["privavia_project"]).Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id))//for job
+                                        || (!(entbli.Contains("privavia_projecttask")) && entbli.Contains("privavia_project") && ((EntityReference)entbli.Attributes["privavia_project"]).Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id))//for job
                                     {
                                         if (ent.Attributes.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
                                         {
@@ -753,16 +753,16 @@ namespace TimeNBilling.PlugIn
                                         if (customertype == 3)
                                         {
                                         if (accordingCharged.Contains("privavia_accounttnb") && accordingCharged.Attributes["privavia_accounttnb"] != null)
-                                            newBillingLineItem.Attributes["privavia_accounttnb"] = ((EntityReference)ent.Attributes["privavia_accounttnb"]).Id;
+                                            newBillingLineItem.Attributes["privavia_accounttnb"] = ((EntityReference)ent.Attributes["privavia_accounttnb"]);
                                         if (accordingCharged.Contains("privavia_contacttnb") && accordingCharged.Attributes["privavia_contacttnb"] != null)
-                                            newBillingLineItem.Attributes["privavia_contacttnb"] = ((EntityReference)ent.Attributes["privavia_contacttnb"]).Id;
+                                            newBillingLineItem.Attributes["privavia_contacttnb"] = ((EntityReference)ent.Attributes["privavia_contacttnb"]);
                                         }
                                         else
                                         {
                                             if (accordingCharged.Contains("privavia_account") && accordingCharged.Attributes["privavia_account"] != null)
-                                                newBillingLineItem.Attributes["lantebex_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]).Id;
+                                                newBillingLineItem.Attributes["lantebex_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]);
                                             if (accordingCharged.Contains("privavia_contactid") && accordingCharged.Attributes["privavia_contactid"] != null)
-                                                newBillingLineItem.Attributes["lantebex_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]).Id;
+                                                newBillingLineItem.Attributes["lantebex_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]);
                                         }
                                     }
                                     newBillingLineItem.Attributes["privavia_description"] = strDesc;
