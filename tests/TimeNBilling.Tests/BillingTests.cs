@@ -107,7 +107,7 @@ namespace TimeNBilling.Tests
             Assert.Equal(total, target.GetAttributeValue<Money>("privavia_totalamount").Value);
             Assert.Equal(perHour, target.GetAttributeValue<Money>("privavia_perhourcost").Value);
             Assert.Equal(fixedCost, target.GetAttributeValue<Money>("privavia_fixedcost").Value);
-            Assert.Equal(hours, Convert.ToDecimal(target["privavia_totalhours"]));
+            Assert.Equal((decimal)hours, target["privavia_totalhours"]);
         }
 
         static Entity Posting(Guid bli, int status, int billable, int nonBillable) => new Entity("privavia_timeposting", Guid.NewGuid())

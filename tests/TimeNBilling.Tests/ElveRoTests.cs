@@ -146,6 +146,7 @@ namespace TimeNBilling.Tests
             Assert.Equal(1200m, target.GetAttributeValue<Money>("privavia_totalamount").Value);
             Assert.Equal(1200m, target.GetAttributeValue<Money>("privavia_fixedcost").Value);
             Assert.Equal(0m, target.GetAttributeValue<Money>("privavia_perhourcost").Value);
+            Assert.Equal(1m, target["privavia_totalhours"]);
         }
 
         [Fact]
