@@ -32,10 +32,10 @@ namespace TimeNBillingTimeSheet.PlugIn
                         {
                             //get Timezone bias on current user
                             var setting = crmContent.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
-                            //convert timezone to Utc
+                            //convert Utc to the user's time zone
                             var startDate = (DateTime)sheet["privavia_startdate"];
                             var endDate = (DateTime)sheet["privavia_enddate"];
-                            double timeZone = Math.Abs(Convert.ToDouble(setting["timezonebias"].ToString()));
+                            double timeZone = -Convert.ToDouble(setting["timezonebias"].ToString());
                             startDate = startDate.AddMinutes(timeZone);
                             endDate = endDate.AddMinutes(timeZone);
                             var startDateStr = startDate.ToString("yyyy-MM-dd");
@@ -96,10 +96,10 @@ namespace TimeNBillingTimeSheet.PlugIn
                         {
                             //get Timezone bias on current user
                             var setting = crmContent.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
-                            //convert timezone to Utc
+                            //convert Utc to the user's time zone
                             var startDate = (DateTime)sheet["privavia_startdate"];
                             var endDate = (DateTime)sheet["privavia_enddate"];
-                            double timeZone = Math.Abs(Convert.ToDouble(setting["timezonebias"].ToString()));
+                            double timeZone = -Convert.ToDouble(setting["timezonebias"].ToString());
                             startDate = startDate.AddMinutes(timeZone);
                             endDate = endDate.AddMinutes(timeZone);
                             var startDateStr = startDate.ToString("yyyy-MM-dd");
