@@ -68,7 +68,7 @@ namespace RENVINIATemplates
                             {
                                 if (target.Contains("privavia_jobtemplate") && target.Attributes["privavia_jobtemplate"] != null)
                                 {
-                                    if (updatetarget.Attributes["privavia_jobtemplate"] != target.Attributes["privavia_jobtemplate"])
+                                    if (((EntityReference)updatetarget.Attributes["privavia_jobtemplate"]).Id != ((EntityReference)target.Attributes["privavia_jobtemplate"]).Id)
                                         CreateJobTasksFromTemplate(updatetarget, tasklist, tbcontext, tracingService);
                                 }
                             }

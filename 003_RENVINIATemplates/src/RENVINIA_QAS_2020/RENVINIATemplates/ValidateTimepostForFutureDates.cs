@@ -191,11 +191,11 @@ namespace RENVINIATemplates
                             if (Actualupdate && !nonbillableupdate)
                             {
                                 newactual = Convert.ToInt32(targetentity.Attributes["privavia_actualbillablehours"].ToString());
-                                newnonbillable = Convert.ToInt32(preimage.Attributes["privavia_nonbillablehours"].ToString());
+                                newnonbillable = oldnonbillablehours;
                             }
                             if (!Actualupdate && nonbillableupdate)
                             {
-                                newactual = Convert.ToInt32(preimage.Attributes["privavia_actualbillablehours"].ToString());
+                                newactual = oldactualbillablehours;
                                 newnonbillable = Convert.ToInt32(targetentity.Attributes["privavia_nonbillablehours"].ToString());
                             }
                             if (billableupdated && !Actualupdate && !nonbillableupdate)
