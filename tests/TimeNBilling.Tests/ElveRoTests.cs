@@ -170,6 +170,20 @@ namespace TimeNBilling.Tests
         }
 
         [Fact]
+        public void UpdateOfUseDefaultInBLI_NoBillingTypeOnTaskOrJob_ZeroesTheAmount()
+        {
+            Guid bli = Guid.NewGuid(), task = Guid.NewGuid(), job = Guid.NewGuid();
+            var org = Org.New(BillingLineItemOfTask(bli, task,
+                new Entity("privavia_projecttask", task) { ["privavia_projectid"] = new EntityReference("privavia_project", job) },
+                new Entity("privavia_project", job)));
+
+            var target = SetBackToDefault(org, bli);
+
+            Assert.Equal(0m, target.GetAttributeValue<Money>("privavia_totalamount").Value);
+            Assert.Equal(2m, target["privavia_totalhours"]);
+        }
+
+        [Fact]
         public void UpdateOfUseDefaultInBLI_StillOverridden_LeavesTheTarget()
         {
             Guid bli = Guid.NewGuid(), task = Guid.NewGuid();

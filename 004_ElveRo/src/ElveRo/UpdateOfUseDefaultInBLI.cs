@@ -90,7 +90,7 @@ namespace ElveRo
                         if (projectTask.Contains("privavia_projectid") && (projectTask.Attributes["privavia_projectid"] != null))
                         {
                             var project = _context.privavia_projectSet.Where(p => p.Id == ((EntityReference)projectTask.Attributes["privavia_projectid"]).Id).FirstOrDefault();
-                            if (project != null)
+                            if (project != null && project.privavia_billingtype != null)
                             {
                                 target.Attributes["privavia_billingtype"] = project.privavia_billingtype;
                                 if (project.privavia_billingtype.Value == 468780002)//fixed cost

@@ -98,7 +98,7 @@ namespace ElveRo
                                 trace.Trace("in bli(((((" + entc.Entities.Count + "--");
                                 blirecordguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
                                 var record=xrmContext.privavia_billinglineitemsSet.Where(b=>b.Id==blirecordguid).FirstOrDefault();
-                                Money amnt = new Money(); Money amnt1 = new Money();
+                                Money amnt = record.privavia_totalamount ?? new Money(); Money amnt1 = record.privavia_totalamount ?? new Money();
                                 if (record.privavia_project != null && record.privavia_project.Id == ent.privavia_projectid.Id && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id ||( record.privavia_caseid != null && record.privavia_caseid.Id == ent.privavia_caseid.Id)||(!record.Contains("privavia_project") && record.privavia_project == null && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && record.mtc_account != null && record.mtc_account.Id == ent.privavia_accountid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && !record.Contains("mtc_account") && record.mtc_contactid != null && record.mtc_contactid.Id == ent.privavia_contactid.Id) ||(!record.Contains("privavia_projecttask")&&record.Contains("privavia_project")&&record.privavia_project.Id==ent.privavia_projectid.Id))
                                 {
                                     if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
@@ -199,9 +199,9 @@ namespace ElveRo
                                     if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
                                         dsrce = (ownerEnt["privavia_description"]).ToString();
                                     if (ownerEnt.Contains("privavia_account") && ownerEnt.Attributes["privavia_account"] != null)
-                                        newbli.Attributes["mtc_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]);
+                                        newbli.Attributes["mtc_account"] = ((EntityReference)ownerEnt.Attributes["privavia_account"]);
                                     if (ownerEnt.Contains("privavia_contactid") && ownerEnt.Attributes["privavia_contactid"] != null)
-                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]);
+                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ownerEnt.Attributes["privavia_contactid"]);
                                 }
                                 newbli.Attributes["privavia_description"] = dsrce;
                                
@@ -331,7 +331,7 @@ namespace ElveRo
                                 Guid blirecordguid = new Guid(entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
                                 Entity existingBli = service.Retrieve("privavia_billinglineitems", blirecordguid, new ColumnSet() { AllColumns = true });
                                
-                                if ((existingBli.Contains("privavia_project") && (((EntityReference)existingBli.Attributes["privavia_project"]).Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id)) && (existingBli.Contains("privavia_projecttask") && (((EntityReference)existingBli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id)) || (existingBli.Contains("privavia_caseid") && ((EntityReference)existingBli.Attributes["privavia_caseid"]).Id == ent.privavia_caseid.Id) || (!existingBli.Contains("privavia_project") && existingBli.Contains("privavia_projecttask") && ((EntityReference)existingBli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id) || (!existingBli.Contains("privavia_project") && !existingBli.Contains("privavia_projecttask") && !existingBli.Contains("privavia_caseid") && ((EntityReference)existingBli.Attributes["mtc_account"]).Id == ent.privavia_accountid.Id) || (!existingBli.Contains("privavia_project") && !existingBli.Contains("privavia_projecttask") && !existingBli.Contains("privavia_caseid") && !existingBli.Contains("mtc_account") && ((EntityReference)existingBli.Attributes["mtc_contactid"]).Id == ent.privavia_contactid.Id) || (!existingBli.Contains("privavia_projecttask") && existingBli.Contains("privavia_project") && ((EntityReference)existingBli.Attributes["privavia_project"]).Id == ent.privavia_projectid.Id))
+                                if ((existingBli.Contains("privavia_project") && (((EntityReference)existingBli.Attributes["privavia_project"]).Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id)) && (existingBli.Contains("privavia_projecttask") && (((EntityReference)existingBli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id)) || (existingBli.Contains("privavia_caseid") && ((EntityReference)existingBli.Attributes["privavia_caseid"]).Id == ent.privavia_caseid.Id) || (!existingBli.Contains("privavia_project") && existingBli.Contains("privavia_projecttask") && ((EntityReference)existingBli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id) || (!existingBli.Contains("privavia_project") && !existingBli.Contains("privavia_projecttask") && !existingBli.Contains("privavia_caseid") && existingBli.Contains("mtc_account") && ((EntityReference)existingBli.Attributes["mtc_account"]).Id == ent.privavia_accountid.Id) || (!existingBli.Contains("privavia_project") && !existingBli.Contains("privavia_projecttask") && !existingBli.Contains("privavia_caseid") && !existingBli.Contains("mtc_account") && existingBli.Contains("mtc_contactid") && ((EntityReference)existingBli.Attributes["mtc_contactid"]).Id == ent.privavia_contactid.Id) || (!existingBli.Contains("privavia_projecttask") && existingBli.Contains("privavia_project") && ((EntityReference)existingBli.Attributes["privavia_project"]).Id == ent.privavia_projectid.Id))
                                 {
                                     if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
                                     {
@@ -349,8 +349,8 @@ namespace ElveRo
                                     privavia_billinglineitems upbli = new privavia_billinglineitems
                                     {
                                         Id = existingBli.Id,
-                                        privavia_totalhours = timeInHours + Convert.ToDecimal(existingBli.Attributes["privavia_totalhours"].ToString()),
-                                        privavia_totalamount = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(resourceEnt.Attributes["privavia_priceperhour"].ToString()) + Convert.ToDecimal(existingBli.GetAttributeValue<Money>("privavia_totalamount").Value)),
+                                        privavia_totalhours = timeInHours + existingBli.GetAttributeValue<decimal>("privavia_totalhours"),
+                                        privavia_totalamount = new Money(Convert.ToDecimal(timeInHours) * resourceEnt.GetAttributeValue<decimal>("privavia_priceperhour") + (existingBli.GetAttributeValue<Money>("privavia_totalamount")?.Value ?? 0)),
                                     };
                                     trace.Trace("in blihhhhh" + entc.Entities.Count);
                                     service.Update(upbli);
@@ -412,9 +412,9 @@ namespace ElveRo
                                     if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
                                         dsrce1 = (ownerEnt["privavia_description"]).ToString();
                                     if (ownerEnt.Contains("privavia_account") && ownerEnt.Attributes["privavia_account"] != null)
-                                        newbli.Attributes["mtc_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]);
+                                        newbli.Attributes["mtc_account"] = ((EntityReference)ownerEnt.Attributes["privavia_account"]);
                                     if (ownerEnt.Contains("privavia_contactid") && ownerEnt.Attributes["privavia_contactid"] != null)
-                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]);
+                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ownerEnt.Attributes["privavia_contactid"]);
                                 }
                                 newbli.Attributes["privavia_description"] = dsrce1;
 
@@ -453,7 +453,7 @@ namespace ElveRo
                                             newbli.Attributes["privavia_totalhours"] = timeInHours;
                                         }
                                         if (billType == 468780000)
-                                           newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(resourceEnt.Attributes["privavia_priceperhour"].ToString()));
+                                           newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * resourceEnt.GetAttributeValue<decimal>("privavia_priceperhour"));
                                        
                                     }
                                 }
@@ -480,6 +480,12 @@ namespace ElveRo
                                 query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, ownerEnt.Attributes["accountid"]));
                             if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                 query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, ownerEnt.Attributes["contactid"]));
+                            if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projecttaskid"]));
+                            if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ownerEnt.Attributes["incidentid"]));
+                            if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && !ent.Contains("privavia_accountid") && !ent.Contains("privavia_contactid"))
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projectid"]));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
                             query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
                             EntityCollection entc = service.RetrieveMultiple(query);
@@ -493,7 +499,7 @@ namespace ElveRo
                             {
                                 Guid blirecordguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
                                 var record=xrmContext.privavia_billinglineitemsSet.Where(b=>b.Id==blirecordguid).FirstOrDefault();
-                                Money amnt = new Money(); Money amnt1 = new Money();
+                                Money amnt = record.privavia_totalamount ?? new Money(); Money amnt1 = record.privavia_totalamount ?? new Money();
                                 if (record.privavia_project != null && record.privavia_project.Id == ent.privavia_projectid.Id && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id || (record.privavia_caseid != null && record.privavia_caseid.Id == ent.privavia_caseid.Id) || (!record.Contains("privavia_project") && record.privavia_project == null && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && record.mtc_account != null && record.mtc_account.Id == ent.privavia_accountid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && !record.Contains("mtc_account") && record.mtc_contactid != null && record.mtc_contactid.Id == ent.privavia_contactid.Id))
                                 {
                                     if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
