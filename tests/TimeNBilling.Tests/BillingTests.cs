@@ -51,20 +51,24 @@ namespace TimeNBilling.Tests
         [InlineData(typeof(PreUpdateOfCase), "incident", true)]
         [InlineData(typeof(PreUpdateOfJob), "privavia_project", true)]
         [InlineData(typeof(PreUpdateOfJobTask), "privavia_projecttask", true)]
-        public void PreUpdate_TakesTheBillingInformationOrClearsIt(Type job, string entity, bool copiesFixedCost)
+        public void PreUpdate_TakesTheBillingInformationOrClearsIt_LeavesOverriddenAndUntouchedUpdates(Type job, string entity, bool copiesFixedCost)
         {
             var org = OrgWithRates();
             var id = Guid.NewGuid();
             var pre = new Entity(entity, id) { ["privavia_overridebillinginformation"] = false };
             var withRates = new Entity(entity, id) { ["privavia_billinginformation"] = new EntityReference("privavia_billinginformation", Rates) };
             var cleared = new Entity(entity, id) { ["privavia_billinginformation"] = null };
+            var overriddenNow = new Entity(entity, id) { ["privavia_billinginformation"] = new EntityReference("privavia_billinginformation", Rates), ["privavia_overridebillinginformation"] = true };
+            var untouched = new Entity(entity, id);
 
-            Org.Run(org, (IPlugin)Activator.CreateInstance(job), "Update", withRates, pre);
-            Org.Run(org, (IPlugin)Activator.CreateInstance(job), "Update", cleared, pre);
+            foreach (var target in new[] { withRates, cleared, overriddenNow, untouched })
+                Org.Run(org, (IPlugin)Activator.CreateInstance(job), "Update", target, pre);
 
             AssertTookRates(withRates, copiesFixedCost);
             Assert.True(cleared.GetAttributeValue<bool>("privavia_overridebillinginformation"));
             Assert.Null(cleared["privavia_billinginformation"]);
+            Assert.False(overriddenNow.Contains("privavia_perhourcost"));
+            Assert.Empty(untouched.Attributes);
         }
 
         [Fact]
@@ -108,6 +112,23 @@ namespace TimeNBilling.Tests
             Assert.Equal(perHour, target.GetAttributeValue<Money>("privavia_perhourcost").Value);
             Assert.Equal(fixedCost, target.GetAttributeValue<Money>("privavia_fixedcost").Value);
             Assert.Equal((decimal)hours, target["privavia_totalhours"]);
+        }
+
+        [Fact]
+        public void UpdateOfUseDefaultInBLI_NoBillingTypeOnTaskOrJob_ZeroesTheAmount()
+        {
+            Guid bli = Guid.NewGuid(), task = Guid.NewGuid(), job = Guid.NewGuid();
+            var org = Org.New(
+                new Entity("privavia_billinglineitems", bli) { ["privavia_projecttask"] = new EntityReference("privavia_projecttask", task), ["privavia_override"] = true },
+                new Entity("privavia_projecttask", task) { ["privavia_projectid"] = new EntityReference("privavia_project", job) },
+                new Entity("privavia_project", job),
+                Posting(bli, status: 2, billable: 150, nonBillable: 30));
+            var target = new Entity("privavia_billinglineitems", bli) { ["privavia_override"] = false };
+
+            Org.Run(org, new TimeNBilling.PlugIn.UpdateOfUseDefaultInBLI(), "Update", target);
+
+            Assert.Equal(0m, target.GetAttributeValue<Money>("privavia_totalamount").Value);
+            Assert.Equal(2m, target["privavia_totalhours"]);
         }
 
         static Entity Posting(Guid bli, int status, int billable, int nonBillable) => new Entity("privavia_timeposting", Guid.NewGuid())

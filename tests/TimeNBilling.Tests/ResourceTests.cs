@@ -44,17 +44,21 @@ namespace TimeNBilling.Tests
         [Fact]
         public void JobResources_RefusesTheSameResourceTwiceOnOneJob()
         {
-            Guid job = Guid.NewGuid(), resource = Guid.NewGuid();
+            Guid job = Guid.NewGuid(), resource = Guid.NewGuid(), elsewhere = Guid.NewGuid();
             var org = Org.New(
                 new Entity("privavia_project", job),
-                new Entity("privavia_projectresource", Guid.NewGuid()) { ["privavia_projectid"] = Ref("privavia_project", job), ["privavia_resourceid"] = Ref("privavia_resource", resource) });
+                new Entity("privavia_projectresource", Guid.NewGuid()) { ["privavia_projectid"] = Ref("privavia_project", job), ["privavia_resourceid"] = Ref("privavia_resource", resource) },
+                new Entity("privavia_projectresource", elsewhere) { ["privavia_projectid"] = Ref("privavia_project", Guid.NewGuid()), ["privavia_resourceid"] = Ref("privavia_resource", resource) });
+            var movedHere = new Entity("privavia_projectresource", elsewhere) { ["privavia_projectid"] = Ref("privavia_project", job) };
             var again = new Entity("privavia_projectresource", Guid.NewGuid()) { ["privavia_projectid"] = Ref("privavia_project", job), ["privavia_resourceid"] = Ref("privavia_resource", resource) };
             var another = new Entity("privavia_projectresource", Guid.NewGuid()) { ["privavia_projectid"] = Ref("privavia_project", job), ["privavia_resourceid"] = Ref("privavia_resource", Guid.NewGuid()) };
 
             var error = Assert.Throws<InvalidPluginExecutionException>(() => Org.Run(org, new JobResources(), "Create", again));
+            var moveError = Assert.Throws<InvalidPluginExecutionException>(() => Org.Run(org, new JobResources(), "Update", movedHere));
             Org.Run(org, new JobResources(), "Create", another);
 
             Assert.Equal("A Job Resources don't have a two roles based on job", error.Message);
+            Assert.Equal(error.Message, moveError.Message);
         }
 
         [Fact]
@@ -77,18 +81,21 @@ namespace TimeNBilling.Tests
         [Fact]
         public void JobTaskResources_RefusesTheSameResourceTwiceOnOneJobTask_ButLetsItsRowBeRenamed()
         {
-            Guid task = Guid.NewGuid(), resource = Guid.NewGuid(), row = Guid.NewGuid();
+            Guid task = Guid.NewGuid(), resource = Guid.NewGuid(), row = Guid.NewGuid(), elsewhere = Guid.NewGuid();
             var org = Org.New(
                 new Entity("privavia_projecttask", task),
-                new Entity("privavia_jobtaskresource", row) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", resource) });
+                new Entity("privavia_jobtaskresource", row) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", resource) },
+                new Entity("privavia_jobtaskresource", elsewhere) { ["privavia_jobtask"] = Ref("privavia_projecttask", Guid.NewGuid()), ["privavia_resource"] = Ref("privavia_resource", resource) });
             Org.Run(org, new JobTaskResources(), "Update", new Entity("privavia_jobtaskresource", row) { ["privavia_name"] = "Renamed" });
             var again = new Entity("privavia_jobtaskresource", Guid.NewGuid()) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", resource) };
             var another = new Entity("privavia_jobtaskresource", Guid.NewGuid()) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", Guid.NewGuid()) };
 
             var error = Assert.ThrowsAny<Exception>(() => Org.Run(org, new JobTaskResources(), "Create", again));
+            var moveError = Assert.ThrowsAny<Exception>(() => Org.Run(org, new JobTaskResources(), "Update", new Entity("privavia_jobtaskresource", elsewhere) { ["privavia_jobtask"] = Ref("privavia_projecttask", task) }));
             Org.Run(org, new JobTaskResources(), "Create", another);
 
             Assert.Equal("A Job Task Resources dont have a two resources based on job task", error.Message);
+            Assert.Equal(error.Message, moveError.Message);
         }
     }
 }

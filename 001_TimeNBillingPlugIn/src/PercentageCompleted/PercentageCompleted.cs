@@ -37,7 +37,7 @@ namespace TimeNBilling.PlugIn
                                 completedpercentage1 = Convert.ToSingle(Task["privavia_percentagecompleted"]);
                             else
                                 completedpercentage1 = 0;
-                            Trace.Trace(Task.Attributes.Contains("privavia_projectid").ToString() + "----" + (Task.Attributes["privavia_projectid"] != null).ToString());
+                            Trace.Trace(Task.Attributes.Contains("privavia_projectid").ToString() + "----" + (Task.GetAttributeValue<EntityReference>("privavia_projectid") != null).ToString());
                             if (Task.Contains("privavia_projectid") && Task.Attributes["privavia_projectid"] != null)
                             {
                                 Trace.Trace("in project");

@@ -110,11 +110,11 @@ namespace TimeNBilling.PlugIn
                     decimal Sum = CaseBudget - amount;
                     if (Sum > 0)
                     {
-                        ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(CaseBudget);
+                        ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(Sum);
                     }
                     else
                     {
-                        ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(CaseBudget);
+                        ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(0);
                     }
                 }
                 service.Update(ProjectDetails);

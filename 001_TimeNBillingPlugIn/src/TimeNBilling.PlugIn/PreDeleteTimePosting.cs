@@ -51,8 +51,8 @@ namespace TimeNBilling.PlugIn
                         enddate = enddate.Value.AddMinutes(temp);
 
                         string sec = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_timesheet'><attribute name='privavia_timesheetid' /><attribute name='privavia_startdate' /><attribute name='privavia_resourceid' /><attribute name='privavia_enddate' /><attribute name='privavia_name' /><attribute name='privavia_billablehours' /><attribute name='privavia_nonbillablehours' /><attribute name='privavia_grandtotal' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_startdate' operator='on-or-before' value='"
-                                      + enddate + "' /><condition attribute='privavia_enddate' operator='on-or-after' value='"
-                                      + enddate + "' /><condition attribute='privavia_resourceid' operator='eq' value='"
+                                      + enddate.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_enddate' operator='on-or-after' value='"
+                                      + enddate.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_resourceid' operator='eq' value='"
                                       + ResourceID + "' /> /></filter></entity></fetch>";
                         var result = service.RetrieveMultiple(new FetchExpression(sec));
 

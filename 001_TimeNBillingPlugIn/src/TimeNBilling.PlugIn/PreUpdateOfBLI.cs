@@ -37,7 +37,7 @@ namespace TimeNBilling.PlugIn
             if (target.Attributes.ContainsKey("privavia_billinginformation") && target.Attributes["privavia_billinginformation"]!=null)
             {
                 
-                if (pre.Attributes.ContainsKey("privavia_overridebillinginformation") &&  !(bool)pre.Attributes["privavia_overridebillinginformation"])
+                if (pre.Attributes.ContainsKey("privavia_overridebillinginformation") &&  !(bool)pre.Attributes["privavia_overridebillinginformation"] && !target.GetAttributeValue<bool>("privavia_overridebillinginformation"))
                 {
                     var billinginformation = crmServiceContext.privavia_billinginformationSet.FirstOrDefault(a => a.Id == ((EntityReference) target.Attributes["privavia_billinginformation"]).Id);
                    
@@ -63,7 +63,7 @@ namespace TimeNBilling.PlugIn
 
 
             }
-            else
+            else if (target.Attributes.ContainsKey("privavia_billinginformation"))
             {
                 target.Attributes["privavia_billinginformation"] = null;
                 target.Attributes["privavia_overridebillinginformation"] = true;

@@ -22,7 +22,7 @@ namespace TimeNBilling.PlugIn
 
             if (target.Attributes.ContainsKey("privavia_billinginformation") && target.Attributes["privavia_billinginformation"] != null)
             {
-                if (preImage.Attributes.ContainsKey("privavia_overridebillinginformation") && !(bool)preImage.Attributes["privavia_overridebillinginformation"])
+                if (preImage.Attributes.ContainsKey("privavia_overridebillinginformation") && !(bool)preImage.Attributes["privavia_overridebillinginformation"] && !target.GetAttributeValue<bool>("privavia_overridebillinginformation"))
                 {
                     var billingRate = xrmContext.privavia_billinginformationSet.Where(a => a.Id == (target.Attributes["privavia_billinginformation"] as EntityReference).Id).FirstOrDefault();
                     if (billingRate.Attributes.Contains("privavia_billingtype") && billingRate.privavia_billingtype != null)
@@ -40,7 +40,7 @@ namespace TimeNBilling.PlugIn
                     }
                 }
             }
-            else
+            else if (target.Attributes.ContainsKey("privavia_billinginformation"))
             {
                 target.Attributes["privavia_billinginformation"] = null;
                 target.Attributes["privavia_overridebillinginformation"] = true;

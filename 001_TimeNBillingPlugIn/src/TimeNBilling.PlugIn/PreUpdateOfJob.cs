@@ -22,7 +22,7 @@ namespace TimeNBilling.PlugIn
 
             if (target.Attributes.Contains("privavia_billinginformation") && target.Attributes["privavia_billinginformation"] != null)
             {
-                if (preImage.Attributes.ContainsKey("privavia_overridebillinginformation") && !(bool)preImage.Attributes["privavia_overridebillinginformation"])
+                if (preImage.Attributes.ContainsKey("privavia_overridebillinginformation") && !(bool)preImage.Attributes["privavia_overridebillinginformation"] && !target.GetAttributeValue<bool>("privavia_overridebillinginformation"))
                 {
 
                     Xrm.privavia_billinginformation billingRate = null;
@@ -50,7 +50,7 @@ namespace TimeNBilling.PlugIn
                     }
                 }
             }
-            else
+            else if (target.Attributes.ContainsKey("privavia_billinginformation"))
             {
                 target.Attributes["privavia_billinginformation"] = null;
                 target.Attributes["privavia_overridebillinginformation"] = true;

@@ -37,7 +37,7 @@ namespace TimeNBilling.PlugIn
 
             if (target.Attributes.ContainsKey("privavia_billinginformation") && target.Attributes["privavia_billinginformation"] != null)
             {
-                if (preEntity.Attributes.ContainsKey("privavia_overridebillinginformation") && !(bool)preEntity["privavia_overridebillinginformation"])
+                if (preEntity.Attributes.ContainsKey("privavia_overridebillinginformation") && !(bool)preEntity["privavia_overridebillinginformation"] && !target.GetAttributeValue<bool>("privavia_overridebillinginformation"))
                 {
                     info = (from a in ctx.privavia_billinginformationSet where a.Id == ((EntityReference)target.Attributes["privavia_billinginformation"]).Id select a).FirstOrDefault();
 
@@ -62,7 +62,7 @@ namespace TimeNBilling.PlugIn
                     target.Attributes["privavia_fixedcost"] = info.privavia_fixedcost;
                 }
             }
-            else
+            else if (target.Attributes.ContainsKey("privavia_billinginformation"))
             {
                 target.Attributes["privavia_billinginformation"] = null;
                 target.Attributes["privavia_overridebillinginformation"] = true;

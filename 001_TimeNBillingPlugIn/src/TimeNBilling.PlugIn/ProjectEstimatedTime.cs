@@ -104,6 +104,7 @@ namespace TimeNBilling.PlugIn
                 }
                 catch (Exception ex)
                 {
+                    throw new InvalidPluginExecutionException(ex.Message);
                 }
             }
             else

@@ -36,7 +36,8 @@ namespace TimenBillingPlugin
                     var CurrentJobresource = xrmcontext.privavia_projectresourceSet.SingleOrDefault(pr => pr.Id == entity.Id);
                     if (entity.Contains("privavia_projectid") && entity["privavia_projectid"] != null)
                     {
-                        ValidationofResources(entity);
+                        CurrentJobresource["privavia_projectid"] = entity["privavia_projectid"];
+                        ValidationofResources(CurrentJobresource);
                     }
                     else if (!entity.Contains("privavia_projectid") && CurrentJobresource.Contains("privavia_projectid") && CurrentJobresource["privavia_projectid"] != null)
                     {
@@ -122,7 +123,7 @@ namespace TimenBillingPlugin
         }
 
 
-        private Xrm.XrmContext xrmcontext = null;
-        private Entity entity = null;
+        [ThreadStatic] private static Xrm.XrmContext xrmcontext = null;
+        [ThreadStatic] private static Entity entity = null;
     }
 }

@@ -39,7 +39,8 @@ namespace TimenBillingPlugin
                     var CurrentJobTaskresource = xrmcontext.privavia_jobtaskresourceSet.SingleOrDefault(jtr => jtr.Id == entity.Id);
                     if (entity.Contains("privavia_jobtask") && entity["privavia_jobtask"] != null)
                     {
-                        ValidationOfResources(entity);
+                        CurrentJobTaskresource["privavia_jobtask"] = entity["privavia_jobtask"];
+                        ValidationOfResources(CurrentJobTaskresource);
                     }
                     else if (!entity.Contains("privavia_jobtask") && CurrentJobTaskresource.Contains("privavia_jobtask") && CurrentJobTaskresource["privavia_jobtask"] != null)
                     {
@@ -76,7 +77,7 @@ namespace TimenBillingPlugin
 
 
         }
-        private Xrm.XrmContext xrmcontext = null;
-        private Entity entity = null;
+        [ThreadStatic] private static Xrm.XrmContext xrmcontext = null;
+        [ThreadStatic] private static Entity entity = null;
     }
 }

@@ -138,10 +138,10 @@ namespace TimeNBilling.PlugIn
                         //if the case is for Staff Augmentation
                         if (billingType == 468780000)
                         {
-                            if (blitodelete != null)
+                            if (blitodelete != null && blitodelete.privavia_resource != null)
                                 workedTimePerHourCost = (from a in _context.privavia_resourceSet
                                                          where a.Id == blitodelete.privavia_resource.Id
-                                                         select a).FirstOrDefault().privavia_priceperhour.Value;
+                                                         select a).FirstOrDefault()?.privavia_priceperhour ?? 0;
                         }
                         decimal newHours = 0;
                         //If the billing line item was found

@@ -80,6 +80,8 @@ namespace TimeNBilling.PlugIn
                          {
                              if (resourcegroup.Attributes.Contains("privavia_defaultworktypeid"))
                                  defaultworktypeId = ((EntityReference)resourcegroup["privavia_defaultworktypeid"]).Id;
+                             if (worktypeRelation && relatedEntities != null && context.MessageName.ToString() == "Disassociate" && relatedEntities.Any(r => r.Id == defaultworktypeId))
+                                 throw new InvalidPluginExecutionException("Cannot Disassociate this Worktype as it is the defaultworktype");
                              string fetchXML = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + entityRef.Id + "' /><condition attribute='privavia_defaultworktypeid' operator='eq' value='" + defaultworktypeId + "' /></filter></entity></fetch>";
                              EntityCollection entityCollection = service.RetrieveMultiple(new FetchExpression(fetchXML));
                              if (entityCollection.Entities.Count() != 0 )

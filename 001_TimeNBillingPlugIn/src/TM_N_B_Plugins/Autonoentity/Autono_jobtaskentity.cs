@@ -85,6 +85,7 @@ namespace TimeNBilling.PlugIn
                                     if (ex.InnerException.InnerException != null)
                                     { throw new InvalidPluginExecutionException("hi 3" + ex.InnerException.InnerException.Message.ToString()); }
                                 }
+                                throw;
                             }
                             
                         }
@@ -129,6 +130,7 @@ namespace TimeNBilling.PlugIn
                                 if (ex.InnerException.InnerException != null)
                                 { throw new InvalidPluginExecutionException("hi 4" + ex.InnerException.InnerException.Message.ToString()); }
                             }
+                            throw;
                         }
                         #endregion
                     }
@@ -179,6 +181,7 @@ namespace TimeNBilling.PlugIn
                                     if (ex.InnerException.InnerException != null)
                                     { throw new InvalidPluginExecutionException("hi 6" + ex.InnerException.InnerException.Message.ToString()); }
                                 }
+                                throw;
 
                             }
 

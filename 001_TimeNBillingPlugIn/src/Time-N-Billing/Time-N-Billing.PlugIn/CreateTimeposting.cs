@@ -429,7 +429,7 @@ namespace TimeNBilling.PlugIn
                         tbContext.SaveChanges();
                     }
 
-                    if (target.LogicalName == privavia_timeposting.EntityLogicalName)
+                    if (target.LogicalName == privavia_timeposting.EntityLogicalName && target.Attributes.Contains(privavia_timeposting.Fields.privavia_ResourceId))
                     {
                         getexecute_create_update(target, context, tbContext, service, trcing);
                     }
@@ -535,6 +535,8 @@ namespace TimeNBilling.PlugIn
                     string timepostdt = String.Format("{0:yyyy-M-d}", targetdate);
                     trcing.Trace("timepostdate:" + timepostdt);
                     UpdateTimeSheet(service, trcing, targetdate, timepostresourceid);
+                    if (target.GetAttributeValue<DateTime?>(privavia_timeposting.Fields.privavia_timepostdate) != null)
+                        UpdateTimeSheet(service, trcing, getTimeZoneBias(target.GetAttributeValue<DateTime?>(privavia_timeposting.Fields.privavia_timepostdate), context, service), timepostresourceid);
                 }
                 if (!preTimepostDifferent)
                 {
@@ -550,7 +552,7 @@ namespace TimeNBilling.PlugIn
         }
         public void UpdateTimeSheet(IOrganizationService service, ITracingService trcing, DateTime? timepostdt, Guid timepostresourceid)
         {
-            string fetchTmSht = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_timesheet'><attribute name='privavia_timesheetid' /><attribute name='privavia_startdate' /><attribute name='privavia_resourceid' /><attribute name='privavia_enddate' /><attribute name='privavia_name' /><attribute name='privavia_billablehours' /><attribute name='privavia_nonbillablehours' /><attribute name='privavia_grandtotal' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_startdate' operator='on-or-before' value='" + timepostdt + "' /><condition attribute='privavia_enddate' operator='on-or-after' value='" + timepostdt + "' /><condition attribute='privavia_resourceid' operator='eq' value='" + timepostresourceid + @"' /> /></filter></entity></fetch>";
+            string fetchTmSht = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_timesheet'><attribute name='privavia_timesheetid' /><attribute name='privavia_startdate' /><attribute name='privavia_resourceid' /><attribute name='privavia_enddate' /><attribute name='privavia_name' /><attribute name='privavia_billablehours' /><attribute name='privavia_nonbillablehours' /><attribute name='privavia_grandtotal' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_startdate' operator='on-or-before' value='" + timepostdt.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_enddate' operator='on-or-after' value='" + timepostdt.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_resourceid' operator='eq' value='" + timepostresourceid + @"' /> /></filter></entity></fetch>";
 
             EntityCollection tmshtrc = service.RetrieveMultiple(new FetchExpression(fetchTmSht));
 
@@ -569,8 +571,8 @@ namespace TimeNBilling.PlugIn
         <attribute name='privavia_nonbillablehours' alias='nonBillableHours' aggregate='sum' /> 
         <attribute name='privavia_billablehours' alias='totalHours' aggregate='sum' />
          <filter type='and'>
-      <condition attribute='privavia_timepostdate' operator='on-or-after' value='" + dr["privavia_startdate"] + @"' />
-      <condition attribute='privavia_timepostdate' operator='on-or-before' value='" + dr["privavia_enddate"] + @"' />
+      <condition attribute='privavia_timepostdate' operator='on-or-after' value='" + ((DateTime)dr["privavia_startdate"]).ToString("yyyy-MM-dd") + @"' />
+      <condition attribute='privavia_timepostdate' operator='on-or-before' value='" + ((DateTime)dr["privavia_enddate"]).ToString("yyyy-MM-dd") + @"' />
       <condition attribute='privavia_resourceid' operator='eq' value='" + ((EntityReference)dr["privavia_resourceid"]).Id + @"' />
     </filter> 
     </entity> 

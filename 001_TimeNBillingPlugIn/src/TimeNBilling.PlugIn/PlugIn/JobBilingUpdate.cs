@@ -69,7 +69,7 @@ namespace TimeNBilling.PlugIn
                             var Job = XrmCon.privavia_projectSet.Where(J => J.Id == Blitem.privavia_project.Id).FirstOrDefault();
                             decimal noBilledAmt = XrmCon.privavia_billinglineitemsSet.Where(bl => bl.privavia_project.Id == Blitem.privavia_project.Id && bl.statuscode == new OptionSetValue(1)).ToList().Sum(a => a.privavia_totalamount != null ? a.privavia_totalamount.Value : 0);
                             decimal totalExpense = XrmCon.privavia_expenseSet.Where(E => E.privavia_job.Id == Blitem.privavia_project.Id && E.statuscode == new OptionSetValue(468780002)).ToList().Sum(a => a.privavia_amount != null ? a.privavia_amount.Value : 0);
-                            decimal afterDelete = noBilledAmt - Convert.ToDecimal(amount);
+                            decimal afterDelete = noBilledAmt - (Blitem.statuscode?.Value == 1 ? Convert.ToDecimal(amount) : 0);
                             decimal billedAmt = XrmCon.privavia_billinglineitemsSet.Where(bl => bl.privavia_project.Id == Blitem.privavia_project.Id && bl.statuscode == new OptionSetValue(2)).ToList().Sum(a => a.privavia_totalamount != null ? a.privavia_totalamount.Value : 0);
                             decimal billedExpenseAmt = XrmCon.privavia_expenseSet.Where(E => E.privavia_job.Id == Blitem.privavia_project.Id && E.statuscode == new OptionSetValue(2) && E.privavia_isbilled == true).ToList().Sum(a => a.privavia_amount != null ? a.privavia_amount.Value : 0);
                             Job.privavia_nobilledamount = new Money(totalExpense + afterDelete);

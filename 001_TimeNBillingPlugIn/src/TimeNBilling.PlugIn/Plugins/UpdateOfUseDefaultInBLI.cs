@@ -89,7 +89,7 @@ namespace TimeNBilling.PlugIn
                             if (projectTask.Contains("privavia_projectid") && projectTask.Attributes["privavia_projectid"] != null)
                             {
                                 privavia_project project = xrmContext.privavia_projectSet.Where(p => p.Id == ((EntityReference)projectTask.Attributes["privavia_projectid"]).Id).FirstOrDefault();
-                                if (project != null)
+                                if (project != null && project.privavia_billingtype != null)
                                 {
                                     bliEnt_Target.Attributes["privavia_billingtype"] = project.privavia_billingtype;
                                     if (project.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Fixed)

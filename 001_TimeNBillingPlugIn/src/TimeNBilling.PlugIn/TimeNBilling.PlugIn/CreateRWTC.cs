@@ -154,7 +154,7 @@ namespace TimeNBilling.PlugIn
                                             {
                                                 objqwtc = item2;
                                                 Guid workType = objqwtc.Attributes.Contains("privavia_defaultworktypeid") ? objqwtc.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
-                                                if (workType == defWorktypeId)
+                                                if (workType == oldPreResourceWType)
                                                 {
                                                     objqwtc["privavia_resourceid"] = (new EntityReference("privavia_resource", fresourceWT.Entities[j].Id));
                                                     objqwtc["privavia_cost"] = (new Money(prTotalCost));
@@ -180,7 +180,7 @@ namespace TimeNBilling.PlugIn
                                     {
                                         string fRWCT2 = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + item.Id + "' /></filter></entity></fetch>";
                                         EntityCollection fRWCT3 = service.RetrieveMultiple(new FetchExpression(fRWCT2));
-                                        if (fRWCT3.Entities.Count() != 0)
+                                        if (fRWCT3.Entities.Any(e => (e.GetAttributeValue<EntityReference>("privavia_defaultworktypeid")?.Id ?? Guid.Empty) == defWorktypeId))
                                         {
                                             foreach (var item2 in fRWCT3.Entities)
                                             {
@@ -222,7 +222,7 @@ namespace TimeNBilling.PlugIn
                                                 {
                                                     objqwtc = item2;
                                                     Guid defAWT = objqwtc.Attributes.Contains("privavia_defaultworktypeid") ? objqwtc.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
-                                                    if (defAWT == defWorktypeId)
+                                                    if (defAWT == oldPreResourceWType)
                                                     {
                                                         service.Delete("privavia_resourceworktypecost", objqwtc.Id);
                                                     }

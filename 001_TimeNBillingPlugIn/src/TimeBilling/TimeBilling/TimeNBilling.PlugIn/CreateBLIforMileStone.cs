@@ -67,7 +67,8 @@ namespace TimeNBilling.PlugIn
                                 {
                                     var res = _context.privavia_resourceSet.Where(a => ((EntityReference)a["privavia_user"]).Id == ((EntityReference)milestone.Attributes["ownerid"]).Id).FirstOrDefault();
 
-                                    objBLI.Attributes["privavia_resource"] = new EntityReference("privavia_resource", res.Id);
+                                    if (res != null)
+                                        objBLI.Attributes["privavia_resource"] = new EntityReference("privavia_resource", res.Id);
                                 }
                                 objBLI.Attributes["privavia_override"] = false;
                                 if (tempBillingType == 468780003 && milestone.Contains("privavia_fixedcost") && milestone.Attributes["privavia_fixedcost"] != null)

@@ -366,7 +366,7 @@ namespace TimeNBilling.PlugIn
                                 Xrm.privavia_billinglineitems bli = (from b in ctx.privavia_billinglineitemsSet
                                                                   where b.Id == blirecordguid
                                                                   select b).FirstOrDefault();
-                                Money totalMoney = new Money();
+                                Money totalMoney = bli.privavia_totalamount ?? new Money();
                                 Money totalMoneyofFix = new Money();
                                 if ((bli.privavia_project != null && bli.privavia_project.Id == ent.privavia_projectid.Id && bli.privavia_projecttask != null && bli.privavia_projecttask.Id == ent.privavia_projecttaskid.Id)//for task
                                     || (bli.privavia_caseid != null && bli.privavia_caseid.Id == ent.privavia_caseid.Id)//for case
@@ -608,7 +608,7 @@ namespace TimeNBilling.PlugIn
                                     if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
                                         query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_accountid"]))));
                                     if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
-                                        query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_contacttnb"]))));
+                                        query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_contactid"]))));
                                 }
                                 else
                                 {
@@ -631,8 +631,8 @@ namespace TimeNBilling.PlugIn
                                     if ((entbli.Contains("privavia_project") && ((EntityReference)entbli.Attributes["privavia_project"]).Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id && entbli.Contains("privavia_projecttask") && ((EntityReference)entbli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id)//for task
                                         || (entbli.Contains("privavia_caseid") && ((EntityReference)entbli.Attributes["privavia_caseid"]).Id == ent.privavia_caseid.Id)//for case
                                         || (!entbli.Contains("privavia_project") && entbli.Contains("privavia_projecttask") && ((EntityReference)entbli.Attributes["privavia_projecttask"]).Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id)//for task
-                                        || (!(entbli.Contains("privavia_project")) && !(entbli.Contains("privavia_projecttask")) && !(entbli.Contains("privavia_caseid")) && ((EntityReference)entbli.Attributes["lantebex_account"]).Id == ent.privavia_accountid.Id)//for Account
-                                        || (!(entbli.Contains("privavia_project")) && !(entbli.Contains("privavia_projecttask")) && !(entbli.Contains("privavia_caseid")) && !(entbli.Contains("lantebex_account")) && ((EntityReference)entbli.Attributes["lantebex_contactid"]).Id == ent.privavia_contactid.Id)//for Contact
+                                        || (!(entbli.Contains("privavia_project")) && !(entbli.Contains("privavia_projecttask")) && !(entbli.Contains("privavia_caseid")) && entbli.Contains("lantebex_account") && ((EntityReference)entbli.Attributes["lantebex_account"]).Id == ent.privavia_accountid.Id)//for Account
+                                        || (!(entbli.Contains("privavia_project")) && !(entbli.Contains("privavia_projecttask")) && !(entbli.Contains("privavia_caseid")) && !(entbli.Contains("lantebex_account")) && entbli.Contains("lantebex_contactid") && ((EntityReference)entbli.Attributes["lantebex_contactid"]).Id == ent.privavia_contactid.Id)//for Contact
                                         || (!(entbli.Contains("privavia_projecttask")) && entbli.Contains("privavia_project") && ((EntityReference)entbli.Attributes["privavia_project"]).Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id))//for job
                                     {
                                         if (ent.Attributes.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
@@ -644,12 +644,12 @@ namespace TimeNBilling.PlugIn
                                                     dblBillableHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60;
                                                     if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
                                                         dblBillableHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60 - Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60;
-                                                    entbli.Attributes["privavia_totalhours"] = dblBillableHours + Convert.ToDecimal(entbli.Attributes["privavia_totalhours"].ToString());
+                                                    entbli.Attributes["privavia_totalhours"] = dblBillableHours + entbli.GetAttributeValue<decimal>("privavia_totalhours");
                                                 }
                                                 Entity resource = service.Retrieve("privavia_resource", ((EntityReference)ent.Attributes["privavia_resourceid"]).Id, new ColumnSet(true));
                                                 if (numBillType == 468780000)
                                                 {
-                                                    entbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(resource.Attributes["privavia_priceperhour"].ToString()) + Convert.ToDecimal(entbli.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                    entbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * resource.GetAttributeValue<decimal>("privavia_priceperhour") + (entbli.GetAttributeValue<Money>("privavia_totalamount")?.Value ?? 0));
                                                 }
                                             }
                                         }
@@ -795,7 +795,7 @@ namespace TimeNBilling.PlugIn
                                                 newBillingLineItem.Attributes["privavia_totalhours"] = dblBillableHours;
                                             }
                                             if (numBillType == 468780000)
-                                                newBillingLineItem.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(resource.Attributes["privavia_priceperhour"].ToString()));
+                                                newBillingLineItem.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * resource.GetAttributeValue<decimal>("privavia_priceperhour"));
 
                                         }
                                     }
@@ -828,9 +828,9 @@ namespace TimeNBilling.PlugIn
                             if (customertype == 3)
                             {
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_accounttnb"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_accountid"]))));
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_contacttnb"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_contactid"]))));
                             }
                             else
                             {
@@ -839,6 +839,12 @@ namespace TimeNBilling.PlugIn
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                     query.Criteria.AddCondition(new ConditionExpression("lantebex_contactid", ConditionOperator.Equal, ((accordingCharged.Attributes["contactid"]))));
                             }
+                            if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_projecttaskid"]))));
+                            if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ((accordingCharged.Attributes["incidentid"]))));
+                            if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && !ent.Contains("privavia_accountid") && !ent.Contains("privavia_contactid") && !ent.Contains("privavia_accounttnb") && !ent.Contains("privavia_contacttnb"))
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_projectid"]))));
                             query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
@@ -851,6 +857,7 @@ namespace TimeNBilling.PlugIn
                                 Xrm.privavia_billinglineitems bli = (from b in ctx.privavia_billinglineitemsSet
                                                                   where b.Id == blirecordguid
                                                                   select b).FirstOrDefault();
+                                totalMoneyofFix = bli.privavia_totalamount ?? totalMoneyofFix;
                              if ((bli.privavia_project != null && bli.privavia_project.Id == ent.privavia_projectid.Id && bli.privavia_projecttask != null && bli.privavia_projecttask.Id == ent.privavia_projecttaskid.Id)//for task
                                     || (bli.privavia_caseid != null && bli.privavia_caseid.Id == ent.privavia_caseid.Id)//for case
                                     || (!bli.Contains("privavia_project") && bli.privavia_project == null && bli.privavia_projecttask != null && bli.privavia_projecttask.Id == ent.privavia_projecttaskid.Id)//for task
