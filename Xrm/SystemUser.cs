@@ -4,8 +4,7 @@ namespace Xrm
 {
 	/// <summary>
 	/// SystemUser's own part: its constructor and events. The relationship properties stand in the
-	/// five pieces of the first commit (Converted_Plugins/SystemUser.cs, new_SystemUser.cs,
-	/// plugInsFile/.../SystemUsers.cs, Sdk/CrmSchema.cs, RENVINIA_PlugIns/XrmModels.cs).
+	/// SystemUser.*Relationships.cs files beside it.
 	/// </summary>
 	[System.Runtime.Serialization.DataContractAttribute()]
 	[Microsoft.Xrm.Sdk.Client.EntityLogicalNameAttribute("systemuser")]
