@@ -15,7 +15,7 @@ namespace TimeNBillingTimeSheet.PlugIn
             IPluginExecutionContext context = (IPluginExecutionContext)serviceProvider.GetService(typeof(IPluginExecutionContext));
             IOrganizationServiceFactory serviceFactory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
             IOrganizationService service = serviceFactory.CreateOrganizationService(context.UserId);
-            var crmContent = new Xrm.XrmContext(service);
+            var crmContext = new Xrm.XrmContext(service);
             ITracingService tracer =(ITracingService)serviceProvider.GetService(typeof(ITracingService));
             if (LiceneCheck.checkLicensing(service))
             {
@@ -23,7 +23,7 @@ namespace TimeNBillingTimeSheet.PlugIn
                 if (context.Depth > 1) return;
                 if (context.InputParameters.Contains("EntityMoniker") && context.InputParameters["EntityMoniker"] is EntityReference)
                 {
-                    var sheet = crmContent.privavia_timesheetSet.Where(ts => ts.Id == context.PrimaryEntityId).FirstOrDefault();
+                    var sheet = crmContext.privavia_timesheetSet.Where(ts => ts.Id == context.PrimaryEntityId).FirstOrDefault();
                     var statusCode = ((OptionSetValue)context.InputParameters["Status"]).Value;
                     var stateCode = ((OptionSetValue)context.InputParameters["State"]).Value;
                     
@@ -31,7 +31,7 @@ namespace TimeNBillingTimeSheet.PlugIn
                         if(statusCode==468780002)
                         {
                             //get Timezone bias on current user
-                            var setting = crmContent.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
+                            var setting = crmContext.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
                             //convert Utc to the user's time zone
                             var startDate = (DateTime)sheet["privavia_startdate"];
                             var endDate = (DateTime)sheet["privavia_enddate"];
@@ -95,7 +95,7 @@ namespace TimeNBillingTimeSheet.PlugIn
                         if (statusCode == 1)
                         {
                             //get Timezone bias on current user
-                            var setting = crmContent.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
+                            var setting = crmContext.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
                             //convert Utc to the user's time zone
                             var startDate = (DateTime)sheet["privavia_startdate"];
                             var endDate = (DateTime)sheet["privavia_enddate"];
