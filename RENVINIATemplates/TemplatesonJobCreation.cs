@@ -32,8 +32,8 @@ namespace RENVINIATemplates
                     if (target.Contains("privavia_jobtemplate") && target.Attributes["privavia_jobtemplate"] != null)
                     {
                         tracingService.Trace("before");
-                        var jobtemp = tbcontext.privavia_projecttemplateSet.Where(t => t.Id == (target.Attributes["privavia_jobtemplate"] as EntityReference).Id).FirstOrDefault();
-                        tasklist = tbcontext.privavia_jobtasktemplateSet.Where(td => td.privavia_jobtemplate.Id == jobtemp.Id).ToList();
+                        var jobtemplate = tbcontext.privavia_projecttemplateSet.Where(t => t.Id == (target.Attributes["privavia_jobtemplate"] as EntityReference).Id).FirstOrDefault();
+                        tasklist = tbcontext.privavia_jobtasktemplateSet.Where(td => td.privavia_jobtemplate.Id == jobtemplate.Id).ToList();
                         tracingService.Trace("after");
 
 
@@ -51,25 +51,25 @@ namespace RENVINIATemplates
                     if (context.MessageName.ToLower() == "update")
                     {
                         tracingService.Trace("in update");
-                        var updatetarget = new Entity();
+                        var preimage = new Entity();
                         if (context.PreEntityImages.Contains("Pre"))
-                            updatetarget = context.PreEntityImages["Pre"];
-                        if (!updatetarget.Attributes.ContainsKey("privavia_jobtemplate"))
+                            preimage = context.PreEntityImages["Pre"];
+                        if (!preimage.Attributes.ContainsKey("privavia_jobtemplate"))
                         {
                             if (target.Contains("privavia_jobtemplate") && target.Attributes["privavia_jobtemplate"] != null)
                             {
                                 if (tasklist.Count > 0)
-                                    CreateJobTasksFromTemplate(updatetarget, tasklist, tbcontext, tracingService);
+                                    CreateJobTasksFromTemplate(preimage, tasklist, tbcontext, tracingService);
                             }
                         }
-                        if (updatetarget.Attributes.ContainsKey("privavia_jobtemplate"))
+                        if (preimage.Attributes.ContainsKey("privavia_jobtemplate"))
                         {
-                            if (updatetarget.Attributes["privavia_jobtemplate"] != null)
+                            if (preimage.Attributes["privavia_jobtemplate"] != null)
                             {
                                 if (target.Contains("privavia_jobtemplate") && target.Attributes["privavia_jobtemplate"] != null)
                                 {
-                                    if (((EntityReference)updatetarget.Attributes["privavia_jobtemplate"]).Id != ((EntityReference)target.Attributes["privavia_jobtemplate"]).Id)
-                                        CreateJobTasksFromTemplate(updatetarget, tasklist, tbcontext, tracingService);
+                                    if (((EntityReference)preimage.Attributes["privavia_jobtemplate"]).Id != ((EntityReference)target.Attributes["privavia_jobtemplate"]).Id)
+                                        CreateJobTasksFromTemplate(preimage, tasklist, tbcontext, tracingService);
                                 }
                             }
                         }
