@@ -16,7 +16,7 @@ namespace RENVINIATemplates
             IOrganizationServiceFactory _serviceFactory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
             IOrganizationService _service = _serviceFactory.CreateOrganizationService(_context.UserId);
 
-            XrmContext _context1 = new XrmContext(_service);
+            XrmContext _xrmContext = new XrmContext(_service);
 
             if (_context.Depth > 1) { return; }
             DateTime? _timepostdate = null;
@@ -46,7 +46,7 @@ namespace RENVINIATemplates
                     {
                         privavia_resource objresource;
 
-                        objresource = _context1.privavia_resourceSet.Where(r => r.Id == ((EntityReference)target["privavia_resourceid"]).Id).FirstOrDefault();
+                        objresource = _xrmContext.privavia_resourceSet.Where(r => r.Id == ((EntityReference)target["privavia_resourceid"]).Id).FirstOrDefault();
 
                         if (target.Attributes.Contains("privavia_timepostdate"))
                         {
@@ -75,8 +75,8 @@ namespace RENVINIATemplates
                                 _jobtaskid = ((EntityReference)target["privavia_projecttaskid"]).Id;
                                 if (_jobtaskid != System.Guid.Empty)
                                 {
-                                    Boolean _canaccesstimepostfjobtask = (objresource.Contains("privavia_cantimepostforjobtask")) ? objresource.GetAttributeValue<Boolean>("privavia_cantimepostforjobtask") : false;
-                                    if (!_canaccesstimepostfjobtask)
+                                    Boolean _canaccesstimepostforjobtask = (objresource.Contains("privavia_cantimepostforjobtask")) ? objresource.GetAttributeValue<Boolean>("privavia_cantimepostforjobtask") : false;
+                                    if (!_canaccesstimepostforjobtask)
                                     {
                                         throw new InvalidPluginExecutionException("Do not have privilages to TimePost for JobTask");
                                     }
@@ -161,8 +161,7 @@ namespace RENVINIATemplates
 
                     if (_context.PreEntityImages.Contains("preimage"))
                     {
-                        Entity preimage = new Entity();
-                        preimage = _context.PreEntityImages["preimage"];
+                        Entity preimage = _context.PreEntityImages["preimage"];
 
                         oldnonbillablehours = (preimage.Attributes.Contains("privavia_nonbillablehours")) ? Convert.ToInt32(preimage["privavia_nonbillablehours"].ToString()) : 0;
                         oldactualbillablehours = (preimage.Attributes.Contains("privavia_actualbillablehours")) ? Convert.ToInt32(preimage["privavia_actualbillablehours"]) : 0;
@@ -209,9 +208,9 @@ namespace RENVINIATemplates
                                 newnonbillable = Convert.ToInt32(targetentity.Attributes["privavia_nonbillablehours"].ToString());
                             }
                             newduration = newactual + newnonbillable;
-                            targetentity["privavia_actualbillablehours"] = (Convert.ToInt32(newactual));
-                            targetentity["privavia_nonbillablehours"] = (Convert.ToInt32(newnonbillable));
-                            targetentity["privavia_billablehours"] = (Convert.ToInt32(newduration));
+                            targetentity["privavia_actualbillablehours"] = newactual;
+                            targetentity["privavia_nonbillablehours"] = newnonbillable;
+                            targetentity["privavia_billablehours"] = newduration;
                         }
                     }
                 }
@@ -221,7 +220,7 @@ namespace RENVINIATemplates
                 throw new InvalidPluginExecutionException("Please Purchase the License From Example Vendor");
             }
         }
-        private int getUserSettings(IOrganizationService service)
+        private int getTimeZoneBiasInHours(IOrganizationService service)
         {
             QueryExpression query = new QueryExpression("usersettings");
             query.ColumnSet = new ColumnSet(true);
