@@ -238,7 +238,7 @@ namespace TimeNBilling.PlugIn
                 ((ent.Contains("privavia_accountid") || ent.Contains("privavia_contactid")) || (ent.Contains("privavia_accounttnb") || ent.Contains("privavia_contacttnb"))))
             {
             Entity entcharge = null;
-            Entity accordingCharged = null;
+            Entity postedToEntity = null;
 
             if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && ent.Contains("privavia_projecttaskid"))
             {
@@ -280,32 +280,32 @@ namespace TimeNBilling.PlugIn
             }
             if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
             {
-                accordingCharged = service.Retrieve(Xrm.privavia_projecttask.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(true));
+                postedToEntity = service.Retrieve(Xrm.privavia_projecttask.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(true));
             }
             if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
             {
-                accordingCharged = service.Retrieve(Xrm.Incident.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(true));
+                postedToEntity = service.Retrieve(Xrm.Incident.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(true));
             }
             if (customertype == 3)
             {
                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
                 {
-                    accordingCharged = service.Retrieve(Xrm.privavia_account.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_accounttnb"]).Id, new ColumnSet(true));
+                    postedToEntity = service.Retrieve(Xrm.privavia_account.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_accounttnb"]).Id, new ColumnSet(true));
                 }
                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
                 {
-                    accordingCharged = service.Retrieve(Xrm.privavia_contact.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_contacttnb"]).Id, new ColumnSet(true));
+                    postedToEntity = service.Retrieve(Xrm.privavia_contact.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_contacttnb"]).Id, new ColumnSet(true));
                 }
             }
             else
             {
                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                 {
-                    accordingCharged = service.Retrieve(Xrm.Account.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(true));
+                    postedToEntity = service.Retrieve(Xrm.Account.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(true));
                 }
                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                 {
-                    accordingCharged = service.Retrieve(Xrm.Contact.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(true));
+                    postedToEntity = service.Retrieve(Xrm.Contact.EntityLogicalName, ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(true));
                 }
             }
 
@@ -313,11 +313,11 @@ namespace TimeNBilling.PlugIn
             {
                 if (ent.Attributes["privavia_projectid"] != null)
                 {
-                    accordingCharged = entcharge;
+                    postedToEntity = entcharge;
                 }
             }
             #region get details for charged to job
-            trace.Trace(entcharge.Id.ToString() + "---" + entcharge.LogicalName + "--------" + accordingCharged.Id.ToString() + "--" + accordingCharged.LogicalName);
+            trace.Trace(entcharge.Id.ToString() + "---" + entcharge.LogicalName + "--------" + postedToEntity.Id.ToString() + "--" + postedToEntity.LogicalName);
             if (entcharge != null)
             {
                     //Get the BillingType
@@ -329,30 +329,30 @@ namespace TimeNBilling.PlugIn
                         #region  BillinLineItem for unitprice
                         if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
                         {
-                            trace.Trace(accordingCharged.LogicalName + "--iou---");
+                            trace.Trace(postedToEntity.LogicalName + "--iou---");
                             QueryExpression query = new QueryExpression(Xrm.privavia_billinglineitems.EntityLogicalName);
                             query.ColumnSet = new ColumnSet(true);
                             if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_projecttaskid"]))));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projecttaskid"]))));
                             if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ((accordingCharged.Attributes["incidentid"]))));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ((postedToEntity.Attributes["incidentid"]))));
                             if (customertype == 3)
                             {
                                 if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_accountid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_accountid"]))));
                                 if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_contactid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_contactid"]))));
                             }
                             else
                             {
                                 if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("lantebex_account", ConditionOperator.Equal, ((accordingCharged.Attributes["accountid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("lantebex_account", ConditionOperator.Equal, ((postedToEntity.Attributes["accountid"]))));
                                 if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("lantebex_contactid", ConditionOperator.Equal, ((accordingCharged.Attributes["contactid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("lantebex_contactid", ConditionOperator.Equal, ((postedToEntity.Attributes["contactid"]))));
                             }
 
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_projectid"]))));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projectid"]))));
                             query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
@@ -431,53 +431,53 @@ namespace TimeNBilling.PlugIn
                             }
                             else
                             {
-                                trace.Trace(accordingCharged.LogicalName + "--NEW---");
+                                trace.Trace(postedToEntity.LogicalName + "--NEW---");
                                 Entity newBillingLineItem = new Entity(Xrm.privavia_billinglineitems.EntityLogicalName);
                                 dblBillableHours = 0;
                                 string strDesc = "";
 
                                 if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                                 {
-                                    if (accordingCharged.Contains("privavia_name") && accordingCharged.Attributes["privavia_name"] != null)
+                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null)
                                     {
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["privavia_name"].ToString();
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString();
                                     }
-                                    if (accordingCharged.Contains("privavia_description") && accordingCharged.Attributes["privavia_description"] != null)
+                                    if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
                                     {
-                                        strDesc = accordingCharged["privavia_description"].ToString();
+                                        strDesc = postedToEntity["privavia_description"].ToString();
                                     }
                                 }
                                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                 {
-                                    if (accordingCharged.Contains("title") && accordingCharged.Attributes["title"] != null)
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["title"].ToString();
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged["description"].ToString();
+                                    if (postedToEntity.Contains("title") && postedToEntity.Attributes["title"] != null)
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity["description"].ToString();
                                 }
                                 if (customertype == 3)
                                 {
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
                                 {
-                                    if (accordingCharged.Contains("name") && accordingCharged.Attributes["name"] != null)
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["name"].ToString();
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newBillingLineItem.Attributes["privavia_accounttnb"] = ent.Attributes["privavia_accounttnb"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
                                 {
-                                    if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null && accordingCharged.Contains("firstname") && accordingCharged.Attributes["firstname"] != null)
+                                    if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
                                     {
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["firstname"].ToString() + " " + accordingCharged.Attributes["lastname"].ToString();
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString();
                                     }
                                     else
                                     {
-                                        if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["lastname"].ToString();
+                                        if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
 
                                     }
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newBillingLineItem.Attributes["privavia_contacttnb"] = ent.Attributes["privavia_contacttnb"];
                                 }
                                 }
@@ -485,47 +485,47 @@ namespace TimeNBilling.PlugIn
                                 {
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
-                                    if (accordingCharged.Contains("name") && accordingCharged.Attributes["name"] != null)
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["name"].ToString();
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newBillingLineItem.Attributes["lantebex_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                 {
-                                    if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null && accordingCharged.Contains("firstname") && accordingCharged.Attributes["firstname"] != null)
+                                    if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
                                     {
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["firstname"].ToString() + " " + accordingCharged.Attributes["lastname"].ToString();
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString();
                                     }
                                     else
                                     {
-                                        if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["lastname"].ToString();
+                                        if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
 
                                     }
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newBillingLineItem.Attributes["lantebex_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 }
                                 if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                 {
-                                    if (accordingCharged.Contains("privavia_name") && accordingCharged.Attributes["privavia_name"] != null)
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["privavia_name"].ToString();
-                                    if (accordingCharged.Contains("privavia_description") && accordingCharged.Attributes["privavia_description"] != null)
-                                        strDesc = accordingCharged["privavia_description"].ToString();
+                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null)
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString();
+                                    if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
+                                        strDesc = postedToEntity["privavia_description"].ToString();
                                     if (customertype == 3)
                                     {
-                                     if (accordingCharged.Contains("privavia_accounttnb") && accordingCharged.Attributes["privavia_accounttnb"] != null)
+                                     if (postedToEntity.Contains("privavia_accounttnb") && postedToEntity.Attributes["privavia_accounttnb"] != null)
                                        newBillingLineItem.Attributes["privavia_accounttnb"] = ((EntityReference)ent.Attributes["privavia_accounttnb"]);
-                                     if (accordingCharged.Contains("privavia_contacttnb") && accordingCharged.Attributes["privavia_contacttnb"] != null)
+                                     if (postedToEntity.Contains("privavia_contacttnb") && postedToEntity.Attributes["privavia_contacttnb"] != null)
                                        newBillingLineItem.Attributes["privavia_contacttnb"] = ((EntityReference)ent.Attributes["privavia_contacttnb"]);
                                     }
                                     else
                                     {
-                                        if (accordingCharged.Contains("privavia_account") && accordingCharged.Attributes["privavia_account"] != null)
+                                        if (postedToEntity.Contains("privavia_account") && postedToEntity.Attributes["privavia_account"] != null)
                                             newBillingLineItem.Attributes["lantebex_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]);
-                                        if (accordingCharged.Contains("privavia_contactid") && accordingCharged.Attributes["privavia_contactid"] != null)
+                                        if (postedToEntity.Contains("privavia_contactid") && postedToEntity.Attributes["privavia_contactid"] != null)
                                             newBillingLineItem.Attributes["lantebex_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]);
                                     }  
                                 }
@@ -599,26 +599,26 @@ namespace TimeNBilling.PlugIn
                                 QueryExpression query = new QueryExpression(Xrm.privavia_billinglineitems.EntityLogicalName);
                                 query.ColumnSet = new ColumnSet(true);
                                 if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_projecttaskid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projecttaskid"]))));
                                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ((accordingCharged.Attributes["incidentid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ((postedToEntity.Attributes["incidentid"]))));
                                 if (customertype == 3)
                                 {
 
                                     if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
-                                        query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_accountid"]))));
+                                        query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_accountid"]))));
                                     if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
-                                        query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_contactid"]))));
+                                        query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_contactid"]))));
                                 }
                                 else
                                 {
                                     if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
-                                        query.Criteria.AddCondition(new ConditionExpression("lantebex_account", ConditionOperator.Equal, ((accordingCharged.Attributes["accountid"]))));
+                                        query.Criteria.AddCondition(new ConditionExpression("lantebex_account", ConditionOperator.Equal, ((postedToEntity.Attributes["accountid"]))));
                                     if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
-                                        query.Criteria.AddCondition(new ConditionExpression("lantebex_contactid", ConditionOperator.Equal, ((accordingCharged.Attributes["contactid"]))));
+                                        query.Criteria.AddCondition(new ConditionExpression("lantebex_contactid", ConditionOperator.Equal, ((postedToEntity.Attributes["contactid"]))));
                                 }
                                 if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_projectid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projectid"]))));
                                 query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
@@ -676,17 +676,17 @@ namespace TimeNBilling.PlugIn
 
                                     if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                                     {
-                                        if (accordingCharged.Contains("privavia_name") && accordingCharged.Attributes["privavia_name"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["privavia_name"].ToString() + "-" + resourceName;
-                                        if (accordingCharged.Contains("privavia_description") && accordingCharged.Attributes["privavia_description"] != null)
-                                            strDesc = accordingCharged["privavia_description"].ToString();
+                                        if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString() + "-" + resourceName;
+                                        if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
+                                            strDesc = postedToEntity["privavia_description"].ToString();
                                     }
                                     if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                     {
-                                        if (accordingCharged.Contains("title") && accordingCharged.Attributes["title"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["title"].ToString() + "-" + resourceName;
-                                        if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                            strDesc = accordingCharged["description"].ToString();
+                                        if (postedToEntity.Contains("title") && postedToEntity.Attributes["title"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString() + "-" + resourceName;
+                                        if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                            strDesc = postedToEntity["description"].ToString();
                                     }
 
 
@@ -694,26 +694,26 @@ namespace TimeNBilling.PlugIn
                                     {
                                      if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
                                     {
-                                        if (accordingCharged.Contains("name") && accordingCharged.Attributes["name"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["name"].ToString() + "-" + resourceName;
-                                        if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                            strDesc = accordingCharged.Attributes["description"].ToString();
+                                        if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString() + "-" + resourceName;
+                                        if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                            strDesc = postedToEntity.Attributes["description"].ToString();
                                         newBillingLineItem.Attributes["privavia_accounttnb"] = ent.Attributes["privavia_accounttnb"];
                                     }
                                     if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
                                     {
-                                        if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null && accordingCharged.Contains("firstname") && accordingCharged.Attributes["firstname"] != null)
+                                        if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
                                         {
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["firstname"].ToString() + " " + accordingCharged.Attributes["lastname"].ToString() + "-" + resourceName;
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString() + "-" + resourceName;
                                         }
                                         else
                                         {
-                                            if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null)
-                                                newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["lastname"].ToString() + "-" + resourceName;
+                                            if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                                newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString() + "-" + resourceName;
 
                                         }
-                                        if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                            strDesc = accordingCharged.Attributes["description"].ToString();
+                                        if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                            strDesc = postedToEntity.Attributes["description"].ToString();
                                         newBillingLineItem.Attributes["privavia_contacttnb"] = ent.Attributes["privavia_contacttnb"];
                                     }
                                     }
@@ -721,47 +721,47 @@ namespace TimeNBilling.PlugIn
                                     {
                                     if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                     {
-                                        if (accordingCharged.Contains("name") && accordingCharged.Attributes["name"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["name"].ToString() + "-" + resourceName;
-                                        if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                            strDesc = accordingCharged.Attributes["description"].ToString();
+                                        if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString() + "-" + resourceName;
+                                        if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                            strDesc = postedToEntity.Attributes["description"].ToString();
                                         newBillingLineItem.Attributes["lantebex_account"] = ent.Attributes["privavia_accountid"];
                                     }
                                     if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                     {
-                                        if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null && accordingCharged.Contains("firstname") && accordingCharged.Attributes["firstname"] != null)
+                                        if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
                                         {
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["firstname"].ToString() + " " + accordingCharged.Attributes["lastname"].ToString() + "-" + resourceName;
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString() + "-" + resourceName;
                                         }
                                         else
                                         {
-                                            if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null)
-                                                newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["lastname"].ToString() + "-" + resourceName;
+                                            if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                                newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString() + "-" + resourceName;
 
                                         }
-                                        if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                            strDesc = accordingCharged.Attributes["description"].ToString();
+                                        if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                            strDesc = postedToEntity.Attributes["description"].ToString();
                                         newBillingLineItem.Attributes["lantebex_contactid"] = ent.Attributes["privavia_contactid"];
                                     }
                                     }
                                     if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                     {
-                                        if (accordingCharged.Contains("privavia_name") && accordingCharged.Attributes["privavia_name"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["privavia_name"].ToString() + "-" + resourceName;
-                                        if (accordingCharged.Contains("privavia_description") && accordingCharged.Attributes["privavia_description"] != null)
-                                            strDesc = accordingCharged["privavia_description"].ToString();
+                                        if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString() + "-" + resourceName;
+                                        if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
+                                            strDesc = postedToEntity["privavia_description"].ToString();
                                         if (customertype == 3)
                                         {
-                                        if (accordingCharged.Contains("privavia_accounttnb") && accordingCharged.Attributes["privavia_accounttnb"] != null)
+                                        if (postedToEntity.Contains("privavia_accounttnb") && postedToEntity.Attributes["privavia_accounttnb"] != null)
                                             newBillingLineItem.Attributes["privavia_accounttnb"] = ((EntityReference)ent.Attributes["privavia_accounttnb"]);
-                                        if (accordingCharged.Contains("privavia_contacttnb") && accordingCharged.Attributes["privavia_contacttnb"] != null)
+                                        if (postedToEntity.Contains("privavia_contacttnb") && postedToEntity.Attributes["privavia_contacttnb"] != null)
                                             newBillingLineItem.Attributes["privavia_contacttnb"] = ((EntityReference)ent.Attributes["privavia_contacttnb"]);
                                         }
                                         else
                                         {
-                                            if (accordingCharged.Contains("privavia_account") && accordingCharged.Attributes["privavia_account"] != null)
+                                            if (postedToEntity.Contains("privavia_account") && postedToEntity.Attributes["privavia_account"] != null)
                                                 newBillingLineItem.Attributes["lantebex_account"] = ((EntityReference)ent.Attributes["privavia_accountid"]);
-                                            if (accordingCharged.Contains("privavia_contactid") && accordingCharged.Attributes["privavia_contactid"] != null)
+                                            if (postedToEntity.Contains("privavia_contactid") && postedToEntity.Attributes["privavia_contactid"] != null)
                                                 newBillingLineItem.Attributes["lantebex_contactid"] = ((EntityReference)ent.Attributes["privavia_contactid"]);
                                         }
                                     }
@@ -828,23 +828,23 @@ namespace TimeNBilling.PlugIn
                             if (customertype == 3)
                             {
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_accountid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_accounttnb", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_accountid"]))));
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_contactid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("privavia_contacttnb", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_contactid"]))));
                             }
                             else
                             {
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("lantebex_account", ConditionOperator.Equal, ((accordingCharged.Attributes["accountid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("lantebex_account", ConditionOperator.Equal, ((postedToEntity.Attributes["accountid"]))));
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
-                                    query.Criteria.AddCondition(new ConditionExpression("lantebex_contactid", ConditionOperator.Equal, ((accordingCharged.Attributes["contactid"]))));
+                                    query.Criteria.AddCondition(new ConditionExpression("lantebex_contactid", ConditionOperator.Equal, ((postedToEntity.Attributes["contactid"]))));
                             }
                             if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_projecttaskid"]))));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projecttaskid"]))));
                             if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ((accordingCharged.Attributes["incidentid"]))));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ((postedToEntity.Attributes["incidentid"]))));
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && !ent.Contains("privavia_accountid") && !ent.Contains("privavia_contactid") && !ent.Contains("privavia_accounttnb") && !ent.Contains("privavia_contacttnb"))
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((accordingCharged.Attributes["privavia_projectid"]))));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projectid"]))));
                             query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
@@ -907,25 +907,25 @@ namespace TimeNBilling.PlugIn
                                 {
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
                                 {
-                                    if (accordingCharged.Contains("name") && accordingCharged.Attributes["name"] != null)
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["name"].ToString();
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newBillingLineItem.Attributes["privavia_accounttnb"] = ent.Attributes["privavia_accounttnb"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accounttnb") && ent.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
                                 {
-                                    if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null && accordingCharged.Contains("firstname") && accordingCharged.Attributes["firstname"] != null)
+                                    if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
                                     {
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["firstname"].ToString() + " " + accordingCharged.Attributes["lastname"].ToString();
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString();
                                     }
                                     else
                                     {
-                                        if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["lastname"].ToString();
+                                        if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
                                     }
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newBillingLineItem.Attributes["privavia_contacttnb"] = ent.Attributes["privavia_contacttnb"];
                                 }
                                 }
@@ -933,25 +933,25 @@ namespace TimeNBilling.PlugIn
                                 {
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
-                                    if (accordingCharged.Contains("name") && accordingCharged.Attributes["name"] != null)
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["name"].ToString();
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newBillingLineItem.Attributes["lantebex_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                 {
-                                    if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null && accordingCharged.Contains("firstname") && accordingCharged.Attributes["firstname"] != null)
+                                    if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
                                     {
-                                        newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["firstname"].ToString() + " " + accordingCharged.Attributes["lastname"].ToString();
+                                        newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString();
                                     }
                                     else
                                     {
-                                        if (accordingCharged.Contains("lastname") && accordingCharged.Attributes["lastname"] != null)
-                                            newBillingLineItem.Attributes["privavia_name"] = accordingCharged.Attributes["lastname"].ToString();
+                                        if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                            newBillingLineItem.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
                                     }
-                                    if (accordingCharged.Contains("description") && accordingCharged.Attributes["description"] != null)
-                                        strDesc = accordingCharged.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newBillingLineItem.Attributes["lantebex_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 }
