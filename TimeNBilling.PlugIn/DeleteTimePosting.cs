@@ -127,7 +127,7 @@ namespace TimeNBilling.PlugIn
                         }
 
                         //if the case is for Time and Materials
-                        if (billingType == 468780001)
+                        if (billingType == (int)privavia_Billingtype.Time)
                         {
                             // If the Found Billing Line Item is not null
                             if (blitodelete != null)
@@ -136,7 +136,7 @@ namespace TimeNBilling.PlugIn
                                 workedTimePerHourCost = blitodelete.privavia_perhourcost != null ? blitodelete.privavia_perhourcost.Value : 0;
                         }
                         //if the case is for Staff Augmentation
-                        if (billingType == 468780000)
+                        if (billingType == (int)privavia_Billingtype.ResourcewIse)
                         {
                             if (blitodelete != null && blitodelete.privavia_resource != null)
                                 workedTimePerHourCost = (from a in _context.privavia_resourceSet

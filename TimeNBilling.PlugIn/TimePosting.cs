@@ -172,7 +172,7 @@ namespace TimeNBilling.PlugIn
                         if ((intStatecode == 1) && (intStatuscode == 2))
                         {
 
-                            if (!(((OptionSetValue)entcharge.Attributes["privavia_billingtype"]).Value == 468780002))
+                            if (!(((OptionSetValue)entcharge.Attributes["privavia_billingtype"]).Value == (int)Xrm.privavia_Billingtype.Fixed))
                                 CreateBillingLineItem(service, ent, dblHours, traceService, customertype);
 
                         }
@@ -323,7 +323,7 @@ namespace TimeNBilling.PlugIn
                     //Get the BillingType
                     int numBillType = entcharge.Contains("privavia_billingtype") ? ((OptionSetValue)entcharge.Attributes["privavia_billingtype"]).Value : 0;
 
-                    if (numBillType == 468780001)
+                    if (numBillType == (int)Xrm.privavia_Billingtype.Time)
                     {
                         //Query to find whether a record exists for the charged to data
                         #region  BillinLineItem for unitprice
@@ -353,7 +353,7 @@ namespace TimeNBilling.PlugIn
 
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projectid"]))));
-                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, (int)Xrm.privavia_billinglineitemsState.Active));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
                             EntityCollection ecol = service.RetrieveMultiple(query);
@@ -389,7 +389,7 @@ namespace TimeNBilling.PlugIn
                                                     dblBillableHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString())/60 - Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString())/60;
                                             }
 
-                                            if (numBillType == 468780001)
+                                            if (numBillType == (int)Xrm.privavia_Billingtype.Time)
                                             {
                                                 trace.Trace("in bliggggggg" + ecol.Entities.Count);
                                                 decimal perhourcost = entcharge.Contains("privavia_perhourcost") ? entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value : 0;
@@ -398,7 +398,7 @@ namespace TimeNBilling.PlugIn
                                                 else
                                                     totalMoney = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost));
                                             }
-                                            if (numBillType == 468780002)
+                                            if (numBillType == (int)Xrm.privavia_Billingtype.Fixed)
                                             {
                                                 decimal perhourcost = entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value;
                                                 if (bli.privavia_fixedcost != null)
@@ -414,7 +414,7 @@ namespace TimeNBilling.PlugIn
                                     {
                                         Id = bli.Id,
                                         privavia_totalhours = dblBillableHours + (bli.privavia_totalhours.HasValue ? bli.privavia_totalhours.Value : 0),
-                                        privavia_totalamount = numBillType == 468780001 ? totalMoney : totalMoneyofFix
+                                        privavia_totalamount = numBillType == (int)Xrm.privavia_Billingtype.Time ? totalMoney : totalMoneyofFix
                                     };
                                     trace.Trace("in blihhhhh" + ecol.Entities.Count);
                                     service.Update(bliUpdate);
@@ -559,12 +559,12 @@ namespace TimeNBilling.PlugIn
                                                 dblBillableHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60 - Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60;
                                             newBillingLineItem.Attributes["privavia_totalhours"] = dblBillableHours;
                                         }
-                                        if (numBillType == 468780001 && entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
+                                        if (numBillType == (int)Xrm.privavia_Billingtype.Time && entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
                                         {
                                             decimal perhourcost = entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value;
                                             newBillingLineItem.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost));
                                         }
-                                        if (numBillType == 468780002 && entcharge.Contains("privavia_fixedcost") && entcharge.Attributes["privavia_fixedcost"] != null)
+                                        if (numBillType == (int)Xrm.privavia_Billingtype.Fixed && entcharge.Contains("privavia_fixedcost") && entcharge.Attributes["privavia_fixedcost"] != null)
                                         {
                                             decimal perhourcost = entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value;
                                             newBillingLineItem.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost));
@@ -591,7 +591,7 @@ namespace TimeNBilling.PlugIn
 
                         #region BillinLineItem for fixedcost
 
-                        if (numBillType == 468780000)
+                        if (numBillType == (int)Xrm.privavia_Billingtype.ResourcewIse)
                         {
                             //Query to find whether a record exists for the charged to data
                             if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
@@ -619,7 +619,7 @@ namespace TimeNBilling.PlugIn
                                 }
                                 if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                     query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projectid"]))));
-                                query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                                query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, (int)Xrm.privavia_billinglineitemsState.Active));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
                                 EntityCollection ecol = service.RetrieveMultiple(query);
@@ -647,7 +647,7 @@ namespace TimeNBilling.PlugIn
                                                     entbli.Attributes["privavia_totalhours"] = dblBillableHours + entbli.GetAttributeValue<decimal>("privavia_totalhours");
                                                 }
                                                 Entity resource = service.Retrieve("privavia_resource", ((EntityReference)ent.Attributes["privavia_resourceid"]).Id, new ColumnSet(true));
-                                                if (numBillType == 468780000)
+                                                if (numBillType == (int)Xrm.privavia_Billingtype.ResourcewIse)
                                                 {
                                                     entbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * resource.GetAttributeValue<decimal>("privavia_priceperhour") + (entbli.GetAttributeValue<Money>("privavia_totalamount")?.Value ?? 0));
                                                 }
@@ -794,7 +794,7 @@ namespace TimeNBilling.PlugIn
                                                     dblBillableHours = Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60 - Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60;
                                                 newBillingLineItem.Attributes["privavia_totalhours"] = dblBillableHours;
                                             }
-                                            if (numBillType == 468780000)
+                                            if (numBillType == (int)Xrm.privavia_Billingtype.ResourcewIse)
                                                 newBillingLineItem.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * resource.GetAttributeValue<decimal>("privavia_priceperhour"));
 
                                         }
@@ -845,7 +845,7 @@ namespace TimeNBilling.PlugIn
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ((postedToEntity.Attributes["incidentid"]))));
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && !ent.Contains("privavia_accountid") && !ent.Contains("privavia_contactid") && !ent.Contains("privavia_accounttnb") && !ent.Contains("privavia_contacttnb"))
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ((postedToEntity.Attributes["privavia_projectid"]))));
-                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, (int)Xrm.privavia_billinglineitemsState.Active));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
                             EntityCollection ecol = service.RetrieveMultiple(query);
@@ -880,7 +880,7 @@ namespace TimeNBilling.PlugIn
                                     {
                                         Id = bli.Id,
                                         privavia_totalhours = dblBillableHours + (bli.privavia_totalhours.HasValue ? bli.privavia_totalhours.Value : 0),
-                                        privavia_totalamount = numBillType == 468780001 ? totalMoney : totalMoneyofFix,
+                                        privavia_totalamount = numBillType == (int)Xrm.privavia_Billingtype.Time ? totalMoney : totalMoneyofFix,
                                     };
                                     service.Update(bliUpdate);
                                     Entity entTimePost = new Entity(Xrm.privavia_timeposting.EntityLogicalName);
