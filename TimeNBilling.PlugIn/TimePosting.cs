@@ -35,7 +35,7 @@ namespace TimeNBilling.PlugIn
 			// Construct the Local plug-in context.
             var context = (IPluginExecutionContext)serviceProvider.GetService(typeof(IPluginExecutionContext));
             IOrganizationServiceFactory factory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
-            IOrganizationService service = (IOrganizationService)factory.CreateOrganizationService(context.UserId);
+            IOrganizationService service = factory.CreateOrganizationService(context.UserId);
             ITracingService traceService = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
             if (context.Depth > 1 && ((context.ParentContext != null) && (context.ParentContext.PrimaryEntityName == Xrm.privavia_timeposting.EntityLogicalName)))
             {
@@ -103,7 +103,7 @@ namespace TimeNBilling.PlugIn
                         Xrm.privavia_project lantebex_Job = new Xrm.privavia_project
                         {
                             Id = ent.privavia_projectid.Id,
-                            privavia_consumedhours = Convert.ToDecimal((Convert.ToDecimal(numConsumed)) - (Convert.ToDecimal(numNonConsumed)))/60,
+                            privavia_consumedhours = ((Convert.ToDecimal(numConsumed)) - (Convert.ToDecimal(numNonConsumed)))/60,
                         };
                         service.Update(lantebex_Job);
                         traceService.Trace("Job  consumedhours has been updated");
@@ -122,7 +122,7 @@ namespace TimeNBilling.PlugIn
                         Xrm.privavia_projecttask lantebex_JobTask = new Xrm.privavia_projecttask
                         {
                             Id = ent.privavia_projecttaskid.Id,
-                            privavia_consumedhours = Convert.ToDecimal((Convert.ToDecimal(numConsumed)) - (Convert.ToDecimal(numNonConsumed)))/60,
+                            privavia_consumedhours = ((Convert.ToDecimal(numConsumed)) - (Convert.ToDecimal(numNonConsumed)))/60,
 
                         };
                         service.Update(lantebex_JobTask);
@@ -141,7 +141,7 @@ namespace TimeNBilling.PlugIn
                         Xrm.Incident lantebex_Case = new Xrm.Incident
                         {
                             Id = ent.privavia_caseid.Id,
-                            privavia_consumedhours = Convert.ToDecimal((Convert.ToDecimal(numConsumed)) - (Convert.ToDecimal(numNonConsumed)))/60,
+                            privavia_consumedhours = ((Convert.ToDecimal(numConsumed)) - (Convert.ToDecimal(numNonConsumed)))/60,
                         };
                         service.Update(lantebex_Case);
                         traceService.Trace("Case consumedhours has been updated");
@@ -394,17 +394,17 @@ namespace TimeNBilling.PlugIn
                                                 trace.Trace("in bliggggggg" + ecol.Entities.Count);
                                                 decimal perhourcost = entcharge.Contains("privavia_perhourcost") ? entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value : 0;
                                                 if (bli.privavia_totalamount != null)
-                                                    totalMoney = new Money((Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost)) + Convert.ToDecimal(bli.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                    totalMoney = new Money((dblBillableHours * perhourcost) + bli.GetAttributeValue<Money>("privavia_totalamount").Value);
                                                 else
-                                                    totalMoney = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost));
+                                                    totalMoney = new Money(dblBillableHours * perhourcost);
                                             }
                                             if (numBillType == (int)Xrm.privavia_Billingtype.Fixed)
                                             {
                                                 decimal perhourcost = entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value;
                                                 if (bli.privavia_fixedcost != null)
-                                                    totalMoneyofFix = new Money((Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost)) + Convert.ToDecimal(bli.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                    totalMoneyofFix = new Money((dblBillableHours * perhourcost) + bli.GetAttributeValue<Money>("privavia_totalamount").Value);
                                                 else
-                                                    totalMoneyofFix = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost));
+                                                    totalMoneyofFix = new Money(dblBillableHours * perhourcost);
 
                                             }
 
@@ -562,12 +562,12 @@ namespace TimeNBilling.PlugIn
                                         if (numBillType == (int)Xrm.privavia_Billingtype.Time && entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
                                         {
                                             decimal perhourcost = entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value;
-                                            newBillingLineItem.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost));
+                                            newBillingLineItem.Attributes["privavia_totalamount"] = new Money(dblBillableHours * perhourcost);
                                         }
                                         if (numBillType == (int)Xrm.privavia_Billingtype.Fixed && entcharge.Contains("privavia_fixedcost") && entcharge.Attributes["privavia_fixedcost"] != null)
                                         {
                                             decimal perhourcost = entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value;
-                                            newBillingLineItem.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * Convert.ToDecimal(perhourcost));
+                                            newBillingLineItem.Attributes["privavia_totalamount"] = new Money(dblBillableHours * perhourcost);
                                         }
                                     }
                                 }
@@ -649,7 +649,7 @@ namespace TimeNBilling.PlugIn
                                                 Entity resource = service.Retrieve("privavia_resource", ((EntityReference)ent.Attributes["privavia_resourceid"]).Id, new ColumnSet(true));
                                                 if (numBillType == (int)Xrm.privavia_Billingtype.ResourcewIse)
                                                 {
-                                                    entbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * resource.GetAttributeValue<decimal>("privavia_priceperhour") + (entbli.GetAttributeValue<Money>("privavia_totalamount")?.Value ?? 0));
+                                                    entbli.Attributes["privavia_totalamount"] = new Money(dblBillableHours * resource.GetAttributeValue<decimal>("privavia_priceperhour") + (entbli.GetAttributeValue<Money>("privavia_totalamount")?.Value ?? 0));
                                                 }
                                             }
                                         }
@@ -795,7 +795,7 @@ namespace TimeNBilling.PlugIn
                                                 newBillingLineItem.Attributes["privavia_totalhours"] = dblBillableHours;
                                             }
                                             if (numBillType == (int)Xrm.privavia_Billingtype.ResourcewIse)
-                                                newBillingLineItem.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(dblBillableHours) * resource.GetAttributeValue<decimal>("privavia_priceperhour"));
+                                                newBillingLineItem.Attributes["privavia_totalamount"] = new Money(dblBillableHours * resource.GetAttributeValue<decimal>("privavia_priceperhour"));
 
                                         }
                                     }
