@@ -1069,8 +1069,7 @@ namespace TimeNBilling.PlugIn
             {
                 if (entercol.Entities[0].Contains("privavia_customertype"))
                 {
-                    var value = entercol.Entities[0]["privavia_customertype"] as OptionSetValue;
-                    return value.Value;
+                    return (entercol.Entities[0]["privavia_customertype"] as OptionSetValue).Value;
                 }
             }
             return 0;
