@@ -16,9 +16,9 @@ namespace TimeNBilling.PlugIn
             IOrganizationServiceFactory serviceFactory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
             IOrganizationService service = serviceFactory.CreateOrganizationService(context.UserId);
             XrmContext tbContext = new XrmContext(service);
-            ITracingService trcing = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
+            ITracingService tracer = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
 
-            trcing.Trace("HHHHH");
+            tracer.Trace("HHHHH");
             if (LiceneCheck.checkLicensing(service))
             {
                 if (context.Depth > 1)
@@ -27,7 +27,7 @@ namespace TimeNBilling.PlugIn
                 if (context.MessageName.ToString() == "Create")
                 {
                     Entity target = new Entity();
-                    trcing.Trace("Message Name:" + context.MessageName.ToString());
+                    tracer.Trace("Message Name:" + context.MessageName.ToString());
                     target = new Entity();
 
                     if (context.MessageName == "Create" && context.InputParameters.Contains("Target") && context.InputParameters["Target"] is Entity)
@@ -42,13 +42,13 @@ namespace TimeNBilling.PlugIn
                         privavia_timeposting tpost = new privavia_timeposting();
                         tpost.Id = timepost.Id;
 
-                        int customer = GetTypeofCustomer(service);
+                        int customerType = GetTypeofCustomer(service);
 
 
 
                         if (timepost != null && timepost.Contains(privavia_timeposting.Fields.privavia_ProjectTaskId) && timepost.Attributes[privavia_timeposting.Fields.privavia_ProjectTaskId] != null)
                         {
-                            trcing.Trace("Jobtask is present");
+                            tracer.Trace("Jobtask is present");
                             privavia_projecttask ptask = tbContext.privavia_projecttaskSet.Where(pt => pt.Id == (timepost.privavia_projecttaskid.Id)).FirstOrDefault();
 
                             if (ptask != null)
@@ -65,7 +65,7 @@ namespace TimeNBilling.PlugIn
                                     isproj = true;
                                 }
 
-                                if (customer == 3)
+                                if (customerType == 3)
                                 {
                                     if (ptask.Contains(privavia_projecttask.Fields.privavia_AccountRENVINIA))
                                     {
@@ -100,7 +100,7 @@ namespace TimeNBilling.PlugIn
 
                                     privavia_project proj = tbContext.privavia_projectSet.Where(p => p.Id == (ptask.privavia_projectid.Id)).FirstOrDefault();
 
-                                    if (customer == 3)
+                                    if (customerType == 3)
                                     {
                                         if (proj.Contains(privavia_project.Fields.privavia_AccountRENVINIA))
                                             tpost[privavia_timeposting.Fields.privavia_AccountRENVINIA] = proj[privavia_project.Fields.privavia_AccountRENVINIA];
@@ -126,12 +126,12 @@ namespace TimeNBilling.PlugIn
 
                         if (timepost != null && !timepost.Contains(privavia_timeposting.Fields.privavia_ProjectTaskId) && timepost.Contains(privavia_timeposting.Fields.privavia_ProjectId) && timepost.Attributes[privavia_timeposting.Fields.privavia_ProjectId] != null)
                         {
-                            trcing.Trace("Job is present");
+                            tracer.Trace("Job is present");
                             privavia_project proj = tbContext.privavia_projectSet.Where(p => p.Id == (timepost.privavia_projectid.Id)).FirstOrDefault();
 
                             if (proj != null)
                             {
-                                if (customer == 3)
+                                if (customerType == 3)
                                 {
                                     if (proj.Contains(privavia_project.Fields.privavia_AccountRENVINIA))
                                         tpost[privavia_timeposting.Fields.privavia_AccountRENVINIA] = proj[privavia_project.Fields.privavia_AccountRENVINIA];
@@ -155,7 +155,7 @@ namespace TimeNBilling.PlugIn
 
                         if (timepost != null && !timepost.Contains(privavia_timeposting.Fields.privavia_ProjectTaskId) && !timepost.Contains(privavia_timeposting.Fields.privavia_ProjectId) && timepost.Contains(privavia_timeposting.Fields.privavia_CaseId) && timepost.Attributes[privavia_timeposting.Fields.privavia_CaseId] != null)
                         {
-                            trcing.Trace("Case is present");
+                            tracer.Trace("Case is present");
                             Xrm.Incident caseobj = tbContext.IncidentSet.Where(c => c.Id == (timepost.privavia_caseid.Id)).FirstOrDefault();
                             if (caseobj != null)
                             {
@@ -172,18 +172,18 @@ namespace TimeNBilling.PlugIn
 
                         if (timepost.Contains(privavia_timeposting.Fields.privavia_IssueId) && timepost.privavia_issueid != null)
                         {
-                            trcing.Trace("Issue Tracker is present");
+                            tracer.Trace("Issue Tracker is present");
 
                             privavia_issue issue = tbContext.privavia_issueSet.Where(iss => iss.Id == (timepost.privavia_issueid.Id)).FirstOrDefault();
 
-                            trcing.Trace("Issue is updating");
+                            tracer.Trace("Issue is updating");
                             issue.privavia_billablehours = (!issue.Contains(privavia_issue.Fields.privavia_billablehours) ? (timepost.Contains(privavia_timeposting.Fields.privavia_actualbillablehours) ? timepost.privavia_actualbillablehours : 0) : (!timepost.Contains(privavia_timeposting.Fields.privavia_actualbillablehours) ? issue.privavia_billablehours : issue.privavia_billablehours + timepost.privavia_actualbillablehours));
                             issue.privavia_nonbillablehours = (!issue.Contains(privavia_issue.Fields.privavia_nonbillablehours) ? (timepost.Contains(privavia_timeposting.Fields.privavia_nonbillablehours) ? timepost.privavia_nonbillablehours : 0) : (!timepost.Contains(privavia_timeposting.Fields.privavia_nonbillablehours) ? issue.privavia_nonbillablehours : issue.privavia_nonbillablehours + timepost.privavia_nonbillablehours));
                             issue.privavia_totalhours = (!issue.Contains(privavia_issue.Fields.privavia_totalhours) ? (timepost.Contains(privavia_timeposting.Fields.privavia_billablehours) ? timepost.privavia_billablehours : 0) : (!timepost.Contains(privavia_timeposting.Fields.privavia_billablehours) ? issue.privavia_totalhours : issue.privavia_totalhours + timepost.privavia_billablehours));
 
                             tbContext.UpdateObject(issue);
                             tbContext.SaveChanges();
-                            trcing.Trace("Issue is updated");
+                            tracer.Trace("Issue is updated");
 
                             if (issue.Contains(privavia_issue.Fields.privavia_JobTask))
                             {
@@ -195,12 +195,12 @@ namespace TimeNBilling.PlugIn
                                     if (ptask.Contains(privavia_projecttask.Fields.privavia_ProjectId))
                                         tpost.privavia_projectid = new EntityReference(ptask.privavia_projectid.LogicalName, ptask.privavia_projectid.Id);
 
-                                    if (ptask.Contains(privavia_projecttask.Fields.privavia_AccountRENVINIA) && customer == 3)
+                                    if (ptask.Contains(privavia_projecttask.Fields.privavia_AccountRENVINIA) && customerType == 3)
                                     {
                                         tpost[privavia_timeposting.Fields.privavia_AccountRENVINIA] = ptask[privavia_projecttask.Fields.privavia_AccountRENVINIA];
 
                                     }
-                                    else if (ptask.Contains(privavia_projecttask.Fields.privavia_AccountId) && customer != 3)
+                                    else if (ptask.Contains(privavia_projecttask.Fields.privavia_AccountId) && customerType != 3)
                                     {
                                         tpost.privavia_accountid = new EntityReference(ptask.privavia_AccountId.LogicalName, ptask.privavia_AccountId.Id);
 
@@ -210,7 +210,7 @@ namespace TimeNBilling.PlugIn
                                     else
                                     {
                                         privavia_project proj = tbContext.privavia_projectSet.Where(p => p.Id == (ptask.privavia_projectid.Id)).FirstOrDefault();
-                                        if (customer == 3)
+                                        if (customerType == 3)
                                         {
                                             if (proj.Contains(privavia_project.Fields.privavia_AccountRENVINIA))
                                                 tpost[privavia_timeposting.Fields.privavia_AccountRENVINIA] = proj[privavia_project.Fields.privavia_AccountRENVINIA];
@@ -232,10 +232,10 @@ namespace TimeNBilling.PlugIn
 
 
                                     }
-                                    if (ptask.Contains(privavia_projecttask.Fields.privavia_ContactId) && customer != 3)
+                                    if (ptask.Contains(privavia_projecttask.Fields.privavia_ContactId) && customerType != 3)
                                         tpost.privavia_contactid = new EntityReference(ptask.privavia_contactId.LogicalName, ptask.privavia_contactId.Id);
 
-                                    else if (ptask.Contains(privavia_projecttask.Fields.privavia_ContactRENVINIA) && customer == 3)
+                                    else if (ptask.Contains(privavia_projecttask.Fields.privavia_ContactRENVINIA) && customerType == 3)
                                         tpost.privavia_contacttnb = ptask[privavia_projecttask.Fields.privavia_ContactRENVINIA] as EntityReference;
 
                                 }
@@ -243,13 +243,13 @@ namespace TimeNBilling.PlugIn
                             }
                             else if (issue.Contains(privavia_issue.Fields.privavia_Job))
                             {
-                                trcing.Trace("Issue Job is present");
+                                tracer.Trace("Issue Job is present");
                                 tpost.privavia_projectid = issue.privavia_Job;
                                 privavia_project proj = tbContext.privavia_projectSet.Where(p => p.Id == (issue.privavia_Job.Id)).FirstOrDefault();
 
                                 if (proj != null)
                                 {
-                                    if (customer == 3)
+                                    if (customerType == 3)
                                     {
                                         if (proj.Contains(privavia_project.Fields.privavia_AccountRENVINIA))
                                             tpost.privavia_accounttnb = proj.privavia_accounttnb;
@@ -271,7 +271,7 @@ namespace TimeNBilling.PlugIn
                             }
                             else
                             {
-                                if (customer == 3)
+                                if (customerType == 3)
                                 {
                                     if (issue.Contains(privavia_issue.Fields.privavia_AccountRENVINIA))
                                         tpost.privavia_accounttnb = issue.privavia_accounttnb;
@@ -283,7 +283,7 @@ namespace TimeNBilling.PlugIn
                                 {
                                     if (issue.Contains(privavia_issue.Fields.privavia_Account))
                                     {
-                                        trcing.Trace("account is present " + ((EntityReference)issue["privavia_account"]).Id);
+                                        tracer.Trace("account is present " + ((EntityReference)issue["privavia_account"]).Id);
                                         tpost.privavia_accountid = issue.privavia_Account;
                                     }
                                     if (issue.Contains(privavia_issue.Fields.privavia_Contact))
@@ -300,7 +300,7 @@ namespace TimeNBilling.PlugIn
 
                         if (timepost.Contains(privavia_timeposting.Fields.privavia_CaseId))
                         {
-                            if (customer == 3)
+                            if (customerType == 3)
                             {
                                 if (!tpost.Contains(privavia_timeposting.Fields.privavia_AccountRENVINIA) && !tpost.Contains(privavia_timeposting.Fields.privavia_ContactRENVINIA))
                                     throw new InvalidPluginExecutionException("Account or Contact is required in Case");
@@ -316,20 +316,20 @@ namespace TimeNBilling.PlugIn
                         {
                             if (!timepost.Contains(privavia_timeposting.Fields.privavia_ProjectTaskId) && !timepost.Contains(privavia_timeposting.Fields.privavia_ProjectId) && !timepost.Contains(privavia_timeposting.Fields.privavia_CaseId) && !timepost.Contains(privavia_timeposting.Fields.privavia_AccountId) && timepost.Contains(privavia_timeposting.Fields.privavia_ContactId))
                             {
-                                trcing.Trace("Contact is present");
+                                tracer.Trace("Contact is present");
                             }
                             else
                             {
-                                trcing.Trace("Checking for customer type");
-                                if (customer == 3)
+                                tracer.Trace("Checking for customer type");
+                                if (customerType == 3)
                                 {
-                                    trcing.Trace("For RENVINIA customer");
+                                    tracer.Trace("For RENVINIA customer");
                                     if (!timepost.Contains(privavia_timeposting.Fields.privavia_AccountRENVINIA) && !tpost.Contains(privavia_timeposting.Fields.privavia_AccountRENVINIA) && !timepost.Contains(privavia_timeposting.Fields.privavia_ContactRENVINIA) && !tpost.Contains(privavia_timeposting.Fields.privavia_ContactRENVINIA))
                                         throw new InvalidPluginExecutionException("AccountRENVINIA Or ContactRENVINIA is required in Job");
                                 }
                                 else
                                 {
-                                    trcing.Trace("For non RENVINIA customer");
+                                    tracer.Trace("For non RENVINIA customer");
                                     if (timepost.privavia_accountid == null && tpost.privavia_accountid == null && timepost.privavia_contactid == null && tpost.privavia_contactid == null)
                                         throw new InvalidPluginExecutionException("Account Or Contact is required in Job");
                                 }
@@ -343,9 +343,9 @@ namespace TimeNBilling.PlugIn
                             target = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
                             if (target.Attributes.Contains(privavia_timeposting.Fields.privavia_ResourceId))
                             {
-                                trcing.Trace("Create Called");
-                                getexecute_create_update(target, context, tbContext, service, trcing);
-                                trcing.Trace("Create Ended");
+                                tracer.Trace("Create Called");
+                                getexecute_create_update(target, context, tbContext, service, tracer);
+                                tracer.Trace("Create Ended");
                             }
                         }
 
@@ -369,7 +369,7 @@ namespace TimeNBilling.PlugIn
                 if (context.MessageName.ToString() == "Update")
                 {
                     Entity target = new Entity();
-                    trcing.Trace("Message Name:" + context.MessageName.ToString());
+                    tracer.Trace("Message Name:" + context.MessageName.ToString());
                     target = new Entity();
                     target = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
 
@@ -404,7 +404,7 @@ namespace TimeNBilling.PlugIn
                             tgtTbh = (decimal)Convert.ToInt32(target[privavia_timeposting.Fields.privavia_billablehours]);
 
 
-                        trcing.Trace("Issue Tracker is present");
+                        tracer.Trace("Issue Tracker is present");
 
                         privavia_issue issue = tbContext.privavia_issueSet.Where(iss => iss.Id == ((EntityReference)target[privavia_timeposting.Fields.privavia_IssueId]).Id).FirstOrDefault();
 
@@ -418,7 +418,7 @@ namespace TimeNBilling.PlugIn
                             nonBillableHours = tgtNbh - preanb;
                         if (tgtTbh != preat)
                             totalHours = tgtTbh - preat;
-                        trcing.Trace("Issue is updating");
+                        tracer.Trace("Issue is updating");
 
                         issue.privavia_billablehours = (!issue.Contains(privavia_issue.Fields.privavia_billablehours) ? Convert.ToInt32(billableHours) : issue.privavia_billablehours + Convert.ToInt32(billableHours));
                         issue.privavia_nonbillablehours = (!issue.Contains(privavia_issue.Fields.privavia_nonbillablehours) ? Convert.ToInt32(nonBillableHours) : issue.privavia_nonbillablehours + Convert.ToInt32(nonBillableHours));
@@ -431,7 +431,7 @@ namespace TimeNBilling.PlugIn
 
                     if (target.LogicalName == privavia_timeposting.EntityLogicalName && target.Attributes.Contains(privavia_timeposting.Fields.privavia_ResourceId))
                     {
-                        getexecute_create_update(target, context, tbContext, service, trcing);
+                        getexecute_create_update(target, context, tbContext, service, tracer);
                     }
                 }
             }
@@ -455,7 +455,7 @@ namespace TimeNBilling.PlugIn
             return date.Value;
         }
 
-        public void getexecute_create_update(Entity target, IPluginExecutionContext context, XrmContext tbContext, IOrganizationService service, ITracingService trcing)
+        public void getexecute_create_update(Entity target, IPluginExecutionContext context, XrmContext tbContext, IOrganizationService service, ITracingService tracer)
         {
             DateTime? targetdate = null;
             DateTime? preTimepostdate = null;
@@ -475,15 +475,15 @@ namespace TimeNBilling.PlugIn
             if (target.Attributes.Contains(privavia_timeposting.Fields.privavia_actualbillablehours))
                 tgtBh = (decimal)Convert.ToInt32(target[privavia_timeposting.Fields.privavia_actualbillablehours]);
 
-            trcing.Trace("targetactualbhrs:" + tgtBh);
+            tracer.Trace("targetactualbhrs:" + tgtBh);
             if (target.Attributes.Contains(privavia_timeposting.Fields.privavia_nonbillablehours))
                 tgtNbh = (decimal)Convert.ToInt32(target[privavia_timeposting.Fields.privavia_nonbillablehours]);
 
-            trcing.Trace("targetnonbhours:" + tgtNbh);
+            tracer.Trace("targetnonbhours:" + tgtNbh);
             if (target.Attributes.Contains(privavia_timeposting.Fields.privavia_billablehours))
                 tgtTbh = (decimal)Convert.ToInt32(target[privavia_timeposting.Fields.privavia_billablehours]);
 
-            trcing.Trace("targettotal:" + tgtTbh);
+            tracer.Trace("targettotal:" + tgtTbh);
 
 
             if (context.PreEntityImages.Contains("preimage"))
@@ -503,20 +503,20 @@ namespace TimeNBilling.PlugIn
             }
 
 
-            trcing.Trace("Testing");
+            tracer.Trace("Testing");
 
             if (context.MessageName.ToString() == "Create")
             {
 
                 Guid timepostresourceid = ((EntityReference)target[privavia_timeposting.Fields.privavia_ResourceId]).Id;
-                trcing.Trace("resourceid:" + timepostresourceid);
+                tracer.Trace("resourceid:" + timepostresourceid);
                 if (target.Attributes.Contains(privavia_timeposting.Fields.privavia_timepostdate))
                     targetdate = (DateTime)target[privavia_timeposting.Fields.privavia_timepostdate];
                 targetdate = getTimeZoneBias(targetdate, context, service);
                 string timepostdt = String.Format("{0:yyyy-M-d}", targetdate);
-                trcing.Trace("timepostdate:" + timepostdt);
+                tracer.Trace("timepostdate:" + timepostdt);
 
-                UpdateTimeSheet(service, trcing, targetdate, timepostresourceid);
+                UpdateTimeSheet(service, tracer, targetdate, timepostresourceid);
 
             }
 
@@ -530,33 +530,33 @@ namespace TimeNBilling.PlugIn
                 if (preTimepostDifferent)
                 {
                     Guid timepostresourceid = ((EntityReference)target[privavia_timeposting.Fields.privavia_ResourceId]).Id;
-                    trcing.Trace("resourceid:" + timepostresourceid);
+                    tracer.Trace("resourceid:" + timepostresourceid);
                     targetdate = getTimeZoneBias(preTimepostdate, context, service);
                     string timepostdt = String.Format("{0:yyyy-M-d}", targetdate);
-                    trcing.Trace("timepostdate:" + timepostdt);
-                    UpdateTimeSheet(service, trcing, targetdate, timepostresourceid);
+                    tracer.Trace("timepostdate:" + timepostdt);
+                    UpdateTimeSheet(service, tracer, targetdate, timepostresourceid);
                     if (target.GetAttributeValue<DateTime?>(privavia_timeposting.Fields.privavia_timepostdate) != null)
-                        UpdateTimeSheet(service, trcing, getTimeZoneBias(target.GetAttributeValue<DateTime?>(privavia_timeposting.Fields.privavia_timepostdate), context, service), timepostresourceid);
+                        UpdateTimeSheet(service, tracer, getTimeZoneBias(target.GetAttributeValue<DateTime?>(privavia_timeposting.Fields.privavia_timepostdate), context, service), timepostresourceid);
                 }
                 if (!preTimepostDifferent)
                 {
                         Guid timepostresourceid = ((EntityReference)target[privavia_timeposting.Fields.privavia_ResourceId]).Id;
-                        trcing.Trace("resourceid:" + timepostresourceid);
+                        tracer.Trace("resourceid:" + timepostresourceid);
                         preTimepostdate = getTimeZoneBias(preTimepostdate, context, service);
                         string timepostdt = String.Format("{0:yyyy-M-d}", preTimepostdate);
-                        trcing.Trace("timepostdate:" + timepostdt);
-                        UpdateTimeSheet(service, trcing, preTimepostdate, timepostresourceid);
+                        tracer.Trace("timepostdate:" + timepostdt);
+                        UpdateTimeSheet(service, tracer, preTimepostdate, timepostresourceid);
 
                 }
             }
         }
-        public void UpdateTimeSheet(IOrganizationService service, ITracingService trcing, DateTime? timepostdt, Guid timepostresourceid)
+        public void UpdateTimeSheet(IOrganizationService service, ITracingService tracer, DateTime? timepostdt, Guid timepostresourceid)
         {
             string fetchTmSht = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_timesheet'><attribute name='privavia_timesheetid' /><attribute name='privavia_startdate' /><attribute name='privavia_resourceid' /><attribute name='privavia_enddate' /><attribute name='privavia_name' /><attribute name='privavia_billablehours' /><attribute name='privavia_nonbillablehours' /><attribute name='privavia_grandtotal' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_startdate' operator='on-or-before' value='" + timepostdt.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_enddate' operator='on-or-after' value='" + timepostdt.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_resourceid' operator='eq' value='" + timepostresourceid + @"' /> /></filter></entity></fetch>";
 
             EntityCollection tmshtrc = service.RetrieveMultiple(new FetchExpression(fetchTmSht));
 
-            trcing.Trace("Timesheet count0:" + tmshtrc.Entities.Count());
+            tracer.Trace("Timesheet count0:" + tmshtrc.Entities.Count());
             foreach (Entity dr in tmshtrc.Entities)
             {
                 decimal billableHours = 0;
@@ -596,7 +596,7 @@ namespace TimeNBilling.PlugIn
                 timesheet[privavia_timesheet.Fields.privavia_billablehours] = Convert.ToDecimal(billableHours / 60);
                 timesheet[privavia_timesheet.Fields.privavia_nonbillablehours] = Convert.ToDecimal(nonBillableHours / 60);
                 timesheet[privavia_timesheet.Fields.privavia_grandtotal] = Convert.ToDecimal(totalHours / 60);
-                trcing.Trace("id:@@:" + timesheet.Id);
+                tracer.Trace("id:@@:" + timesheet.Id);
                 service.Update(timesheet);
 
             }
