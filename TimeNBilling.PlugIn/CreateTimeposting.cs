@@ -441,8 +441,8 @@ namespace TimeNBilling.PlugIn
             }
 
         }
-        //Method to get Time zone bias of the login user
-        public DateTime getTimeZoneBias(DateTime? date, IPluginExecutionContext context, IOrganizationService service)
+        //Method to get a date in the Time zone of the login user
+        public DateTime getUserLocalTime(DateTime? date, IPluginExecutionContext context, IOrganizationService service)
         {
             WhoAmIRequest systemUserRequest = new WhoAmIRequest();
             WhoAmIResponse systemUserResponse = (WhoAmIResponse)service.Execute(systemUserRequest);
@@ -512,7 +512,7 @@ namespace TimeNBilling.PlugIn
                 tracer.Trace("resourceid:" + timepostresourceid);
                 if (target.Attributes.Contains(privavia_timeposting.Fields.privavia_timepostdate))
                     targetdate = (DateTime)target[privavia_timeposting.Fields.privavia_timepostdate];
-                targetdate = getTimeZoneBias(targetdate, context, service);
+                targetdate = getUserLocalTime(targetdate, context, service);
                 string timepostdt = String.Format("{0:yyyy-M-d}", targetdate);
                 tracer.Trace("timepostdate:" + timepostdt);
 
@@ -531,18 +531,18 @@ namespace TimeNBilling.PlugIn
                 {
                     Guid timepostresourceid = ((EntityReference)target[privavia_timeposting.Fields.privavia_ResourceId]).Id;
                     tracer.Trace("resourceid:" + timepostresourceid);
-                    targetdate = getTimeZoneBias(preTimepostdate, context, service);
+                    targetdate = getUserLocalTime(preTimepostdate, context, service);
                     string timepostdt = String.Format("{0:yyyy-M-d}", targetdate);
                     tracer.Trace("timepostdate:" + timepostdt);
                     UpdateTimeSheet(service, tracer, targetdate, timepostresourceid);
                     if (target.GetAttributeValue<DateTime?>(privavia_timeposting.Fields.privavia_timepostdate) != null)
-                        UpdateTimeSheet(service, tracer, getTimeZoneBias(target.GetAttributeValue<DateTime?>(privavia_timeposting.Fields.privavia_timepostdate), context, service), timepostresourceid);
+                        UpdateTimeSheet(service, tracer, getUserLocalTime(target.GetAttributeValue<DateTime?>(privavia_timeposting.Fields.privavia_timepostdate), context, service), timepostresourceid);
                 }
                 if (!preTimepostDifferent)
                 {
                         Guid timepostresourceid = ((EntityReference)target[privavia_timeposting.Fields.privavia_ResourceId]).Id;
                         tracer.Trace("resourceid:" + timepostresourceid);
-                        preTimepostdate = getTimeZoneBias(preTimepostdate, context, service);
+                        preTimepostdate = getUserLocalTime(preTimepostdate, context, service);
                         string timepostdt = String.Format("{0:yyyy-M-d}", preTimepostdate);
                         tracer.Trace("timepostdate:" + timepostdt);
                         UpdateTimeSheet(service, tracer, preTimepostdate, timepostresourceid);
