@@ -24,10 +24,10 @@ namespace TimeNBilling.PlugIn
                 if (context.Depth > 1)
                     return;
 
-                if (context.MessageName.ToString() == "Create")
+                if (context.MessageName == "Create")
                 {
                     Entity target = new Entity();
-                    tracer.Trace("Message Name:" + context.MessageName.ToString());
+                    tracer.Trace("Message Name:" + context.MessageName);
                     target = new Entity();
 
                     if (context.MessageName == "Create" && context.InputParameters.Contains("Target") && context.InputParameters["Target"] is Entity)
@@ -366,10 +366,10 @@ namespace TimeNBilling.PlugIn
                 Entity preimage = new Entity();
 
 
-                if (context.MessageName.ToString() == "Update")
+                if (context.MessageName == "Update")
                 {
                     Entity target = new Entity();
-                    tracer.Trace("Message Name:" + context.MessageName.ToString());
+                    tracer.Trace("Message Name:" + context.MessageName);
                     target = new Entity();
                     target = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
 
@@ -450,7 +450,7 @@ namespace TimeNBilling.PlugIn
             usersettingRequest.ColumnSet = new ColumnSet(true);
             usersettingRequest.EntityId = context.UserId;
             RetrieveUserSettingsSystemUserResponse usersettingResponse = (RetrieveUserSettingsSystemUserResponse)service.Execute(usersettingRequest);
-            date = date.Value.AddMinutes(Convert.ToInt32(-(int)usersettingResponse.Entity["timezonebias"]));
+            date = date.Value.AddMinutes(-(int)usersettingResponse.Entity["timezonebias"]);
 
             return date.Value;
         }
@@ -505,7 +505,7 @@ namespace TimeNBilling.PlugIn
 
             tracer.Trace("Testing");
 
-            if (context.MessageName.ToString() == "Create")
+            if (context.MessageName == "Create")
             {
 
                 Guid timepostresourceid = ((EntityReference)target[privavia_timeposting.Fields.privavia_ResourceId]).Id;
@@ -522,7 +522,7 @@ namespace TimeNBilling.PlugIn
 
 
 
-            if (context.MessageName.ToString() == "Update")
+            if (context.MessageName == "Update")
             {
                 if (preTimepostdate != targetdate)
                     preTimepostDifferent = true;
@@ -593,9 +593,9 @@ namespace TimeNBilling.PlugIn
                 Entity timesheet = new Entity();
                 timesheet.Id = tmshtrc.Entities[0].Id;
                 timesheet.LogicalName = privavia_timesheet.EntityLogicalName;
-                timesheet[privavia_timesheet.Fields.privavia_billablehours] = Convert.ToDecimal(billableHours / 60);
-                timesheet[privavia_timesheet.Fields.privavia_nonbillablehours] = Convert.ToDecimal(nonBillableHours / 60);
-                timesheet[privavia_timesheet.Fields.privavia_grandtotal] = Convert.ToDecimal(totalHours / 60);
+                timesheet[privavia_timesheet.Fields.privavia_billablehours] = billableHours / 60;
+                timesheet[privavia_timesheet.Fields.privavia_nonbillablehours] = nonBillableHours / 60;
+                timesheet[privavia_timesheet.Fields.privavia_grandtotal] = totalHours / 60;
                 tracer.Trace("id:@@:" + timesheet.Id);
                 service.Update(timesheet);
 
