@@ -32,7 +32,7 @@ namespace TimeNBilling.PlugIn
                                                      where t.Id == context.PrimaryEntityId
                                                      select t).FirstOrDefault();
                 //Getting the choice for billable field
-                int privavia_choicebillable = 0;
+                int statusCode = 0;
 
                 decimal workedTime = 0;
                 decimal workedTimePerHourCost = 0;
@@ -40,12 +40,12 @@ namespace TimeNBilling.PlugIn
                 //If message is delete
                 if (context.MessageName == "Delete")
                 {
-                    Entity project = null;
+                    Entity entcharge = null;
                     if (ent.Contains("statuscode") && ent["statuscode"] != null)
                     {
-                        privavia_choicebillable = ((OptionSetValue)ent["statuscode"]).Value;
+                        statusCode = ((OptionSetValue)ent["statuscode"]).Value;
                     }
-                    if (privavia_choicebillable == 2)
+                    if (statusCode == 2)
                     {
 
                         if (ent.Contains("privavia_billablehours") && ent["privavia_billablehours"] != null)
@@ -64,19 +64,19 @@ namespace TimeNBilling.PlugIn
                         //getting the Entity linked with the time posting and get the TIme and Materials
                         if (ent.Attributes.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                         {
-                            project = (from a in _context.privavia_projectSet
+                            entcharge = (from a in _context.privavia_projectSet
                                        where a.Id == ((EntityReference)ent.Attributes["privavia_projectid"]).Id
                                        select a).FirstOrDefault();
                         }
                         if (ent.Attributes.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                         {
-                            project = (from a in _context.IncidentSet
+                            entcharge = (from a in _context.IncidentSet
                                        where a.Id == ((EntityReference)ent.Attributes["privavia_caseid"]).Id
                                        select a).FirstOrDefault();
                         }
                         if (!ent.Attributes.Contains("privavia_caseid") && ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                         {
-                            project = (from a in _context.privavia_projecttaskSet
+                            entcharge = (from a in _context.privavia_projecttaskSet
                                        where a.Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id
                                        select a).FirstOrDefault();
                         }
@@ -86,13 +86,13 @@ namespace TimeNBilling.PlugIn
                         {
                             if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_caseid") && !ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes.Contains("privavia_accounttnb") && ent.Attributes["privavia_accounttnb"] != null)
                             {
-                                project = (from a in _context.privavia_accountSet
+                                entcharge = (from a in _context.privavia_accountSet
                                            where a.Id == ((EntityReference)ent.Attributes["privavia_accounttnb"]).Id
                                            select a).FirstOrDefault();
                             }
                             if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_caseid") && !ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_accounttnb") && ent.Attributes.Contains("privavia_contacttnb") && ent.Attributes["privavia_contacttnb"] != null)
                             {
-                                project = (from a in _context.privavia_contactSet
+                                entcharge = (from a in _context.privavia_contactSet
                                            where a.Id == ((EntityReference)ent.Attributes["privavia_contacttnb"]).Id
                                            select a).FirstOrDefault();
                             }
@@ -101,27 +101,27 @@ namespace TimeNBilling.PlugIn
                         {
                             if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_caseid") && !ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                             {
-                                project = (from a in _context.AccountSet
+                                entcharge = (from a in _context.AccountSet
                                            where a.Id == ((EntityReference)ent.Attributes["privavia_accountid"]).Id
                                            select a).FirstOrDefault();
                             }
                             if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_caseid") && !ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_accountid") && ent.Attributes.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                             {
-                                project = (from a in _context.ContactSet
+                                entcharge = (from a in _context.ContactSet
                                            where a.Id == ((EntityReference)ent.Attributes["privavia_contactid"]).Id
                                            select a).FirstOrDefault();
                             }
                         }
 
                         // Getting the Value for Billing Type choice field
-                        int billingType = project != null && project.Contains("privavia_billingtype") ? ((OptionSetValue)project.Attributes["privavia_billingtype"]).Value : 0;
+                        int billingType = entcharge != null && entcharge.Contains("privavia_billingtype") ? ((OptionSetValue)entcharge.Attributes["privavia_billingtype"]).Value : 0;
 
-                        privavia_billinglineitems blitodelete = null;
+                        privavia_billinglineitems blitoupdate = null;
 
                         //Update the New Blling Line ITem
                         if (ent.Attributes.Contains("privavia_billinglineitem") && ent.Attributes["privavia_billinglineitem"] != null)
                         {
-                            blitodelete = (from a in _context.privavia_billinglineitemsSet
+                            blitoupdate = (from a in _context.privavia_billinglineitemsSet
                                            where a.Id == ((EntityReference)ent.Attributes["privavia_billinglineitem"]).Id && a.privavia_override == false
                                            select a).FirstOrDefault();
                         }
@@ -130,77 +130,77 @@ namespace TimeNBilling.PlugIn
                         if (billingType == (int)privavia_Billingtype.Time)
                         {
                             // If the Found Billing Line Item is not null
-                            if (blitodelete != null)
+                            if (blitoupdate != null)
 
                                 //Getting Value For per Hour cost
-                                workedTimePerHourCost = blitodelete.privavia_perhourcost != null ? blitodelete.privavia_perhourcost.Value : 0;
+                                workedTimePerHourCost = blitoupdate.privavia_perhourcost != null ? blitoupdate.privavia_perhourcost.Value : 0;
                         }
                         //if the case is for Staff Augmentation
                         if (billingType == (int)privavia_Billingtype.ResourcewIse)
                         {
-                            if (blitodelete != null && blitodelete.privavia_resource != null)
+                            if (blitoupdate != null && blitoupdate.privavia_resource != null)
                                 workedTimePerHourCost = (from a in _context.privavia_resourceSet
-                                                         where a.Id == blitodelete.privavia_resource.Id
+                                                         where a.Id == blitoupdate.privavia_resource.Id
                                                          select a).FirstOrDefault()?.privavia_priceperhour ?? 0;
                         }
                         decimal newHours = 0;
                         //If the billing line item was found
-                        if (blitodelete != null)
+                        if (blitoupdate != null)
                         {
                             tracer.Trace("Biilabe Hours");
                             //Getting the New Value of the Billing Hours
-                            newHours = (decimal)blitodelete.Attributes["privavia_totalhours"] - workedTime;
+                            newHours = (decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime;
                             tracer.Trace("Biilabe Hours" + newHours);
                            
                             decimal actual = (workedTimePerHourCost * newHours);
                             actual = actual < 0 ? 0 : actual;
-                            decimal totalhr = ((decimal)blitodelete.Attributes["privavia_totalhours"] - workedTime) < 0 ? 0 : ((decimal)blitodelete.Attributes["privavia_totalhours"] - workedTime);
+                            decimal totalhr = ((decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime) < 0 ? 0 : ((decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime);
 
                             tracer.Trace(actual.ToString());
                             privavia_billinglineitems updateBilllingitem = new privavia_billinglineitems
                             {
-                                Id = blitodelete.Id,
-                                privavia_totalhours = ((decimal)blitodelete.Attributes["privavia_totalhours"] - workedTime) < 0 ? 0 : ((decimal)blitodelete.Attributes["privavia_totalhours"] - workedTime),
+                                Id = blitoupdate.Id,
+                                privavia_totalhours = ((decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime) < 0 ? 0 : ((decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime),
                                 privavia_totalamount = new Money(actual)
                             };
                             service.Update(updateBilllingitem);
                             tracer.Trace("Updated");
                         }
                         //Update the Project
-                        if (project != null && project.Attributes.Contains("privavia_consumedhours") &&  project.Attributes["privavia_consumedhours"] != null)
+                        if (entcharge != null && entcharge.Attributes.Contains("privavia_consumedhours") &&  entcharge.Attributes["privavia_consumedhours"] != null)
                         {
                             tracer.Trace("Entered Project");
-                            if (project.LogicalName.ToLower() == "privavia_project")
+                            if (entcharge.LogicalName.ToLower() == "privavia_project")
                             {
                                 privavia_project updProj = new privavia_project
                                 {
-                                    Id = project.Id,
-                                    privavia_consumedhours = ((decimal)project.Attributes["privavia_consumedhours"] - workedTime) < 0 ? 0 : ((decimal)project.Attributes["privavia_consumedhours"] - workedTime),
+                                    Id = entcharge.Id,
+                                    privavia_consumedhours = ((decimal)entcharge.Attributes["privavia_consumedhours"] - workedTime) < 0 ? 0 : ((decimal)entcharge.Attributes["privavia_consumedhours"] - workedTime),
                                 };
                                 service.Update(updProj);
                             }
-                            if (project.LogicalName.ToLower() == "incident")
+                            if (entcharge.LogicalName.ToLower() == "incident")
                             {
                                 Xrm.Incident updCase = new Xrm.Incident
                                 {
-                                    Id = project.Id,
-                                    privavia_consumedhours = ((decimal)project.Attributes["privavia_consumedhours"] - workedTime) < 0 ? 0 : ((decimal)project.Attributes["privavia_consumedhours"] - workedTime),
+                                    Id = entcharge.Id,
+                                    privavia_consumedhours = ((decimal)entcharge.Attributes["privavia_consumedhours"] - workedTime) < 0 ? 0 : ((decimal)entcharge.Attributes["privavia_consumedhours"] - workedTime),
                                 };
                                 service.Update(updCase);
                             }
-                            if (project.LogicalName.ToLower() == "privavia_projecttask")
+                            if (entcharge.LogicalName.ToLower() == "privavia_projecttask")
                             {
                                 privavia_projecttask updTask = new privavia_projecttask
                                 {
-                                    Id = project.Id,
-                                    privavia_consumedhours = ((decimal)project.Attributes["privavia_consumedhours"] - workedTime) < 0 ? 0 : ((decimal)project.Attributes["privavia_consumedhours"] - workedTime),
+                                    Id = entcharge.Id,
+                                    privavia_consumedhours = ((decimal)entcharge.Attributes["privavia_consumedhours"] - workedTime) < 0 ? 0 : ((decimal)entcharge.Attributes["privavia_consumedhours"] - workedTime),
                                 };
                                 service.Update(updTask);
                             }
                             tracer.Trace("Leaveing Project");
                         }
                         //Update Projecttask when the timepost is for project
-                        if (ent.Contains("privavia_projecttaskid") && project != null && project.LogicalName == "privavia_project" && project.Attributes.Contains("privavia_consumedhours") && project.Attributes["privavia_consumedhours"] != null)
+                        if (ent.Contains("privavia_projecttaskid") && entcharge != null && entcharge.LogicalName == "privavia_project" && entcharge.Attributes.Contains("privavia_consumedhours") && entcharge.Attributes["privavia_consumedhours"] != null)
                         {
                             tracer.Trace("Entered Projecttask");
                             privavia_projecttask pTask = (from a in _context.privavia_projecttaskSet
