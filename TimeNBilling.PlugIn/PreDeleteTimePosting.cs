@@ -30,55 +30,55 @@ namespace TimeNBilling.PlugIn
             {
 
 
-                decimal billablehours = 0;
-                decimal nonbillablehours = 0;
-                decimal total = 0;
-                decimal weekbillhr = 0;
-                decimal weeknonbillhr = 0;
-                decimal weektotal = 0;
+                decimal sheetBillableMinutes = 0;
+                decimal sheetNonBillableMinutes = 0;
+                decimal sheetTotalMinutes = 0;
+                decimal postBillableMinutes = 0;
+                decimal postNonBillableMinutes = 0;
+                decimal postTotalMinutes = 0;
 
-                var time = (from t in ctx.privavia_timepostingSet
+                var timepost = (from t in ctx.privavia_timepostingSet
                             where t.Id == context.PrimaryEntityId
                             select t).FirstOrDefault();
                 if (context.MessageName == "Delete")
                 {
-                    Guid ResourceID = time.Attributes.Contains("privavia_resourceid") ? time.GetAttributeValue<EntityReference>("privavia_resourceid").Id : Guid.Empty;
+                    Guid ResourceID = timepost.Attributes.Contains("privavia_resourceid") ? timepost.GetAttributeValue<EntityReference>("privavia_resourceid").Id : Guid.Empty;
                     if (ResourceID != Guid.Empty)
                     {
-                        DateTime? enddate = (DateTime)time["privavia_timepostdate"];
+                        DateTime? timepostDate = (DateTime)timepost["privavia_timepostdate"];
                         var usersettings = ctx.UserSettingsSet.Where(us => us.SystemUserId == (Guid?)context.UserId).ToList();
                         Double temp = -Convert.ToDouble(usersettings[0].TimeZoneBias);
-                        enddate = enddate.Value.AddMinutes(temp);
+                        timepostDate = timepostDate.Value.AddMinutes(temp);
 
-                        string sec = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_timesheet'><attribute name='privavia_timesheetid' /><attribute name='privavia_startdate' /><attribute name='privavia_resourceid' /><attribute name='privavia_enddate' /><attribute name='privavia_name' /><attribute name='privavia_billablehours' /><attribute name='privavia_nonbillablehours' /><attribute name='privavia_grandtotal' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_startdate' operator='on-or-before' value='"
-                                      + enddate.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_enddate' operator='on-or-after' value='"
-                                      + enddate.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_resourceid' operator='eq' value='"
+                        string fetchXml = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_timesheet'><attribute name='privavia_timesheetid' /><attribute name='privavia_startdate' /><attribute name='privavia_resourceid' /><attribute name='privavia_enddate' /><attribute name='privavia_name' /><attribute name='privavia_billablehours' /><attribute name='privavia_nonbillablehours' /><attribute name='privavia_grandtotal' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_startdate' operator='on-or-before' value='"
+                                      + timepostDate.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_enddate' operator='on-or-after' value='"
+                                      + timepostDate.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_resourceid' operator='eq' value='"
                                       + ResourceID + "' /> /></filter></entity></fetch>";
-                        var result = service.RetrieveMultiple(new FetchExpression(sec));
+                        var result = service.RetrieveMultiple(new FetchExpression(fetchXml));
 
                         foreach (var e in result.Entities)
                         {
                             if (e.Attributes.Contains("privavia_billablehours"))
-                                billablehours = Convert.ToDecimal(e["privavia_billablehours"]) * 60;
+                                sheetBillableMinutes = Convert.ToDecimal(e["privavia_billablehours"]) * 60;
                             if (e.Attributes.Contains("privavia_nonbillablehours"))
-                                nonbillablehours = Convert.ToDecimal(e["privavia_nonbillablehours"]) * 60;
+                                sheetNonBillableMinutes = Convert.ToDecimal(e["privavia_nonbillablehours"]) * 60;
                             if (e.Attributes.Contains("privavia_grandtotal"))
-                                total = Convert.ToDecimal(e["privavia_grandtotal"]) * 60;
-                            trace.Trace("bhrs:" + billablehours + "----nonbhrs:" + nonbillablehours + "----total@:" + total, new object[0]);
-                            if (time.Attributes.Contains("privavia_actualbillablehours"))
-                                weekbillhr = Convert.ToDecimal(time["privavia_actualbillablehours"]);
-                            if (time.Attributes.Contains("privavia_nonbillablehours"))
-                                weeknonbillhr = Convert.ToDecimal(time["privavia_nonbillablehours"]);
-                            if (time.Attributes.Contains("privavia_billablehours"))
-                                weektotal = Convert.ToDecimal(time["privavia_billablehours"]);
+                                sheetTotalMinutes = Convert.ToDecimal(e["privavia_grandtotal"]) * 60;
+                            trace.Trace("bhrs:" + sheetBillableMinutes + "----nonbhrs:" + sheetNonBillableMinutes + "----total@:" + sheetTotalMinutes, new object[0]);
+                            if (timepost.Attributes.Contains("privavia_actualbillablehours"))
+                                postBillableMinutes = Convert.ToDecimal(timepost["privavia_actualbillablehours"]);
+                            if (timepost.Attributes.Contains("privavia_nonbillablehours"))
+                                postNonBillableMinutes = Convert.ToDecimal(timepost["privavia_nonbillablehours"]);
+                            if (timepost.Attributes.Contains("privavia_billablehours"))
+                                postTotalMinutes = Convert.ToDecimal(timepost["privavia_billablehours"]);
 
-                            trace.Trace("bhrs:" + weekbillhr + "----nonbhrs:" + weeknonbillhr + "----total@:" + weektotal, new object[0]);
+                            trace.Trace("bhrs:" + postBillableMinutes + "----nonbhrs:" + postNonBillableMinutes + "----total@:" + postTotalMinutes, new object[0]);
 
-                            decimal Billableminutes = billablehours - weekbillhr > 0 ? (billablehours - weekbillhr) : (0);
+                            decimal Billableminutes = sheetBillableMinutes - postBillableMinutes > 0 ? (sheetBillableMinutes - postBillableMinutes) : (0);
                             decimal Nonbillableminutes = (Convert.ToDecimal(0));
-                            if (nonbillablehours >= weeknonbillhr)
-                                Nonbillableminutes = nonbillablehours - weeknonbillhr > 0 ? (nonbillablehours - weeknonbillhr) : (0);
-                            decimal Totalminutes = total - weektotal > 0 ? (total - weektotal) : (0);
+                            if (sheetNonBillableMinutes >= postNonBillableMinutes)
+                                Nonbillableminutes = sheetNonBillableMinutes - postNonBillableMinutes > 0 ? (sheetNonBillableMinutes - postNonBillableMinutes) : (0);
+                            decimal Totalminutes = sheetTotalMinutes - postTotalMinutes > 0 ? (sheetTotalMinutes - postTotalMinutes) : (0);
 
                             trace.Trace("TimesheetBillablehrs---." + Billableminutes + "TimesheetNonBillablehrs----" + Nonbillableminutes + "TimesheetTotalhrs---" + Totalminutes, new object[0]);
                             Entity entity = new Entity();
