@@ -47,8 +47,7 @@ namespace TimeNBilling.PlugIn
                     {
                         DateTime? timepostDate = (DateTime)timepost["privavia_timepostdate"];
                         var usersettings = ctx.UserSettingsSet.Where(us => us.SystemUserId == (Guid?)context.UserId).ToList();
-                        Double temp = -Convert.ToDouble(usersettings[0].TimeZoneBias);
-                        timepostDate = timepostDate.Value.AddMinutes(temp);
+                        timepostDate = timepostDate.Value.AddMinutes(-Convert.ToDouble(usersettings[0].TimeZoneBias));
 
                         string fetchXml = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_timesheet'><attribute name='privavia_timesheetid' /><attribute name='privavia_startdate' /><attribute name='privavia_resourceid' /><attribute name='privavia_enddate' /><attribute name='privavia_name' /><attribute name='privavia_billablehours' /><attribute name='privavia_nonbillablehours' /><attribute name='privavia_grandtotal' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_startdate' operator='on-or-before' value='"
                                       + timepostDate.Value.ToString("yyyy-MM-dd") + "' /><condition attribute='privavia_enddate' operator='on-or-after' value='"
