@@ -83,9 +83,9 @@ namespace TimeNBilling.PlugIn
                             Entity entity = new Entity();
                             entity.Id = result.Entities[0].Id;
                             entity.LogicalName = "privavia_timesheet";
-                            entity["privavia_billablehours"] = Convert.ToDecimal(Billableminutes / 60);
-                            entity["privavia_nonbillablehours"] = Convert.ToDecimal(Nonbillableminutes / 60);
-                            entity["privavia_grandtotal"] = Convert.ToDecimal(Totalminutes / 60);
+                            entity["privavia_billablehours"] = Billableminutes / 60;
+                            entity["privavia_nonbillablehours"] = Nonbillableminutes / 60;
+                            entity["privavia_grandtotal"] = Totalminutes / 60;
                             trace.Trace("billhrs:" + entity["privavia_billablehours"] + "-----nonbhrs:" + entity["privavia_nonbillablehours"] + "---grandtot" + entity["privavia_grandtotal"], new object[0]);
                             service.Update(entity);
                         }
