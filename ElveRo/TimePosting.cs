@@ -47,59 +47,59 @@ namespace ElveRo
             if (context.InputParameters.Contains("EntityMoniker") && context.InputParameters["EntityMoniker"] is EntityReference)
             {
                 Entity entity = null;
-                privavia_timeposting dgdfg = xrm.privavia_timepostingSet.FirstOrDefault(t => t.Id == context.PrimaryEntityId);
+                privavia_timeposting ent = xrm.privavia_timepostingSet.FirstOrDefault(t => t.Id == context.PrimaryEntityId);
 
-                if (dgdfg.Contains("privavia_projectid") && dgdfg.Attributes["privavia_projectid"] != null)
-                entity = service.Retrieve("privavia_project", ((EntityReference)dgdfg.Attributes["privavia_projectid"]).Id, new ColumnSet(true));
+                if (ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
+                entity = service.Retrieve("privavia_project", ((EntityReference)ent.Attributes["privavia_projectid"]).Id, new ColumnSet(true));
 
-                if (dgdfg.Contains("privavia_caseid") && dgdfg.Attributes["privavia_caseid"] != null)
-                entity = service.Retrieve("incident", ((EntityReference)dgdfg.Attributes["privavia_caseid"]).Id, new ColumnSet(true));
+                if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
+                entity = service.Retrieve("incident", ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(true));
 
-                if (!dgdfg.Contains("privavia_projectid") && dgdfg.Contains("privavia_projecttaskid") && dgdfg.Attributes["privavia_projecttaskid"] != null)
+                if (!ent.Contains("privavia_projectid") && ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                 {
-                    entity = service.Retrieve("privavia_projecttask", ((EntityReference)dgdfg.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(true));
+                    entity = service.Retrieve("privavia_projecttask", ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(true));
                 }
 
-                if (!dgdfg.Contains("privavia_caseid") && !dgdfg.Contains("privavia_projectid") && !dgdfg.Contains("privavia_projecttaskid") && dgdfg.Contains("privavia_accountid"))
-                    entity = service.Retrieve("account", ((EntityReference)dgdfg.Attributes["privavia_accountid"]).Id, new ColumnSet(true));
-                if (!dgdfg.Contains("privavia_caseid") && !dgdfg.Contains("privavia_projectid") && !dgdfg.Contains("privavia_projecttaskid") && !dgdfg.Contains("privavia_accountid") && dgdfg.Contains("privavia_contactid"))
-                    entity = service.Retrieve("contact", ((EntityReference)dgdfg.Attributes["privavia_contactid"]).Id, new ColumnSet(true));
+                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid"))
+                    entity = service.Retrieve("account", ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(true));
+                if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid"))
+                    entity = service.Retrieve("contact", ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(true));
 
                 if (entity != null && entity.Attributes.Contains("privavia_billingtype"))
                 {
                     tracer.Trace("inproject", new object[0]);
 
-                    if (dgdfg != null && dgdfg.privavia_projectid != null)
+                    if (ent != null && ent.privavia_projectid != null)
                     {
                         tracer.Trace("Job update has started for consumed hours", new object[0]);
-                        var queryTimePosting = xrm.privavia_timepostingSet.Where(a => a.statuscode == (new OptionSetValue(2))).Where(t => t.privavia_projectid.Id == dgdfg.privavia_projectid.Id);
+                        var queryTimePosting = xrm.privavia_timepostingSet.Where(a => a.statuscode == (new OptionSetValue(2))).Where(t => t.privavia_projectid.Id == ent.privavia_projectid.Id);
 
                         int billableMinutes = queryTimePosting.ToList()
                                                               .Sum(a => a.privavia_billablehours.HasValue ? a.privavia_billablehours.Value : 0);
-                        int nonbillableMinutes = xrm.privavia_timepostingSet.Where(a => a.statuscode == (new OptionSetValue(2))).Where(t => t.privavia_projectid.Id == dgdfg.privavia_projectid.Id).ToList()
+                        int nonbillableMinutes = xrm.privavia_timepostingSet.Where(a => a.statuscode == (new OptionSetValue(2))).Where(t => t.privavia_projectid.Id == ent.privavia_projectid.Id).ToList()
                                                               .Sum(a => a.privavia_nonbillablehours.HasValue ? a.privavia_nonbillablehours.Value : 0);
 
                         privavia_project updateentity = new privavia_project();
-                        updateentity.Id = dgdfg.privavia_projectid.Id;
+                        updateentity.Id = ent.privavia_projectid.Id;
                         updateentity.privavia_consumedhours = (Convert.ToDecimal(billableMinutes) - Convert.ToDecimal(nonbillableMinutes)) / 60;
                         service.Update(updateentity);
                         tracer.Trace("Job  consumedhours has been updated", new object[0]);
                     }
                     tracer.Trace("intask", new object[0]);
 
-                    if (dgdfg != null && dgdfg.privavia_projecttaskid != null)
+                    if (ent != null && ent.privavia_projecttaskid != null)
                     {
                         tracer.Trace("JobTask update has strated for consumed hours", new object[0]);
 
-                        var queryTimePosting = xrm.privavia_timepostingSet.Where(a => a.statuscode == (new OptionSetValue(2))).Where(t => t.privavia_projecttaskid.Id == dgdfg.privavia_projecttaskid.Id);
+                        var queryTimePosting = xrm.privavia_timepostingSet.Where(a => a.statuscode == (new OptionSetValue(2))).Where(t => t.privavia_projecttaskid.Id == ent.privavia_projecttaskid.Id);
 
                         int billableMinutes = queryTimePosting.ToList()
                                                               .Sum(a => a.privavia_billablehours.HasValue ? a.privavia_billablehours.Value : 0);
-                        int nonbillableMinutes = xrm.privavia_timepostingSet.Where(a => a.statuscode == (new OptionSetValue(2))).Where(t => t.privavia_projecttaskid.Id == dgdfg.privavia_projecttaskid.Id).ToList()
+                        int nonbillableMinutes = xrm.privavia_timepostingSet.Where(a => a.statuscode == (new OptionSetValue(2))).Where(t => t.privavia_projecttaskid.Id == ent.privavia_projecttaskid.Id).ToList()
                                                               .Sum(a => a.privavia_nonbillablehours.HasValue ? a.privavia_nonbillablehours.Value : 0);
 
                         privavia_projecttask updateentity = new privavia_projecttask();
-                        updateentity.Id = dgdfg.privavia_projecttaskid.Id;
+                        updateentity.Id = ent.privavia_projecttaskid.Id;
                         updateentity.privavia_consumedhours = (Convert.ToDecimal(billableMinutes) - Convert.ToDecimal(nonbillableMinutes)) / 60;
                         service.Update(updateentity);
                         tracer.Trace("JobTask consumedhours has been updated", new object[0]);
@@ -109,46 +109,46 @@ namespace ElveRo
 
                     if (context.MessageName == "Delete")
                     {
-                        if (dgdfg.Contains("privavia_billablehours") && dgdfg["privavia_billablehours"] != null)
+                        if (ent.Contains("privavia_billablehours") && ent["privavia_billablehours"] != null)
                         {
                           
-                            decHour = Convert.ToDecimal(dgdfg["privavia_billablehours"].ToString()) / 60;
+                            decHour = Convert.ToDecimal(ent["privavia_billablehours"].ToString()) / 60;
                         }
                         dblHours = dblHours - decHour;
                         if (dblHours < 0)
                             dblHours = 0;
                     }
 
-                    if (dgdfg.Contains("statuscode") && dgdfg.Attributes["statuscode"] != null && dgdfg.Contains("statecode") && dgdfg.Attributes["statecode"] != null)
+                    if (ent.Contains("statuscode") && ent.Attributes["statuscode"] != null && ent.Contains("statecode") && ent.Attributes["statecode"] != null)
                     {
                         tracer.Trace("bbbbb" + intStatuscode + "---" + intStatecode, new object[0]);
 
-                        intStatuscode = ((OptionSetValue)dgdfg["statuscode"]).Value;
-                        intStatecode = ((OptionSetValue)dgdfg["statecode"]).Value;
+                        intStatuscode = ((OptionSetValue)ent["statuscode"]).Value;
+                        intStatecode = ((OptionSetValue)ent["statecode"]).Value;
                         if (intStatecode == 1 && intStatuscode == 2)
                         {
                             if (((OptionSetValue)entity.Attributes["privavia_billingtype"]).Value != 468780002)
-                                CreateBillingLineItem(service, dgdfg, dblHours, tracer, context);
+                                CreateBillingLineItem(service, ent, dblHours, tracer, context);
                         }
 
                         if (intStatecode == 0 && intStatuscode == 1)
                         {
-                            UpdatingBillingLineItems(dgdfg, xrm, service);
+                            UpdatingBillingLineItems(ent, xrm, service);
                         }
                     }
                 }
                 tracer.Trace("after Project", new object[0]);
 
-                if ((!dgdfg.Contains("privavia_caseid") && !dgdfg.Contains("privavia_projectid") && !dgdfg.Contains("privavia_projecttaskid") && dgdfg.Contains("privavia_accountid"))
-                    || (!dgdfg.Contains("privavia_caseid") && !dgdfg.Contains("privavia_projectid") && !dgdfg.Contains("privavia_projecttaskid") && !dgdfg.Contains("privavia_accountid") && dgdfg.Contains("privavia_contactid")))
+                if ((!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid"))
+                    || (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid")))
                 {
                     if (entity != null && !entity.Attributes.Contains("privavia_billingtype"))
                     {
-                        intStatuscode = ((OptionSetValue)dgdfg["statuscode"]).Value;
-                        intStatecode = ((OptionSetValue)dgdfg["statecode"]).Value;
-                        tracer.Trace("hfhfh" + dgdfg.Attributes["privavia_name"].ToString(), new object[0]);
+                        intStatuscode = ((OptionSetValue)ent["statuscode"]).Value;
+                        intStatecode = ((OptionSetValue)ent["statecode"]).Value;
+                        tracer.Trace("hfhfh" + ent.Attributes["privavia_name"].ToString(), new object[0]);
                         if (intStatecode == 1 && intStatuscode == 2)
-                            CreateBillingLineItem(service, dgdfg, dblHours, tracer, context);
+                            CreateBillingLineItem(service, ent, dblHours, tracer, context);
                     }
                 }
             }
