@@ -20,35 +20,35 @@ namespace ElveRo
         
           XrmContext xrmContext = new XrmContext(service);
           decimal timeInHours = 0;
-            Entity projectEnt = null; Entity ownerEnt = null;
+            Entity entcharge = null; Entity postedToEntity = null;
             if (ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null || ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null || ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null || ent.Contains("privavia_accountid") || ent.Contains("privavia_contactid"))
             {
                 if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && ent.Contains("privavia_projecttaskid"))
-                    projectEnt = service.Retrieve("privavia_projecttask", ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(allColumns: true));
+                    entcharge = service.Retrieve("privavia_projecttask", ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(allColumns: true));
                 if (ent.Contains("privavia_projectid")) 
-                    projectEnt = service.Retrieve("privavia_project", ((EntityReference)ent.Attributes["privavia_projectid"]).Id, new ColumnSet(allColumns: true));
+                    entcharge = service.Retrieve("privavia_project", ((EntityReference)ent.Attributes["privavia_projectid"]).Id, new ColumnSet(allColumns: true));
                 if (!ent.Contains("privavia_projectid") && !ent.Contains("caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid")) 
-                    projectEnt = service.Retrieve("account", ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(allColumns: true));
+                    entcharge = service.Retrieve("account", ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(allColumns: true));
                 if (!ent.Contains("privavia_projectid") && !ent.Contains("caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid")) 
-                    projectEnt = service.Retrieve("contact", ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(allColumns: true));
+                    entcharge = service.Retrieve("contact", ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(allColumns: true));
                 if (ent.Contains("privavia_caseid")) 
-                    projectEnt = service.Retrieve("incident", ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(allColumns: true));
+                    entcharge = service.Retrieve("incident", ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(allColumns: true));
                 if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
-                    ownerEnt = service.Retrieve("privavia_projecttask", ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(allColumns: true));
+                    postedToEntity = service.Retrieve("privavia_projecttask", ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id, new ColumnSet(allColumns: true));
                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
-                    ownerEnt = service.Retrieve("incident", ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(allColumns: true));
+                    postedToEntity = service.Retrieve("incident", ((EntityReference)ent.Attributes["privavia_caseid"]).Id, new ColumnSet(allColumns: true));
                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
-                    ownerEnt = service.Retrieve("account", ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(allColumns: true));
+                    postedToEntity = service.Retrieve("account", ((EntityReference)ent.Attributes["privavia_accountid"]).Id, new ColumnSet(allColumns: true));
                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projectid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
-                    ownerEnt = service.Retrieve("contact", ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(allColumns: true));
+                    postedToEntity = service.Retrieve("contact", ((EntityReference)ent.Attributes["privavia_contactid"]).Id, new ColumnSet(allColumns: true));
                 if ((!ent.Contains("privavia_projecttaskid")) && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
-                    ownerEnt = projectEnt;
+                    postedToEntity = entcharge;
                 
-                trace.Trace(projectEnt.Id + "---" + projectEnt.LogicalName + "--------" + ownerEnt.Id + "--" + ownerEnt.LogicalName);
-                if (projectEnt != null)
+                trace.Trace(entcharge.Id + "---" + entcharge.LogicalName + "--------" + postedToEntity.Id + "--" + postedToEntity.LogicalName);
+                if (entcharge != null)
                 {
                     trace.Trace("iiiiii");
-                    int billType = projectEnt.Contains("privavia_billingtype") ? ((OptionSetValue)projectEnt.Attributes["privavia_billingtype"]).Value : 0;
+                    int billType = entcharge.Contains("privavia_billingtype") ? ((OptionSetValue)entcharge.Attributes["privavia_billingtype"]).Value : 0;
                     trace.Trace("in bil type");
                     var TimeSett = xrmContext.privavia_timeandbillingsettingsSet.ToList();
                     var userSetting = xrmContext.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
@@ -57,30 +57,30 @@ namespace ElveRo
                     {
                         if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
                         {
-                            trace.Trace(ownerEnt.LogicalName + "--iou---");
+                            trace.Trace(postedToEntity.LogicalName + "--iou---");
                             Microsoft.Xrm.Sdk.Query.QueryExpression query = new Microsoft.Xrm.Sdk.Query.QueryExpression("privavia_billinglineitems");
                             query.ColumnSet = new Microsoft.Xrm.Sdk.Query.ColumnSet(true);
                             if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projecttaskid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, postedToEntity.Attributes["privavia_projecttaskid"]));
                             if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ownerEnt.Attributes["incidentid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, postedToEntity.Attributes["incidentid"]));
                             if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                             {
-                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, ownerEnt.Attributes["accountid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, postedToEntity.Attributes["accountid"]));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Null));
                             }
                             if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                             {
-                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, ownerEnt.Attributes["contactid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, postedToEntity.Attributes["contactid"]));
                                 query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Null));
                             }
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projectid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, postedToEntity.Attributes["privavia_projectid"]));
                             query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
@@ -115,7 +115,7 @@ namespace ElveRo
                                             if (billType == 468780001)
                                             {
                                                 trace.Trace("in bliggggggg"+entc.Entities.Count);
-                                                decimal costperhour = projectEnt.Contains("privavia_perhourcost") ? projectEnt.GetAttributeValue<Money>("privavia_perhourcost").Value : 0;
+                                                decimal costperhour = entcharge.Contains("privavia_perhourcost") ? entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value : 0;
                                                 if (record.privavia_totalamount != null)
                                                     amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
                                                 else
@@ -125,7 +125,7 @@ namespace ElveRo
                                             //If Billing Type is 468780002==Fixed
                                             if (billType == 468780002)
                                             {
-                                                decimal costperhour = projectEnt.Contains("privavia_fixedcost") ? projectEnt.GetAttributeValue<Money>("privavia_fixedcost").Value : 0;
+                                                decimal costperhour = entcharge.Contains("privavia_fixedcost") ? entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value : 0;
                                                 if (record.privavia_fixedcost != null)
                                                     amnt1 = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
                                                 else
@@ -155,53 +155,53 @@ namespace ElveRo
                             }
                             else
                             {
-                                trace.Trace(ownerEnt.LogicalName + "--NEW---");
+                                trace.Trace(postedToEntity.LogicalName + "--NEW---");
                                 Entity newbli = new Entity("privavia_billinglineitems");
                                 timeInHours = 0;
                                 string dsrce = "";
                                 if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                                 {
-                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) { newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString(); }
-                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
+                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) { newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString(); }
+                                    if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
                                     {
-                                        dsrce = (ownerEnt["privavia_description"]).ToString();
+                                        dsrce = (postedToEntity["privavia_description"]).ToString();
                                     }
                                 }
                                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                 {
-                                    if (ownerEnt.Contains("title") && ownerEnt.Attributes["title"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["title"].ToString();
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce = (ownerEnt["description"]).ToString();
+                                    if (postedToEntity.Contains("title") && postedToEntity.Attributes["title"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce = (postedToEntity["description"]).ToString();
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
-                                    if (ownerEnt.Contains("name") && ownerEnt.Attributes["name"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["name"].ToString();
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                 {
-                                    if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null && ownerEnt.Contains("firstname") && ownerEnt.Attributes["firstname"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["firstname"].ToString() + " " + ownerEnt.Attributes["lastname"].ToString();
+                                    if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString();
                                     else
-                                        if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["lastname"].ToString();
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                        if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                 {
-                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString();
-                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
-                                        dsrce = (ownerEnt["privavia_description"]).ToString();
-                                    if (ownerEnt.Contains("privavia_account") && ownerEnt.Attributes["privavia_account"] != null)
-                                        newbli.Attributes["mtc_account"] = ((EntityReference)ownerEnt.Attributes["privavia_account"]);
-                                    if (ownerEnt.Contains("privavia_contactid") && ownerEnt.Attributes["privavia_contactid"] != null)
-                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ownerEnt.Attributes["privavia_contactid"]);
+                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString();
+                                    if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
+                                        dsrce = (postedToEntity["privavia_description"]).ToString();
+                                    if (postedToEntity.Contains("privavia_account") && postedToEntity.Attributes["privavia_account"] != null)
+                                        newbli.Attributes["mtc_account"] = ((EntityReference)postedToEntity.Attributes["privavia_account"]);
+                                    if (postedToEntity.Contains("privavia_contactid") && postedToEntity.Attributes["privavia_contactid"] != null)
+                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)postedToEntity.Attributes["privavia_contactid"]);
                                 }
                                 newbli.Attributes["privavia_description"] = dsrce;
                                
@@ -219,10 +219,10 @@ namespace ElveRo
                                     newbli.Attributes["privavia_projecttask"] = ent.Attributes["privavia_projecttaskid"];
                                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                     newbli.Attributes["privavia_caseid"] = ent.Attributes["privavia_caseid"];
-                                if (projectEnt.Contains("privavia_billingtype") && projectEnt.Attributes["privavia_billingtype"] != null)
-                                    newbli.Attributes["privavia_billingtype"] = projectEnt.Attributes["privavia_billingtype"];
-                                if (projectEnt.Contains("privavia_perhourcost") && projectEnt.Attributes["privavia_perhourcost"] != null)
-                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = projectEnt.Attributes["privavia_perhourcost"];
+                                if (entcharge.Contains("privavia_billingtype") && entcharge.Attributes["privavia_billingtype"] != null)
+                                    newbli.Attributes["privavia_billingtype"] = entcharge.Attributes["privavia_billingtype"];
+                                if (entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
+                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = entcharge.Attributes["privavia_perhourcost"];
                                 if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
                                     newbli.Attributes["privavia_resource"] = ent.Attributes["privavia_resourceid"];
                                 
@@ -240,18 +240,18 @@ namespace ElveRo
                                         }
                                         if (billType == 468780001)
                                         {
-                                            if (projectEnt.Contains("privavia_perhourcost") && projectEnt.Attributes["privavia_perhourcost"] != null)
+                                            if (entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
                                             {
-                                                decimal costperhour = projectEnt.GetAttributeValue<Money>("privavia_perhourcost").Value;
+                                                decimal costperhour = entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value;
                                                 newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
                                             }
                                         }
                                         
                                         if (billType == 468780002)
                                         {
-                                            if (projectEnt.Contains("privavia_fixedcost") && projectEnt.Attributes["privavia_fixedcost"] != null)
+                                            if (entcharge.Contains("privavia_fixedcost") && entcharge.Attributes["privavia_fixedcost"] != null)
                                             {
-                                                decimal costperhour = projectEnt.GetAttributeValue<Money>("privavia_fixedcost").Value;
+                                                decimal costperhour = entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value;
                                                 newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
                                             }
                                         }
@@ -282,17 +282,17 @@ namespace ElveRo
                             query.ColumnSet = new Microsoft.Xrm.Sdk.Query.ColumnSet(true);
                             if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                             {
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projecttaskid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, postedToEntity.Attributes["privavia_projecttaskid"]));
                                 trace.Trace("in task query");
                             }
                             if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                             {
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ownerEnt.Attributes["incidentid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, postedToEntity.Attributes["incidentid"]));
                                 trace.Trace("in case query");
                             }
                             if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                             {
-                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, ownerEnt.Attributes["accountid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, postedToEntity.Attributes["accountid"]));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Null));
@@ -301,7 +301,7 @@ namespace ElveRo
                             }
                             if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                             {
-                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, ownerEnt.Attributes["contactid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, postedToEntity.Attributes["contactid"]));
                                 query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Null));
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Null));
@@ -311,7 +311,7 @@ namespace ElveRo
                             }
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                             {
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projectid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, postedToEntity.Attributes["privavia_projectid"]));
                                 trace.Trace("in project query");
                             }
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
@@ -375,46 +375,46 @@ namespace ElveRo
                                 string dsrce1 = "";
                                 if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                                 {
-                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString() + "-" + dsrce;
-                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
-                                        dsrce1 = (ownerEnt["privavia_description"]).ToString();
+                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString() + "-" + dsrce;
+                                    if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
+                                        dsrce1 = (postedToEntity["privavia_description"]).ToString();
                                 }
                                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                 {
-                                    if (ownerEnt.Contains("title") && ownerEnt.Attributes["title"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["title"].ToString() + "-" + dsrce;
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce1 = (ownerEnt["description"]).ToString();
+                                    if (postedToEntity.Contains("title") && postedToEntity.Attributes["title"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString() + "-" + dsrce;
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce1 = (postedToEntity["description"]).ToString();
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
-                                    if (ownerEnt.Contains("name") && ownerEnt.Attributes["name"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["name"].ToString() + "-" + dsrce;
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce1 = ownerEnt.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString() + "-" + dsrce;
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce1 = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                 {
-                                    if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null && ownerEnt.Contains("firstname") && ownerEnt.Attributes["firstname"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["firstname"].ToString() + " " + ownerEnt.Attributes["lastname"].ToString() + "-" + dsrce;
-                                    else if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["lastname"].ToString() + "-" + dsrce;
+                                    if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString() + "-" + dsrce;
+                                    else if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString() + "-" + dsrce;
 
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce1 = ownerEnt.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce1 = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                 {
-                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString() + "-" + dsrce;
-                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
-                                        dsrce1 = (ownerEnt["privavia_description"]).ToString();
-                                    if (ownerEnt.Contains("privavia_account") && ownerEnt.Attributes["privavia_account"] != null)
-                                        newbli.Attributes["mtc_account"] = ((EntityReference)ownerEnt.Attributes["privavia_account"]);
-                                    if (ownerEnt.Contains("privavia_contactid") && ownerEnt.Attributes["privavia_contactid"] != null)
-                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ownerEnt.Attributes["privavia_contactid"]);
+                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString() + "-" + dsrce;
+                                    if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
+                                        dsrce1 = (postedToEntity["privavia_description"]).ToString();
+                                    if (postedToEntity.Contains("privavia_account") && postedToEntity.Attributes["privavia_account"] != null)
+                                        newbli.Attributes["mtc_account"] = ((EntityReference)postedToEntity.Attributes["privavia_account"]);
+                                    if (postedToEntity.Contains("privavia_contactid") && postedToEntity.Attributes["privavia_contactid"] != null)
+                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)postedToEntity.Attributes["privavia_contactid"]);
                                 }
                                 newbli.Attributes["privavia_description"] = dsrce1;
 
@@ -433,8 +433,8 @@ namespace ElveRo
                                     newbli.Attributes["privavia_projecttask"] = ent.Attributes["privavia_projecttaskid"];
                                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                     newbli.Attributes["privavia_caseid"] = ent.Attributes["privavia_caseid"];
-                                if (projectEnt.Contains("privavia_billingtype") && projectEnt.Attributes["privavia_billingtype"] != null)
-                                    newbli.Attributes["privavia_billingtype"] = projectEnt.Attributes["privavia_billingtype"];
+                                if (entcharge.Contains("privavia_billingtype") && entcharge.Attributes["privavia_billingtype"] != null)
+                                    newbli.Attributes["privavia_billingtype"] = entcharge.Attributes["privavia_billingtype"];
                                 Entity resourceEnt = service.Retrieve("privavia_resource", ((EntityReference)ent.Attributes["privavia_resourceid"]).Id, new ColumnSet(allColumns: true));
                                 if (resourceEnt.Contains("privavia_priceperhour") && resourceEnt.Attributes["privavia_priceperhour"] != null)
                                     newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = new Money(Convert.ToDecimal(resourceEnt.Attributes["privavia_priceperhour"].ToString()));
@@ -477,15 +477,15 @@ namespace ElveRo
                             Microsoft.Xrm.Sdk.Query.QueryExpression query = new Microsoft.Xrm.Sdk.Query.QueryExpression("privavia_billinglineitems");
                             query.ColumnSet = new Microsoft.Xrm.Sdk.Query.ColumnSet(true);
                             if ((!ent.Contains("privavia_caseid")) && (!ent.Contains("privavia_projecttaskid")) && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, ownerEnt.Attributes["accountid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_account", ConditionOperator.Equal, postedToEntity.Attributes["accountid"]));
                             if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, ownerEnt.Attributes["contactid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("mtc_contactid", ConditionOperator.Equal, postedToEntity.Attributes["contactid"]));
                             if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projecttaskid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_projecttask", ConditionOperator.Equal, postedToEntity.Attributes["privavia_projecttaskid"]));
                             if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, ownerEnt.Attributes["incidentid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_caseid", ConditionOperator.Equal, postedToEntity.Attributes["incidentid"]));
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && !ent.Contains("privavia_accountid") && !ent.Contains("privavia_contactid"))
-                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, ownerEnt.Attributes["privavia_projectid"]));
+                                query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, postedToEntity.Attributes["privavia_projectid"]));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
                             query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
                             EntityCollection entc = service.RetrieveMultiple(query);
@@ -539,21 +539,21 @@ namespace ElveRo
                                 string dsrce = "";
                                 if ((!ent.Contains("privavia_caseid")) && (!ent.Contains("privavia_projecttaskid")) && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
-                                    if (ownerEnt.Contains("name") && ownerEnt.Attributes["name"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["name"].ToString();
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                 {
-                                    if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null && ownerEnt.Contains("firstname") && ownerEnt.Attributes["firstname"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["firstname"].ToString() + " " + ownerEnt.Attributes["lastname"].ToString();
+                                    if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString();
                                     else
-                                        if (ownerEnt.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["lastname"].ToString();
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                        if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 
@@ -567,12 +567,12 @@ namespace ElveRo
                                     dt = dt.AddMinutes(setMinutesSpan);
                                     newbli.Attributes["privavia_name"] = newbli.Attributes["privavia_name"] + "(" + dt.ToString("MM-dd-yyyy") + ")";
                                 }
-                                if (projectEnt.Contains("privavia_billingtype") && projectEnt.Attributes["privavia_billingtype"] != null)
-                                    newbli.Attributes["privavia_billingtype"] = projectEnt.Attributes["privavia_billingtype"];
+                                if (entcharge.Contains("privavia_billingtype") && entcharge.Attributes["privavia_billingtype"] != null)
+                                    newbli.Attributes["privavia_billingtype"] = entcharge.Attributes["privavia_billingtype"];
                                 else
                                     newbli.Attributes["privavia_billingtype"] = null;
-                                if (projectEnt.Contains("privavia_perhourcost") && projectEnt.Attributes["privavia_perhourcost"] != null)
-                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = projectEnt.Attributes["privavia_perhourcost"];
+                                if (entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
+                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = entcharge.Attributes["privavia_perhourcost"];
                                 else
                                     newbli.Attributes["privavia_perhourcosts"] = new Money(0);
                                 if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
@@ -613,15 +613,15 @@ namespace ElveRo
                             trace.Trace(billType.ToString() + "--hhhhh");
                             string strQuery = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='true'><entity name='privavia_billinglineitems'><attribute name='privavia_billinglineitemsid' /><attribute name='privavia_name' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'>";
                             if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
-                                strQuery = strQuery + "<condition attribute='privavia_projecttask' operator='eq'  value='" + ownerEnt.Id + "' />";
+                                strQuery = strQuery + "<condition attribute='privavia_projecttask' operator='eq'  value='" + postedToEntity.Id + "' />";
                             if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
-                                strQuery = strQuery + "<condition attribute='privavia_caseid' operator='eq'  value='" + ownerEnt.Id + "' />";
+                                strQuery = strQuery + "<condition attribute='privavia_caseid' operator='eq'  value='" + postedToEntity.Id + "' />";
                             if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
-                                strQuery = strQuery + "<condition attribute='mtc_account' operator='eq' value='" + ownerEnt.Id + "' />";
+                                strQuery = strQuery + "<condition attribute='mtc_account' operator='eq' value='" + postedToEntity.Id + "' />";
                             if (!ent.Contains("privavia_projectid") && !ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
-                                strQuery = strQuery + "<condition attribute='mtc_contactid' operator='eq'  value='" + ownerEnt.Id + "' />";
+                                strQuery = strQuery + "<condition attribute='mtc_contactid' operator='eq'  value='" + postedToEntity.Id + "' />";
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
-                                strQuery = strQuery + "<condition attribute='privavia_project' operator='eq' value='" + ownerEnt.Id + "' />";
+                                strQuery = strQuery + "<condition attribute='privavia_project' operator='eq' value='" + postedToEntity.Id + "' />";
                             strQuery = strQuery + "<condition attribute='statecode' operator='eq' value='0' /><condition attribute='privavia_override' operator='eq' value='0' /><condition attribute='privavia_resource' operator='eq' value='" + ((EntityReference)ent.Attributes["privavia_resourceid"]).Id + "' /></filter><link-entity name='privavia_timeposting' from='privavia_billinglineitem' to='privavia_billinglineitemsid' alias='ad'><filter type='and'><condition attribute='privavia_worktypeid' operator='eq' value='" + ((EntityReference)ent.Attributes["privavia_worktypeid"]).Id + "' /></filter></link-entity></entity></fetch>";
                             EntityCollection entc = service.RetrieveMultiple(new FetchExpression(strQuery));
                             if (entc != null && entc.Entities.Count > 0)
@@ -748,49 +748,49 @@ namespace ElveRo
                                 string dsrce = "";
                                 if (ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                                 {
-                                    if (ownerEnt.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString();
-                                    if (ownerEnt.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
-                                        dsrce = (ownerEnt["privavia_description"]).ToString();
+                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString();
+                                    if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
+                                        dsrce = (postedToEntity["privavia_description"]).ToString();
                                 }
                                 trace.Trace("privavia_projecttaskid");
                                 if (ent.Attributes.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                 {
-                                    if (ownerEnt.Contains("title") && ownerEnt.Attributes["title"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["title"].ToString();
-                                    if (ownerEnt.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce = (ownerEnt["description"]).ToString();
+                                    if (postedToEntity.Contains("title") && postedToEntity.Attributes["title"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString();
+                                    if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce = (postedToEntity["description"]).ToString();
                                 }
                                 trace.Trace("privavia_caseid");
                                 if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_caseid") && ent.Attributes.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
-                                    if (ownerEnt.Attributes.Contains("name") && ownerEnt.Attributes["name"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["name"].ToString();
-                                    if (ownerEnt.Attributes.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                    if (postedToEntity.Attributes.Contains("name") && postedToEntity.Attributes["name"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
+                                    if (postedToEntity.Attributes.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 trace.Trace("privavia_projectid");
                                 if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_caseid") && !ent.Attributes.Contains("privavia_accountid") && ent.Attributes.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                 {
-                                    if (ownerEnt.Attributes.Contains("firstname") && ownerEnt.Attributes["firstname"] != null && ownerEnt.Attributes.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["firstname"].ToString() + " " + ownerEnt.Attributes["lastname"].ToString();
+                                    if (postedToEntity.Attributes.Contains("firstname") && postedToEntity.Attributes["firstname"] != null && postedToEntity.Attributes.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString();
                                     else
-                                        if (ownerEnt.Attributes.Contains("lastname") && ownerEnt.Attributes["lastname"] != null)
-                                        newbli.Attributes["privavia_name"] = ownerEnt.Attributes["lastname"].ToString();
-                                    if (ownerEnt.Attributes.Contains("description") && ownerEnt.Attributes["description"] != null)
-                                        dsrce = ownerEnt.Attributes["description"].ToString();
+                                        if (postedToEntity.Attributes.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
+                                    if (postedToEntity.Attributes.Contains("description") && postedToEntity.Attributes["description"] != null)
+                                        dsrce = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 trace.Trace("privavia_projectid1");
                                 if (!ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                 {
-                                    if (ownerEnt.Attributes.Contains("privavia_name") && ownerEnt.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = ownerEnt.Attributes["privavia_name"].ToString();
-                                    if (ownerEnt.Attributes.Contains("privavia_description") && ownerEnt.Attributes["privavia_description"] != null)
-                                        dsrce = (ownerEnt["privavia_description"]).ToString();
-                                    if (ownerEnt.Contains("privavia_account") && ownerEnt.Attributes["privavia_account"] != null)
-                                        newbli.Attributes["mtc_account"] = ((EntityReference)ownerEnt.Attributes["privavia_account"]);
-                                    if (ownerEnt.Contains("privavia_contactid") && ownerEnt.Attributes["privavia_contactid"] != null)
-                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)ownerEnt.Attributes["privavia_contactid"]);
+                                    if (postedToEntity.Attributes.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString();
+                                    if (postedToEntity.Attributes.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
+                                        dsrce = (postedToEntity["privavia_description"]).ToString();
+                                    if (postedToEntity.Contains("privavia_account") && postedToEntity.Attributes["privavia_account"] != null)
+                                        newbli.Attributes["mtc_account"] = ((EntityReference)postedToEntity.Attributes["privavia_account"]);
+                                    if (postedToEntity.Contains("privavia_contactid") && postedToEntity.Attributes["privavia_contactid"] != null)
+                                        newbli.Attributes["mtc_contactid"] = ((EntityReference)postedToEntity.Attributes["privavia_contactid"]);
                                 }
                                 trace.Trace("privavia_projecttaskid1");
                                 newbli.Attributes["privavia_description"] = dsrce;
@@ -808,10 +808,10 @@ namespace ElveRo
                                     newbli.Attributes["privavia_projecttask"] = ent.Attributes["privavia_projecttaskid"];
                                 if (ent.Attributes.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                     newbli.Attributes["privavia_caseid"] = ent.Attributes["privavia_caseid"];
-                                if (projectEnt.Attributes.Contains("privavia_billingtype") && projectEnt.Attributes["privavia_billingtype"] != null)
-                                    newbli.Attributes["privavia_billingtype"] = projectEnt.Attributes["privavia_billingtype"];
-                                if (projectEnt.Contains("privavia_perhourcost") && projectEnt.Attributes["privavia_perhourcost"] != null)
-                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = projectEnt.Attributes["privavia_perhourcost"];
+                                if (entcharge.Attributes.Contains("privavia_billingtype") && entcharge.Attributes["privavia_billingtype"] != null)
+                                    newbli.Attributes["privavia_billingtype"] = entcharge.Attributes["privavia_billingtype"];
+                                if (entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
+                                    newbli.Attributes["privavia_perhourcosts"] = newbli.Attributes["privavia_perhourcost"] = entcharge.Attributes["privavia_perhourcost"];
                                 if (ent.Attributes.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
                                     newbli.Attributes["privavia_resource"] = ent.Attributes["privavia_resourceid"];
                                 trace.Trace("before Billable Checking");
