@@ -98,7 +98,7 @@ namespace ElveRo
                                 trace.Trace("in bli(((((" + entc.Entities.Count + "--");
                                 blirecordguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
                                 var record=xrmContext.privavia_billinglineitemsSet.Where(b=>b.Id==blirecordguid).FirstOrDefault();
-                                Money amnt = record.privavia_totalamount ?? new Money(); Money amnt1 = record.privavia_totalamount ?? new Money();
+                                Money totalMoney = record.privavia_totalamount ?? new Money(); Money totalMoneyofFix = record.privavia_totalamount ?? new Money();
                                 if (record.privavia_project != null && record.privavia_project.Id == ent.privavia_projectid.Id && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id ||( record.privavia_caseid != null && record.privavia_caseid.Id == ent.privavia_caseid.Id)||(!record.Contains("privavia_project") && record.privavia_project == null && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && record.mtc_account != null && record.mtc_account.Id == ent.privavia_accountid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && !record.Contains("mtc_account") && record.mtc_contactid != null && record.mtc_contactid.Id == ent.privavia_contactid.Id) ||(!record.Contains("privavia_projecttask")&&record.Contains("privavia_project")&&record.privavia_project.Id==ent.privavia_projectid.Id))
                                 {
                                     if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
@@ -117,9 +117,9 @@ namespace ElveRo
                                                 trace.Trace("in bliggggggg"+entc.Entities.Count);
                                                 decimal costperhour = entcharge.Contains("privavia_perhourcost") ? entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value : 0;
                                                 if (record.privavia_totalamount != null)
-                                                    amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                    totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
                                                 else
-                                                amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) );
+                                                totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) );
                                             }
                                            
                                             //If Billing Type is 468780002==Fixed
@@ -127,9 +127,9 @@ namespace ElveRo
                                             {
                                                 decimal costperhour = entcharge.Contains("privavia_fixedcost") ? entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value : 0;
                                                 if (record.privavia_fixedcost != null)
-                                                    amnt1 = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                    totalMoneyofFix = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
                                                 else
-                                                amnt1 = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
+                                                totalMoneyofFix = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
                                             }
                                         }
                                     }
@@ -138,19 +138,19 @@ namespace ElveRo
                                     {
                                         Id = record.Id,
                                         privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
-                                        privavia_totalamount = (billType == 468780001) ? amnt : amnt1,
+                                        privavia_totalamount = (billType == 468780001) ? totalMoney : totalMoneyofFix,
                                     };
                                     trace.Trace("in blihhhhh" + entc.Entities.Count);
                                     service.Update(upbli);
-                                    Entity upBlitime = new Entity("privavia_timeposting");
-                                    upBlitime.Id =new Guid( ent.privavia_timepostingId.ToString());
-                                    upBlitime.Attributes["privavia_billinglineitem"] = new EntityReference
+                                    Entity entTimePost = new Entity("privavia_timeposting");
+                                    entTimePost.Id =new Guid( ent.privavia_timepostingId.ToString());
+                                    entTimePost.Attributes["privavia_billinglineitem"] = new EntityReference
                                     {
                                         Id = record.Id,
                                         Name = record.privavia_name,
                                         LogicalName = "privavia_billinglineitems"
                                     };
-                                    service.Update(upBlitime);
+                                    service.Update(entTimePost);
                                 }
                             }
                             else
@@ -158,13 +158,13 @@ namespace ElveRo
                                 trace.Trace(postedToEntity.LogicalName + "--NEW---");
                                 Entity newbli = new Entity("privavia_billinglineitems");
                                 timeInHours = 0;
-                                string dsrce = "";
+                                string strDesc = "";
                                 if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                                 {
                                     if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) { newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString(); }
                                     if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
                                     {
-                                        dsrce = (postedToEntity["privavia_description"]).ToString();
+                                        strDesc = (postedToEntity["privavia_description"]).ToString();
                                     }
                                 }
                                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
@@ -172,14 +172,14 @@ namespace ElveRo
                                     if (postedToEntity.Contains("title") && postedToEntity.Attributes["title"] != null)
                                         newbli.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString();
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce = (postedToEntity["description"]).ToString();
+                                        strDesc = (postedToEntity["description"]).ToString();
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
                                     if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
                                         newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce = postedToEntity.Attributes["description"].ToString();
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
@@ -190,20 +190,20 @@ namespace ElveRo
                                         if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
                                         newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce = postedToEntity.Attributes["description"].ToString();
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                 {
                                     if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString();
                                     if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
-                                        dsrce = (postedToEntity["privavia_description"]).ToString();
+                                        strDesc = (postedToEntity["privavia_description"]).ToString();
                                     if (postedToEntity.Contains("privavia_account") && postedToEntity.Attributes["privavia_account"] != null)
                                         newbli.Attributes["mtc_account"] = ((EntityReference)postedToEntity.Attributes["privavia_account"]);
                                     if (postedToEntity.Contains("privavia_contactid") && postedToEntity.Attributes["privavia_contactid"] != null)
                                         newbli.Attributes["mtc_contactid"] = ((EntityReference)postedToEntity.Attributes["privavia_contactid"]);
                                 }
-                                newbli.Attributes["privavia_description"] = dsrce;
+                                newbli.Attributes["privavia_description"] = strDesc;
                                
                                 trace.Trace("in blikkkkk" + entc.Entities.Count);
                                 if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
@@ -260,15 +260,15 @@ namespace ElveRo
                                 trace.Trace("in blijjjjj" + entc.Entities.Count);
                                 
                                 Guid blirecordguid = service.Create(newbli);
-                                Entity bli = new Entity("privavia_timeposting");
-                                bli.Id = new Guid(ent.privavia_timepostingId.ToString());
-                                bli.Attributes["privavia_billinglineitem"] = new EntityReference
+                                Entity entTimePost = new Entity("privavia_timeposting");
+                                entTimePost.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                entTimePost.Attributes["privavia_billinglineitem"] = new EntityReference
                                 {
                                     Id = blirecordguid,
                                     Name = newbli.Attributes["privavia_name"].ToString(),
                                     LogicalName = "privavia_billinglineitems"
                                 };
-                                service.Update(bli);
+                                service.Update(entTimePost);
                             }
                         }
                     }
@@ -354,69 +354,69 @@ namespace ElveRo
                                     };
                                     trace.Trace("in blihhhhh" + entc.Entities.Count);
                                     service.Update(upbli);
-                                    Entity upBlitime = new Entity("privavia_timeposting");
-                                    upBlitime.Id = new Guid(ent.privavia_timepostingId.ToString());
-                                    upBlitime.Attributes["privavia_billinglineitem"] = new EntityReference
+                                    Entity entTimePost = new Entity("privavia_timeposting");
+                                    entTimePost.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                    entTimePost.Attributes["privavia_billinglineitem"] = new EntityReference
                                     {
                                         Id = existingBli.Id,
                                         Name = existingBli.Attributes["privavia_name"].ToString(),
                                         LogicalName = "privavia_billinglineitems"
                                     };
-                                    service.Update(upBlitime);
+                                    service.Update(entTimePost);
                                 }
                             }
                             else
                             {
                                 trace.Trace("in new BLI");
-                                string dsrce = ((EntityReference)(ent.Attributes["privavia_resourceid"])).Name;
+                                string resourceName = ((EntityReference)(ent.Attributes["privavia_resourceid"])).Name;
 
                                 Entity newbli = new Entity("privavia_billinglineitems");
 
-                                string dsrce1 = "";
+                                string strDesc = "";
                                 if (ent.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                                 {
                                     if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null)
-                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString() + "-" + dsrce;
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString() + "-" + resourceName;
                                     if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
-                                        dsrce1 = (postedToEntity["privavia_description"]).ToString();
+                                        strDesc = (postedToEntity["privavia_description"]).ToString();
                                 }
                                 if (ent.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
                                 {
                                     if (postedToEntity.Contains("title") && postedToEntity.Attributes["title"] != null)
-                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString() + "-" + dsrce;
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString() + "-" + resourceName;
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce1 = (postedToEntity["description"]).ToString();
+                                        strDesc = (postedToEntity["description"]).ToString();
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
                                     if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
-                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString() + "-" + dsrce;
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString() + "-" + resourceName;
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce1 = postedToEntity.Attributes["description"].ToString();
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
                                 {
                                     if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null && postedToEntity.Contains("firstname") && postedToEntity.Attributes["firstname"] != null)
-                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString() + "-" + dsrce;
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["firstname"].ToString() + " " + postedToEntity.Attributes["lastname"].ToString() + "-" + resourceName;
                                     else if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
-                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString() + "-" + dsrce;
+                                        newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString() + "-" + resourceName;
 
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce1 = postedToEntity.Attributes["description"].ToString();
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                 {
-                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString() + "-" + dsrce;
+                                    if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString() + "-" + resourceName;
                                     if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
-                                        dsrce1 = (postedToEntity["privavia_description"]).ToString();
+                                        strDesc = (postedToEntity["privavia_description"]).ToString();
                                     if (postedToEntity.Contains("privavia_account") && postedToEntity.Attributes["privavia_account"] != null)
                                         newbli.Attributes["mtc_account"] = ((EntityReference)postedToEntity.Attributes["privavia_account"]);
                                     if (postedToEntity.Contains("privavia_contactid") && postedToEntity.Attributes["privavia_contactid"] != null)
                                         newbli.Attributes["mtc_contactid"] = ((EntityReference)postedToEntity.Attributes["privavia_contactid"]);
                                 }
-                                newbli.Attributes["privavia_description"] = dsrce1;
+                                newbli.Attributes["privavia_description"] = strDesc;
 
                                
                                 
@@ -458,15 +458,15 @@ namespace ElveRo
                                     }
                                 }
                                 Guid blirecordguid = service.Create(newbli);
-                                Entity bli = new Entity("privavia_timeposting");
-                                bli.Id = new Guid(ent.privavia_timepostingId.ToString());
-                                bli.Attributes["privavia_billinglineitem"] = new EntityReference
+                                Entity entTimePost = new Entity("privavia_timeposting");
+                                entTimePost.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                entTimePost.Attributes["privavia_billinglineitem"] = new EntityReference
                                 {
                                     Id = blirecordguid,
                                     Name = newbli.Attributes["privavia_name"].ToString(),
                                     LogicalName = "privavia_billinglineitems"
                                 };
-                                service.Update(bli);
+                                service.Update(entTimePost);
                             }
                         }
                     }
@@ -499,7 +499,7 @@ namespace ElveRo
                             {
                                 Guid blirecordguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
                                 var record=xrmContext.privavia_billinglineitemsSet.Where(b=>b.Id==blirecordguid).FirstOrDefault();
-                                Money amnt = record.privavia_totalamount ?? new Money(); Money amnt1 = record.privavia_totalamount ?? new Money();
+                                Money totalMoney = record.privavia_totalamount ?? new Money(); Money totalMoneyofFix = record.privavia_totalamount ?? new Money();
                                 if (record.privavia_project != null && record.privavia_project.Id == ent.privavia_projectid.Id && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id || (record.privavia_caseid != null && record.privavia_caseid.Id == ent.privavia_caseid.Id) || (!record.Contains("privavia_project") && record.privavia_project == null && record.privavia_projecttask != null && record.privavia_projecttask.Id == ent.privavia_projecttaskid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && record.mtc_account != null && record.mtc_account.Id == ent.privavia_accountid.Id) || (!record.Contains("privavia_project") && !record.Contains("privavia_projecttask") && !record.Contains("privavia_caseid") && !record.Contains("mtc_account") && record.mtc_contactid != null && record.mtc_contactid.Id == ent.privavia_contactid.Id))
                                 {
                                     if (ent.Contains("privavia_isbillable") && ent.Attributes["privavia_isbillable"] != null)
@@ -517,18 +517,18 @@ namespace ElveRo
                                         {
                                             Id = record.Id,
                                             privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
-                                            privavia_totalamount = (billType == 468780001) ? amnt : amnt1,
+                                            privavia_totalamount = (billType == 468780001) ? totalMoney : totalMoneyofFix,
                                         };
                                         service.Update(upbli);
-                                        Entity upBlitime = new Entity("privavia_timeposting");
-                                        upBlitime.Id = new Guid(ent.privavia_timepostingId.ToString());
-                                        upBlitime.Attributes["privavia_billinglineitem"] = new EntityReference
+                                        Entity entTimePost = new Entity("privavia_timeposting");
+                                        entTimePost.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                        entTimePost.Attributes["privavia_billinglineitem"] = new EntityReference
                                         {
                                             Id = record.Id,
                                             Name = record.privavia_name,
                                             LogicalName = "privavia_billinglineitems"
                                         };
-                                        service.Update(upBlitime);
+                                        service.Update(entTimePost);
                                     }
                                 }
                             }
@@ -536,13 +536,13 @@ namespace ElveRo
                             {
                                 Entity newbli = new Entity("privavia_billinglineitems");
                                 timeInHours = 0;
-                                string dsrce = "";
+                                string strDesc = "";
                                 if ((!ent.Contains("privavia_caseid")) && (!ent.Contains("privavia_projecttaskid")) && ent.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
                                 {
                                     if (postedToEntity.Contains("name") && postedToEntity.Attributes["name"] != null)
                                         newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce = postedToEntity.Attributes["description"].ToString();
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 if (!ent.Contains("privavia_caseid") && !ent.Contains("privavia_projecttaskid") && !ent.Contains("privavia_accountid") && ent.Contains("privavia_contactid") && ent.Attributes["privavia_contactid"] != null)
@@ -553,11 +553,11 @@ namespace ElveRo
                                         if (postedToEntity.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
                                         newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce = postedToEntity.Attributes["description"].ToString();
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 
-                                newbli.Attributes["privavia_description"] = dsrce;
+                                newbli.Attributes["privavia_description"] = strDesc;
                                 
                                 if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
                                 {
@@ -593,15 +593,15 @@ namespace ElveRo
                                     }
                                 }
                                 Guid blirecordguid = service.Create(newbli);
-                                Entity bli = new Entity("privavia_timeposting");
-                                bli.Id = new Guid(ent.privavia_timepostingId.ToString());
-                                bli.Attributes["privavia_billinglineitem"] = new EntityReference
+                                Entity entTimePost = new Entity("privavia_timeposting");
+                                entTimePost.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                entTimePost.Attributes["privavia_billinglineitem"] = new EntityReference
                                 {
                                     Id = blirecordguid,
                                     Name = newbli.Attributes["privavia_name"].ToString(),
                                     LogicalName = "privavia_billinglineitems"
                                 };
-                                service.Update(bli);
+                                service.Update(entTimePost);
                             }
                         }
                     }
@@ -653,7 +653,7 @@ namespace ElveRo
                                                 Guid WorkTypeId = ent.Attributes.Contains("privavia_worktypeid") ? ((EntityReference)ent.Attributes["privavia_worktypeid"]).Id : Guid.Empty;
                                                 Guid ResourceId = ent.Attributes.Contains("privavia_resourceid") ? ((EntityReference)ent.Attributes["privavia_resourceid"]).Id : Guid.Empty;
                                                 List<privavia_worktypecost> worktypeCost = new List<privavia_worktypecost>();
-                                                Money amnt = new Money();
+                                                Money totalMoney = new Money();
                                                 if (ent.Attributes.Contains("privavia_projecttaskid"))
                                                     worktypeCost = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_worktype.Id == WorkTypeId && wtc.privavia_jobtaskid.Id == ((EntityReference)ent.Attributes["privavia_projecttaskid"]).Id && wtc.privavia_resourceid.Id == ResourceId).ToList();
                                                 else if (ent.Attributes.Contains("privavia_projectid"))
@@ -711,26 +711,26 @@ namespace ElveRo
                                                         }
                                                     }
                                                     if (record.privavia_totalamount != null)
-                                                        amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                        totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
                                                     else
-                                                    amnt = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt) );
+                                                    totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt) );
                                                     privavia_billinglineitems upbli = new privavia_billinglineitems
                                                     {
                                                         privavia_perhourcost= new Money( totalamnt),
                                                         Id = record.Id,
                                                         privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
-                                                        privavia_totalamount = amnt,
+                                                        privavia_totalamount = totalMoney,
                                                     };
                                                     service.Update(upbli);
-                                                    Entity upBlitime = new Entity("privavia_timeposting");
-                                                    upBlitime.Id = new Guid(ent.privavia_timepostingId.ToString());
-                                                    upBlitime.Attributes["privavia_billinglineitem"] = new EntityReference
+                                                    Entity entTimePost = new Entity("privavia_timeposting");
+                                                    entTimePost.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                                    entTimePost.Attributes["privavia_billinglineitem"] = new EntityReference
                                                     {
                                                         Id = record.Id,
                                                         Name = record.privavia_name,
                                                         LogicalName = "privavia_billinglineitems"
                                                     };
-                                                    service.Update(upBlitime);
+                                                    service.Update(entTimePost);
                                                 }
                                                 else
                                                 {
@@ -745,12 +745,12 @@ namespace ElveRo
                             {
                                 Entity newbli = new Entity("privavia_billinglineitems");
                                 timeInHours = 0;
-                                string dsrce = "";
+                                string strDesc = "";
                                 if (ent.Attributes.Contains("privavia_projecttaskid") && ent.Attributes["privavia_projecttaskid"] != null)
                                 {
                                     if (postedToEntity.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString();
                                     if (postedToEntity.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
-                                        dsrce = (postedToEntity["privavia_description"]).ToString();
+                                        strDesc = (postedToEntity["privavia_description"]).ToString();
                                 }
                                 trace.Trace("privavia_projecttaskid");
                                 if (ent.Attributes.Contains("privavia_caseid") && ent.Attributes["privavia_caseid"] != null)
@@ -758,7 +758,7 @@ namespace ElveRo
                                     if (postedToEntity.Contains("title") && postedToEntity.Attributes["title"] != null)
                                         newbli.Attributes["privavia_name"] = postedToEntity.Attributes["title"].ToString();
                                     if (postedToEntity.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce = (postedToEntity["description"]).ToString();
+                                        strDesc = (postedToEntity["description"]).ToString();
                                 }
                                 trace.Trace("privavia_caseid");
                                 if (!ent.Attributes.Contains("privavia_projectid") && !ent.Attributes.Contains("privavia_projecttaskid") && !ent.Attributes.Contains("privavia_caseid") && ent.Attributes.Contains("privavia_accountid") && ent.Attributes["privavia_accountid"] != null)
@@ -766,7 +766,7 @@ namespace ElveRo
                                     if (postedToEntity.Attributes.Contains("name") && postedToEntity.Attributes["name"] != null)
                                         newbli.Attributes["privavia_name"] = postedToEntity.Attributes["name"].ToString();
                                     if (postedToEntity.Attributes.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce = postedToEntity.Attributes["description"].ToString();
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_account"] = ent.Attributes["privavia_accountid"];
                                 }
                                 trace.Trace("privavia_projectid");
@@ -778,7 +778,7 @@ namespace ElveRo
                                         if (postedToEntity.Attributes.Contains("lastname") && postedToEntity.Attributes["lastname"] != null)
                                         newbli.Attributes["privavia_name"] = postedToEntity.Attributes["lastname"].ToString();
                                     if (postedToEntity.Attributes.Contains("description") && postedToEntity.Attributes["description"] != null)
-                                        dsrce = postedToEntity.Attributes["description"].ToString();
+                                        strDesc = postedToEntity.Attributes["description"].ToString();
                                     newbli.Attributes["mtc_contactid"] = ent.Attributes["privavia_contactid"];
                                 }
                                 trace.Trace("privavia_projectid1");
@@ -786,14 +786,14 @@ namespace ElveRo
                                 {
                                     if (postedToEntity.Attributes.Contains("privavia_name") && postedToEntity.Attributes["privavia_name"] != null) newbli.Attributes["privavia_name"] = postedToEntity.Attributes["privavia_name"].ToString();
                                     if (postedToEntity.Attributes.Contains("privavia_description") && postedToEntity.Attributes["privavia_description"] != null)
-                                        dsrce = (postedToEntity["privavia_description"]).ToString();
+                                        strDesc = (postedToEntity["privavia_description"]).ToString();
                                     if (postedToEntity.Contains("privavia_account") && postedToEntity.Attributes["privavia_account"] != null)
                                         newbli.Attributes["mtc_account"] = ((EntityReference)postedToEntity.Attributes["privavia_account"]);
                                     if (postedToEntity.Contains("privavia_contactid") && postedToEntity.Attributes["privavia_contactid"] != null)
                                         newbli.Attributes["mtc_contactid"] = ((EntityReference)postedToEntity.Attributes["privavia_contactid"]);
                                 }
                                 trace.Trace("privavia_projecttaskid1");
-                                newbli.Attributes["privavia_description"] = dsrce;
+                                newbli.Attributes["privavia_description"] = strDesc;
                                 
                                 if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
                                 {
@@ -908,15 +908,15 @@ namespace ElveRo
                                     }
                                 }
                                 Guid blirecordguid = service.Create(newbli);
-                                Entity bli = new Entity("privavia_timeposting");
-                                bli.Id = new Guid(ent.privavia_timepostingId.ToString());
-                                bli.Attributes["privavia_billinglineitem"] = new EntityReference
+                                Entity entTimePost = new Entity("privavia_timeposting");
+                                entTimePost.Id = new Guid(ent.privavia_timepostingId.ToString());
+                                entTimePost.Attributes["privavia_billinglineitem"] = new EntityReference
                                 {
                                     Id = blirecordguid,
                                     Name = newbli.Attributes["privavia_name"].ToString(),
                                     LogicalName = "privavia_billinglineitems"
                                 };
-                                service.Update(bli);
+                                service.Update(entTimePost);
                             }
                         }
                     }
