@@ -52,7 +52,7 @@ namespace ElveRo
                     trace.Trace("in bil type");
                     var TimeSett = xrmContext.privavia_timeandbillingsettingsSet.ToList();
                     var userSetting = xrmContext.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
-                    bool Bli = false;
+                    bool createNewBli = false;
                     if (billType == 468780001)
                     {
                         if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
@@ -90,9 +90,9 @@ namespace ElveRo
                             {
                                 if (TimeSett.Count > 0)
                                     if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
-                                        Bli = true;
+                                        createNewBli = true;
                             }
-                            if (entc != null && entc.Entities.Count > 0 && Bli == false)
+                            if (entc != null && entc.Entities.Count > 0 && createNewBli == false)
                             {
                                 Guid blirecordguid;
                                 trace.Trace("in bli(((((" + entc.Entities.Count + "--");
@@ -323,9 +323,9 @@ namespace ElveRo
                             {
                                 if (TimeSett.Count > 0)
                                     if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
-                                        Bli = true;
+                                        createNewBli = true;
                             }
-                            if (entc != null && entc.Entities.Count > 0 && Bli == false)
+                            if (entc != null && entc.Entities.Count > 0 && createNewBli == false)
                             {
                                 trace.Trace("in existing BLI");
                                 Guid blirecordguid = new Guid(entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
@@ -493,9 +493,9 @@ namespace ElveRo
                             {
                                 if (TimeSett.Count > 0)
                                     if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
-                                        Bli = true;
+                                        createNewBli = true;
                             }
-                            if (entc != null && entc.Entities.Count > 0 && Bli == false)
+                            if (entc != null && entc.Entities.Count > 0 && createNewBli == false)
                             {
                                 Guid blirecordguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
                                 var record=xrmContext.privavia_billinglineitemsSet.Where(b=>b.Id==blirecordguid).FirstOrDefault();
@@ -628,10 +628,10 @@ namespace ElveRo
                             {
                                 if (TimeSett.Count > 0)
                                     if (TimeSett[0].privavia_createnewbliforeachtimeposting.GetValueOrDefault() == true)
-                                        Bli = true;
+                                        createNewBli = true;
                             }
                             trace.Trace(entc.Entities.Count.ToString());
-                            if (entc != null && entc.Entities.Count > 0 && Bli == false)
+                            if (entc != null && entc.Entities.Count > 0 && createNewBli == false)
                             {
                                 Guid bliguid;
                                 bliguid=new Guid( entc.Entities[0].Attributes["privavia_billinglineitemsid"].ToString());
@@ -694,29 +694,29 @@ namespace ElveRo
                                                 trace.Trace("before Resource Id Selecting1" + ((EntityReference)ent["privavia_resourceid"]).Id);
                                                 if (worktypeCost.Count > 0 || (resourceEntc != null && resourceEntc.Entities.Count > 0))
                                                 {
-                                                    decimal totalamnt = 0;
+                                                    decimal pricePerHour = 0;
                                                     if (worktypeCost.Count > 0)
-                                                        totalamnt = worktypeCost[0].privavia_price.Value;
+                                                        pricePerHour = worktypeCost[0].privavia_price.Value;
                                                     else
                                                     {
                                                         if (resourceEntc.Entities[0].LogicalName == "privavia_resourceworktypecost")
                                                         {
                                                             if (resourceEntc.Entities[0].Attributes.Contains("privavia_price"))
-                                                                totalamnt = ((Money)resourceEntc.Entities[0].Attributes["privavia_price"]).Value;
+                                                                pricePerHour = ((Money)resourceEntc.Entities[0].Attributes["privavia_price"]).Value;
                                                         }
                                                         else if (resourceEntc.Entities[0].LogicalName == "privavia_resource")
                                                         {
                                                             if (resourceEntc.Entities[0].Attributes.Contains("privavia_priceperhour"))
-                                                                totalamnt = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
+                                                                pricePerHour = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
                                                         }
                                                     }
                                                     if (record.privavia_totalamount != null)
-                                                        totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                        totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(pricePerHour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
                                                     else
-                                                    totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt) );
+                                                    totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(pricePerHour) );
                                                     privavia_billinglineitems upbli = new privavia_billinglineitems
                                                     {
-                                                        privavia_perhourcost= new Money( totalamnt),
+                                                        privavia_perhourcost= new Money( pricePerHour),
                                                         Id = record.Id,
                                                         privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
                                                         privavia_totalamount = totalMoney,
@@ -874,29 +874,29 @@ namespace ElveRo
                                             }
                                             if (worktypeCost.Count > 0 || resourceEntc.Entities.Count > 0)
                                             {
-                                                decimal totalamnt = 0;
+                                                decimal pricePerHour = 0;
                                                 if (worktypeCost.Count > 0)
-                                                    totalamnt = worktypeCost[0].privavia_price.Value;
+                                                    pricePerHour = worktypeCost[0].privavia_price.Value;
                                                 else
                                                 {
                                                     if (resourceEntc.Entities[0].LogicalName == "privavia_resourceworktypecost")
                                                     {
                                                         if (resourceEntc.Entities[0].Attributes.Contains("privavia_price"))
-                                                            totalamnt = ((Money)resourceEntc.Entities[0].Attributes["privavia_price"]).Value;
+                                                            pricePerHour = ((Money)resourceEntc.Entities[0].Attributes["privavia_price"]).Value;
                                                     }
                                                     else if (resourceEntc.Entities[0].LogicalName == "privavia_resourcegroup")
                                                     {
                                                         if (resourceEntc.Entities[0].Attributes.Contains("privavia_priceperhour"))
-                                                            totalamnt = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
+                                                            pricePerHour = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
                                                     }
                                                     else
                                                     {
                                                         if (resourceEntc.Entities[0].Attributes.Contains("privavia_priceperhour"))
-                                                            totalamnt = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
+                                                            pricePerHour = (decimal)resourceEntc.Entities[0].Attributes["privavia_priceperhour"];
                                                     }
                                                 }
-                                                newbli.Attributes["privavia_perhourcost"] = new Money(totalamnt);
-                                                newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(totalamnt));
+                                                newbli.Attributes["privavia_perhourcost"] = new Money(pricePerHour);
+                                                newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(pricePerHour));
                                                 
                                             }
                                             else
