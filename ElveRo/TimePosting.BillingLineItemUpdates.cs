@@ -30,10 +30,10 @@ namespace ElveRo
             QueryExpression blrQuery = new QueryExpression();
             blrQuery.EntityName = "privavia_billinglineitems";
             blrQuery.ColumnSet = new ColumnSet(true);
-            FilterExpression activityTypefilter = new FilterExpression();
-            ConditionExpression blrRec = new ConditionExpression("privavia_timeposting", ConditionOperator.Equal, guid);
-            activityTypefilter.Conditions.Add(blrRec);
-            blrQuery.Criteria = activityTypefilter;
+            FilterExpression blrFilter = new FilterExpression();
+            ConditionExpression blrCondition = new ConditionExpression("privavia_timeposting", ConditionOperator.Equal, guid);
+            blrFilter.Conditions.Add(blrCondition);
+            blrQuery.Criteria = blrFilter;
             RetrieveMultipleRequest blrRequest = new RetrieveMultipleRequest();
             blrRequest.Query = blrQuery;
             RetrieveMultipleResponse blrResponse = (RetrieveMultipleResponse)service.Execute(blrRequest);
@@ -74,18 +74,18 @@ namespace ElveRo
                             // Do Update of billing Line Item related to Time Posting in which Status of Billing Line Item should be Active
                             if (((Microsoft.Xrm.Sdk.OptionSetValue)blirecord["statuscode"]).Value == 1)
                             {                             
-                                decimal blirecordActHours = new decimal(0);
-                                blirecordActHours = totalMins - (ActualBillablehours);
+                                decimal remainingMins = new decimal(0);
+                                remainingMins = totalMins - (ActualBillablehours);
                                 Entity entityBLI = new Entity("privavia_billinglineitems") { Id = blirecord.Id };
-                                entityBLI["privavia_totalhours"] = Convert.ToDecimal(blirecordActHours / 60);
-                                blirecord["privavia_totalhours"] = Convert.ToDecimal(blirecordActHours / 60);
+                                entityBLI["privavia_totalhours"] = Convert.ToDecimal(remainingMins / 60);
+                                blirecord["privavia_totalhours"] = Convert.ToDecimal(remainingMins / 60);
 
                                 Entity timeposting = new Entity("privavia_timeposting");
                                 timeposting.Id = Timepost.Id;
                                 timeposting["privavia_billinglineitem"] = null;
                                 service.Update(timeposting);
 
-                                if (blirecordActHours > 0)
+                                if (remainingMins > 0)
                                 {
                                     tbContext.UpdateObject(blirecord);
                                     tbContext.SaveChanges();
@@ -117,8 +117,8 @@ namespace ElveRo
             QueryExpression query = new QueryExpression(strEntityName);
             query.ColumnSet = new ColumnSet(true);
             FilterExpression filter = new FilterExpression();
-            ConditionExpression user = new ConditionExpression(strEntityName + "id", ConditionOperator.Equal, deleteId);
-            filter.Conditions.Add(user);
+            ConditionExpression conditionExpression = new ConditionExpression(strEntityName + "id", ConditionOperator.Equal, deleteId);
+            filter.Conditions.Add(conditionExpression);
             query.Criteria = filter;
             RetrieveMultipleRequest request = new RetrieveMultipleRequest();
             request.Query = query;
