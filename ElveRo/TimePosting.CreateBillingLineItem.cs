@@ -53,7 +53,7 @@ namespace ElveRo
                     var TimeSett = xrmContext.privavia_timeandbillingsettingsSet.ToList();
                     var userSetting = xrmContext.UserSettingsSet.Where(us => us.Id == context.UserId).FirstOrDefault();
                     bool createNewBli = false;
-                    if (billType == 468780001)
+                    if (billType == (int)privavia_Billingtype.Time)
                     {
                         if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
                         {
@@ -81,7 +81,7 @@ namespace ElveRo
                             }
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && ent.Attributes["privavia_projectid"] != null)
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, postedToEntity.Attributes["privavia_projectid"]));
-                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, (int)privavia_billinglineitemsState.Active));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
 
                             EntityCollection entc = service.RetrieveMultiple(query);
@@ -112,7 +112,7 @@ namespace ElveRo
                                                 if (ent.Contains("privavia_nonbillablehours") && ent.Attributes["privavia_nonbillablehours"] != null)
                                                     timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
                                             }
-                                            if (billType == 468780001)
+                                            if (billType == (int)privavia_Billingtype.Time)
                                             {
                                                 trace.Trace("in bliggggggg"+entc.Entities.Count);
                                                 decimal costperhour = entcharge.Contains("privavia_perhourcost") ? entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value : 0;
@@ -123,7 +123,7 @@ namespace ElveRo
                                             }
                                            
                                             //If Billing Type is 468780002==Fixed
-                                            if (billType == 468780002)
+                                            if (billType == (int)privavia_Billingtype.Fixed)
                                             {
                                                 decimal costperhour = entcharge.Contains("privavia_fixedcost") ? entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value : 0;
                                                 if (record.privavia_fixedcost != null)
@@ -138,7 +138,7 @@ namespace ElveRo
                                     {
                                         Id = record.Id,
                                         privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
-                                        privavia_totalamount = (billType == 468780001) ? totalMoney : totalMoneyofFix,
+                                        privavia_totalamount = (billType == (int)privavia_Billingtype.Time) ? totalMoney : totalMoneyofFix,
                                     };
                                     trace.Trace("in blihhhhh" + entc.Entities.Count);
                                     service.Update(upbli);
@@ -238,7 +238,7 @@ namespace ElveRo
                                                 timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
                                             newbli.Attributes["privavia_totalhours"] = timeInHours;
                                         }
-                                        if (billType == 468780001)
+                                        if (billType == (int)privavia_Billingtype.Time)
                                         {
                                             if (entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
                                             {
@@ -247,7 +247,7 @@ namespace ElveRo
                                             }
                                         }
                                         
-                                        if (billType == 468780002)
+                                        if (billType == (int)privavia_Billingtype.Fixed)
                                         {
                                             if (entcharge.Contains("privavia_fixedcost") && entcharge.Attributes["privavia_fixedcost"] != null)
                                             {
@@ -273,7 +273,7 @@ namespace ElveRo
                         }
                     }
                     //If Billing Type is 468780000==Per Resource
-                    if (billType == 468780000)
+                    if (billType == (int)privavia_Billingtype.ResourcewIse)
                     {
                         if (ent.Contains("privavia_resourceid") && ent.Attributes["privavia_resourceid"] != null)
                         {
@@ -315,7 +315,7 @@ namespace ElveRo
                                 trace.Trace("in project query");
                             }
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
-                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, (int)privavia_billinglineitemsState.Active));
                            
                             EntityCollection entc = service.RetrieveMultiple(query);
                             trace.Trace("after Query");
@@ -452,7 +452,7 @@ namespace ElveRo
                                                 timeInHours = (Convert.ToDecimal(ent.Attributes["privavia_billablehours"].ToString()) / 60) - (Convert.ToDecimal(ent.Attributes["privavia_nonbillablehours"].ToString()) / 60);
                                             newbli.Attributes["privavia_totalhours"] = timeInHours;
                                         }
-                                        if (billType == 468780000)
+                                        if (billType == (int)privavia_Billingtype.ResourcewIse)
                                            newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * resourceEnt.GetAttributeValue<decimal>("privavia_priceperhour"));
                                        
                                     }
@@ -487,7 +487,7 @@ namespace ElveRo
                             if (!ent.Contains("privavia_projecttaskid") && ent.Contains("privavia_projectid") && !ent.Contains("privavia_accountid") && !ent.Contains("privavia_contactid"))
                                 query.Criteria.AddCondition(new ConditionExpression("privavia_project", ConditionOperator.Equal, postedToEntity.Attributes["privavia_projectid"]));
                             query.Criteria.AddCondition(new ConditionExpression("privavia_override", ConditionOperator.Equal, "false"));
-                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, 0));
+                            query.Criteria.AddCondition(new ConditionExpression("statecode", ConditionOperator.Equal, (int)privavia_billinglineitemsState.Active));
                             EntityCollection entc = service.RetrieveMultiple(query);
                             if (entc != null && entc.Entities.Count > 0)
                             {
@@ -517,7 +517,7 @@ namespace ElveRo
                                         {
                                             Id = record.Id,
                                             privavia_totalhours = timeInHours + (record.privavia_totalhours.HasValue ? record.privavia_totalhours.Value : 0),
-                                            privavia_totalamount = (billType == 468780001) ? totalMoney : totalMoneyofFix,
+                                            privavia_totalamount = (billType == (int)privavia_Billingtype.Time) ? totalMoney : totalMoneyofFix,
                                         };
                                         service.Update(upbli);
                                         Entity entTimePost = new Entity("privavia_timeposting");

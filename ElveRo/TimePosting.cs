@@ -127,7 +127,7 @@ namespace ElveRo
                         intStatecode = ((OptionSetValue)ent["statecode"]).Value;
                         if (intStatecode == 1 && intStatuscode == 2)
                         {
-                            if (((OptionSetValue)entity.Attributes["privavia_billingtype"]).Value != 468780002)
+                            if (((OptionSetValue)entity.Attributes["privavia_billingtype"]).Value != (int)privavia_Billingtype.Fixed)
                                 CreateBillingLineItem(service, ent, dblHours, tracer, context);
                         }
 
