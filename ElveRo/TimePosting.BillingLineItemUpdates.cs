@@ -67,7 +67,7 @@ namespace ElveRo
                         if (blirecord.Attributes.Contains("privavia_totalhours") && blirecord.Attributes["privavia_totalhours"] != null)
                         {
                             totalHours = (decimal)blirecord["privavia_totalhours"];
-                            totalMins = Convert.ToDecimal(totalHours * 60);
+                            totalMins = totalHours * 60;
                         }
                         if (ActualBillablehours <= totalMins)
                         {
@@ -77,8 +77,8 @@ namespace ElveRo
                                 decimal remainingMins = new decimal(0);
                                 remainingMins = totalMins - (ActualBillablehours);
                                 Entity entityBLI = new Entity("privavia_billinglineitems") { Id = blirecord.Id };
-                                entityBLI["privavia_totalhours"] = Convert.ToDecimal(remainingMins / 60);
-                                blirecord["privavia_totalhours"] = Convert.ToDecimal(remainingMins / 60);
+                                entityBLI["privavia_totalhours"] = remainingMins / 60;
+                                blirecord["privavia_totalhours"] = remainingMins / 60;
 
                                 Entity timeposting = new Entity("privavia_timeposting");
                                 timeposting.Id = Timepost.Id;

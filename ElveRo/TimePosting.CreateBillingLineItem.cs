@@ -117,9 +117,9 @@ namespace ElveRo
                                                 trace.Trace("in bliggggggg"+entc.Entities.Count);
                                                 decimal costperhour = entcharge.Contains("privavia_perhourcost") ? entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value : 0;
                                                 if (record.privavia_totalamount != null)
-                                                    totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                    totalMoney = new Money(timeInHours * costperhour + record.GetAttributeValue<Money>("privavia_totalamount").Value);
                                                 else
-                                                totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) );
+                                                totalMoney = new Money(timeInHours * costperhour );
                                             }
                                            
                                             //If Billing Type is 468780002==Fixed
@@ -127,9 +127,9 @@ namespace ElveRo
                                             {
                                                 decimal costperhour = entcharge.Contains("privavia_fixedcost") ? entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value : 0;
                                                 if (record.privavia_fixedcost != null)
-                                                    totalMoneyofFix = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                    totalMoneyofFix = new Money(timeInHours * costperhour + record.GetAttributeValue<Money>("privavia_totalamount").Value);
                                                 else
-                                                totalMoneyofFix = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
+                                                totalMoneyofFix = new Money(timeInHours * costperhour);
                                             }
                                         }
                                     }
@@ -243,7 +243,7 @@ namespace ElveRo
                                             if (entcharge.Contains("privavia_perhourcost") && entcharge.Attributes["privavia_perhourcost"] != null)
                                             {
                                                 decimal costperhour = entcharge.GetAttributeValue<Money>("privavia_perhourcost").Value;
-                                                newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
+                                                newbli.Attributes["privavia_totalamount"] = new Money(timeInHours * costperhour);
                                             }
                                         }
                                         
@@ -252,7 +252,7 @@ namespace ElveRo
                                             if (entcharge.Contains("privavia_fixedcost") && entcharge.Attributes["privavia_fixedcost"] != null)
                                             {
                                                 decimal costperhour = entcharge.GetAttributeValue<Money>("privavia_fixedcost").Value;
-                                                newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(costperhour));
+                                                newbli.Attributes["privavia_totalamount"] = new Money(timeInHours * costperhour);
                                             }
                                         }
                                     }
@@ -350,7 +350,7 @@ namespace ElveRo
                                     {
                                         Id = existingBli.Id,
                                         privavia_totalhours = timeInHours + existingBli.GetAttributeValue<decimal>("privavia_totalhours"),
-                                        privavia_totalamount = new Money(Convert.ToDecimal(timeInHours) * resourceEnt.GetAttributeValue<decimal>("privavia_priceperhour") + (existingBli.GetAttributeValue<Money>("privavia_totalamount")?.Value ?? 0)),
+                                        privavia_totalamount = new Money(timeInHours * resourceEnt.GetAttributeValue<decimal>("privavia_priceperhour") + (existingBli.GetAttributeValue<Money>("privavia_totalamount")?.Value ?? 0)),
                                     };
                                     trace.Trace("in blihhhhh" + entc.Entities.Count);
                                     service.Update(upbli);
@@ -453,7 +453,7 @@ namespace ElveRo
                                             newbli.Attributes["privavia_totalhours"] = timeInHours;
                                         }
                                         if (billType == (int)privavia_Billingtype.ResourcewIse)
-                                           newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * resourceEnt.GetAttributeValue<decimal>("privavia_priceperhour"));
+                                           newbli.Attributes["privavia_totalamount"] = new Money(timeInHours * resourceEnt.GetAttributeValue<decimal>("privavia_priceperhour"));
                                        
                                     }
                                 }
@@ -711,9 +711,9 @@ namespace ElveRo
                                                         }
                                                     }
                                                     if (record.privavia_totalamount != null)
-                                                        totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(pricePerHour) + Convert.ToDecimal(record.GetAttributeValue<Money>("privavia_totalamount").Value));
+                                                        totalMoney = new Money(timeInHours * pricePerHour + record.GetAttributeValue<Money>("privavia_totalamount").Value);
                                                     else
-                                                    totalMoney = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(pricePerHour) );
+                                                    totalMoney = new Money(timeInHours * pricePerHour );
                                                     privavia_billinglineitems upbli = new privavia_billinglineitems
                                                     {
                                                         privavia_perhourcost= new Money( pricePerHour),
@@ -896,7 +896,7 @@ namespace ElveRo
                                                     }
                                                 }
                                                 newbli.Attributes["privavia_perhourcost"] = new Money(pricePerHour);
-                                                newbli.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(timeInHours) * Convert.ToDecimal(pricePerHour));
+                                                newbli.Attributes["privavia_totalamount"] = new Money(timeInHours * pricePerHour);
                                                 
                                             }
                                             else
