@@ -31,16 +31,16 @@ namespace TimeNBilling.PlugIn
             if (context.Depth > 1)
                 return;
             Entity target = context.InputParameters["Target"] as Entity;
-            XrmContext xcr = new XrmContext(service);
+            XrmContext xrmContext = new XrmContext(service);
             if (target.Attributes.ContainsKey("privavia_billinginformation") && target.Attributes["privavia_billinginformation"] != null)
             {
                 if (target.Attributes.ContainsKey("privavia_overridebillinginformation") && (bool)target.Attributes["privavia_overridebillinginformation"] == false)
                 {
-                    privavia_billinginformation SelectAccountBilling = (from a in xcr.privavia_billinginformationSet where a.Id == ((EntityReference)target.Attributes["privavia_billinginformation"]).Id select a).FirstOrDefault();
-                    if (SelectAccountBilling.Attributes.Contains("privavia_billingtype") && SelectAccountBilling.privavia_billingtype != null)
-                        target.Attributes["privavia_billingtype"] = SelectAccountBilling.privavia_billingtype;
-                    target.Attributes["privavia_perhourcost"] = SelectAccountBilling.privavia_perhourcost;
-                    target.Attributes["privavia_fixedcost"] = SelectAccountBilling.privavia_fixedcost;
+                    privavia_billinginformation billingInformation = (from a in xrmContext.privavia_billinginformationSet where a.Id == ((EntityReference)target.Attributes["privavia_billinginformation"]).Id select a).FirstOrDefault();
+                    if (billingInformation.Attributes.Contains("privavia_billingtype") && billingInformation.privavia_billingtype != null)
+                        target.Attributes["privavia_billingtype"] = billingInformation.privavia_billingtype;
+                    target.Attributes["privavia_perhourcost"] = billingInformation.privavia_perhourcost;
+                    target.Attributes["privavia_fixedcost"] = billingInformation.privavia_fixedcost;
                 }
             }
             else

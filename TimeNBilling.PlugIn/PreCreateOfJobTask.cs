@@ -32,13 +32,13 @@ namespace TimeNBilling.PlugIn
                 {
                     if (target.Attributes.ContainsKey("privavia_overridebillinginformation") && !((bool)target.Attributes["privavia_overridebillinginformation"]))
                     {
-                        var conUser = (from a in ctx.privavia_billinginformationSet
+                        var billingInformation = (from a in ctx.privavia_billinginformationSet
                                        where a.Id.Equals(((EntityReference)target.Attributes["privavia_billinginformation"]).Id)
                                        select a).FirstOrDefault();
-                        if (conUser.Attributes.Contains("privavia_billingtype") && conUser.privavia_billingtype != null)
-                            target.Attributes["privavia_billingtype"] = conUser.privavia_billingtype;
-                        target.Attributes["privavia_perhourcost"] = conUser.privavia_perhourcost;
-                        target.Attributes["privavia_fixedcost"] = conUser.privavia_fixedcost;
+                        if (billingInformation.Attributes.Contains("privavia_billingtype") && billingInformation.privavia_billingtype != null)
+                            target.Attributes["privavia_billingtype"] = billingInformation.privavia_billingtype;
+                        target.Attributes["privavia_perhourcost"] = billingInformation.privavia_perhourcost;
+                        target.Attributes["privavia_fixedcost"] = billingInformation.privavia_fixedcost;
                     }
                 }
                 else
