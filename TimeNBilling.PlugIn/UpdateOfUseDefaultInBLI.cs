@@ -58,11 +58,11 @@ namespace TimeNBilling.PlugIn
                                     if (projectTask.privavia_perhourcost != null)
                                     {
                                         update = true;
-                                        decimal consumedMinutes = consumedHours(xrmContext, context);
+                                        decimal consumedHrs = consumedHours(xrmContext, context);
 
-                                        bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(projectTask.privavia_perhourcost.Value) * consumedMinutes);
+                                        bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(projectTask.privavia_perhourcost.Value) * consumedHrs);
                                         bliEnt_Target.Attributes["privavia_perhourcost"] = projectTask.privavia_perhourcost;
-                                        bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                        bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                         bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                     }
                                 }
@@ -74,10 +74,10 @@ namespace TimeNBilling.PlugIn
                                     if (resource.privavia_priceperhour != null)
                                     {
                                         update = true;
-                                        decimal consumedMinutes = consumedHours(xrmContext, context);
-                                        bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
+                                        decimal consumedHrs = consumedHours(xrmContext, context);
+                                        bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedHrs);
                                         bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
-                                        bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                        bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                         bliEnt_Target.Attributes["privavia_fixedcost"] = new Money(0);
                                     }
                                 }
@@ -108,10 +108,10 @@ namespace TimeNBilling.PlugIn
                                         if (project.privavia_perhourcost != null)
                                         {
                                             update = true;
-                                            decimal consumedMinutes = consumedHours(xrmContext, context);
-                                            bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(project.privavia_perhourcost.Value) * consumedMinutes);
+                                            decimal consumedHrs = consumedHours(xrmContext, context);
+                                            bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(project.privavia_perhourcost.Value) * consumedHrs);
                                             bliEnt_Target.Attributes["privavia_perhourcost"] = project.privavia_perhourcost;
-                                            bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                            bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                             bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                         }
                                     }
@@ -124,10 +124,10 @@ namespace TimeNBilling.PlugIn
                                         if (resource.privavia_priceperhour != null)
                                         {
                                             update = true;
-                                            decimal consumedMinutes = consumedHours(xrmContext, context);
-                                            bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
+                                            decimal consumedHrs = consumedHours(xrmContext, context);
+                                            bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedHrs);
                                             bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
-                                            bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                            bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                             bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                         }
                                     }
@@ -165,10 +165,10 @@ namespace TimeNBilling.PlugIn
                                 if (project.privavia_perhourcost != null)
                                 {
                                     update = true;
-                                    decimal consumedMinutes = consumedHours(xrmContext, context);
-                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(project.privavia_perhourcost.Value) * consumedMinutes);
+                                    decimal consumedHrs = consumedHours(xrmContext, context);
+                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(project.privavia_perhourcost.Value) * consumedHrs);
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = project.privavia_perhourcost;
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                 }
                             }
@@ -180,10 +180,10 @@ namespace TimeNBilling.PlugIn
                                 if (resource.privavia_priceperhour != null)
                                 {
                                     update = true;
-                                    decimal consumedMinutes = consumedHours(xrmContext, context);
-                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
+                                    decimal consumedHrs = consumedHours(xrmContext, context);
+                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedHrs);
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                 }
                             }
@@ -214,10 +214,10 @@ namespace TimeNBilling.PlugIn
                                 if (incident.privavia_perhourcost != null)
                                 {
                                     update = true;
-                                    decimal consumedMinutes = consumedHours(xrmContext, context);
-                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(incident.privavia_perhourcost.Value) * consumedMinutes);
+                                    decimal consumedHrs = consumedHours(xrmContext, context);
+                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(incident.privavia_perhourcost.Value) * consumedHrs);
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = incident.privavia_perhourcost;
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                 }
                             }
@@ -229,10 +229,10 @@ namespace TimeNBilling.PlugIn
                                 if (resource.privavia_priceperhour != null)
                                 {
                                     update = true;
-                                    decimal consumedMinutes = consumedHours(xrmContext, context);
-                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
+                                    decimal consumedHrs = consumedHours(xrmContext, context);
+                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedHrs);
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = new Money( 0);
                                 }
 
@@ -260,10 +260,10 @@ namespace TimeNBilling.PlugIn
                                 if (account.privavia_perhourcost != null)
                                 {
                                     update = true;
-                                    decimal consumedMinutes = consumedHours(xrmContext, context);
-                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(account.privavia_perhourcost.Value) * consumedMinutes);
+                                    decimal consumedHrs = consumedHours(xrmContext, context);
+                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(account.privavia_perhourcost.Value) * consumedHrs);
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = account.privavia_perhourcost;
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                 }
                             }
                             if (account.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.ResourcewIse)
@@ -274,10 +274,10 @@ namespace TimeNBilling.PlugIn
                                 if (resource.privavia_priceperhour != null)
                                 {
                                     update = true;
-                                    decimal consumedMinutes = consumedHours(xrmContext, context);
-                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
+                                    decimal consumedHrs = consumedHours(xrmContext, context);
+                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedHrs);
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                 }
                             }
                         }
@@ -306,10 +306,10 @@ namespace TimeNBilling.PlugIn
                                 if (contact.privavia_perhourcost != null)
                                 {
                                     update = true;
-                                    decimal consumedMinutes = consumedHours(xrmContext, context);
-                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(contact.privavia_perhourcost.Value) * consumedMinutes);
+                                    decimal consumedHrs = consumedHours(xrmContext, context);
+                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(contact.privavia_perhourcost.Value) * consumedHrs);
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = contact.privavia_perhourcost;
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                 }
                             }
                             if (contact.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.ResourcewIse)
@@ -321,10 +321,10 @@ namespace TimeNBilling.PlugIn
                                 if (resource.privavia_priceperhour != null)
                                 {
                                     update = true;
-                                    decimal consumedMinutes = consumedHours(xrmContext, context);
-                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedMinutes);
+                                    decimal consumedHrs = consumedHours(xrmContext, context);
+                                    bliEnt_Target.Attributes["privavia_totalamount"] = new Money(Convert.ToDecimal(resource.privavia_priceperhour.Value) * consumedHrs);
                                     bliEnt_Target.Attributes["privavia_perhourcost"] = new Money(resource.privavia_priceperhour.Value);
-                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedMinutes;
+                                    bliEnt_Target.Attributes["privavia_totalhours"] = consumedHrs;
                                 }
                             }
                         }
@@ -345,7 +345,7 @@ namespace TimeNBilling.PlugIn
 
         public decimal consumedHours(XrmContext xrmContext, IPluginExecutionContext context)
         {
-            decimal totalConsumedMinutes = 0;
+            decimal totalConsumedHours = 0;
             List<privavia_timeposting> tpList = new List<privavia_timeposting>();
 
             tpList = xrmContext.privavia_timepostingSet.Where(tp => tp.privavia_billinglineitem.Id==context.PrimaryEntityId && tp.statuscode.Value==2).ToList();
@@ -353,13 +353,13 @@ namespace TimeNBilling.PlugIn
             {
                 if (tp.Contains("privavia_billablehours") && tp.Attributes["privavia_billablehours"] != null)
                 {
-                    totalConsumedMinutes = totalConsumedMinutes + Convert.ToDecimal(tp.Attributes["privavia_billablehours"].ToString()) / 60;
+                    totalConsumedHours = totalConsumedHours + Convert.ToDecimal(tp.Attributes["privavia_billablehours"].ToString()) / 60;
                     if (tp.Contains("privavia_nonbillablehours") && tp.Attributes["privavia_nonbillablehours"] != null)
-                        totalConsumedMinutes = totalConsumedMinutes - Convert.ToDecimal(tp.Attributes["privavia_nonbillablehours"].ToString()) / 60;
+                        totalConsumedHours = totalConsumedHours - Convert.ToDecimal(tp.Attributes["privavia_nonbillablehours"].ToString()) / 60;
                 }
             }
 
-            return totalConsumedMinutes;
+            return totalConsumedHours;
 
         }
     }
