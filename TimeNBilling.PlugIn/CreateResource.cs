@@ -16,20 +16,20 @@ namespace TimeNBilling.PlugIn
             IOrganizationServiceFactory factory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
             IOrganizationService service = factory.CreateOrganizationService(context.UserId);
 
-            ITracingService tracloing = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
+            ITracingService tracingService = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
             Xrm.XrmContext xrm = new Xrm.XrmContext(service);
             if (LiceneCheck.checkLicensing(service))
             {
                 if (context.MessageName.ToLower().ToString() == "create")
                 {
-                    Entity aentity = new Entity();
+                    Entity resource = new Entity();
                     if (context.InputParameters.Contains("Target") &&
                         context.InputParameters["Target"] is Entity)
                     {
-                        aentity = context.InputParameters["Target"] as Entity;
+                        resource = context.InputParameters["Target"] as Entity;
                     }
 
-                    if (aentity.Attributes.Contains("privavia_resourcegroupid") && aentity.Attributes["privavia_resourcegroupid"] != null)
+                    if (resource.Attributes.Contains("privavia_resourcegroupid") && resource.Attributes["privavia_resourcegroupid"] != null)
                     {
                        var fetch = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='true'>
                       <entity name='privavia_worktype'>
@@ -39,7 +39,7 @@ namespace TimeNBilling.PlugIn
                         <order attribute='privavia_name' descending='false' />
                         <link-entity name='privavia_privavia_resourcegroup_privavia_worktype' from='privavia_worktypeid' to='privavia_worktypeid' visible='false' intersect='true'>
                           <link-entity name='privavia_resourcegroup' from='privavia_resourcegroupid' to='privavia_resourcegroupid' alias='ab'>
-                            <filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq'  value='" + ((EntityReference)aentity["privavia_resourcegroupid"]).Id + "' />" + @"</filter>
+                            <filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq'  value='" + ((EntityReference)resource["privavia_resourcegroupid"]).Id + "' />" + @"</filter>
                           </link-entity>
                         </link-entity>
                       </entity>
@@ -52,7 +52,7 @@ namespace TimeNBilling.PlugIn
                             populateTO.Add(new EntityReference("privavia_worktype", item1.Id));
                         }
                         Relationship relatShip = new Relationship("new_privavia_resource_privavia_worktype");
-                        service.Associate("privavia_resource", aentity.Id, relatShip, populateTO);
+                        service.Associate("privavia_resource", resource.Id, relatShip, populateTO);
 
                         var query = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'>
                                       <entity name='privavia_resourceworktypecost'>
@@ -62,25 +62,25 @@ namespace TimeNBilling.PlugIn
                                         <attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' />
                                         <order attribute='privavia_name' descending='false' />  <filter type='and'>
                                         <condition attribute='privavia_resourcegroupid' operator='eq'  value='" +
-                                       ((EntityReference)aentity["privavia_resourcegroupid"]).Id + "' />" + @"</filter></entity></fetch>";
+                                       ((EntityReference)resource["privavia_resourcegroupid"]).Id + "' />" + @"</filter></entity></fetch>";
 
                         EntityCollection prices = service.RetrieveMultiple(new FetchExpression(query));
-                        tracloing.Trace("hxgcgxdf");
+                        tracingService.Trace("hxgcgxdf");
 
                         foreach (var price in prices.Entities)
                         {
-                            Entity aeBT = new Entity();
-                            aeBT.LogicalName = "privavia_resourceworktypecost";
-                            aeBT["privavia_resourceid"] = new EntityReference()
+                            Entity resourceWorkTypeCost = new Entity();
+                            resourceWorkTypeCost.LogicalName = "privavia_resourceworktypecost";
+                            resourceWorkTypeCost["privavia_resourceid"] = new EntityReference()
                             {
-                                Id = aentity.Id,
-                                Name = aentity.Attributes["privavia_name"].ToString(),
+                                Id = resource.Id,
+                                Name = resource.Attributes["privavia_name"].ToString(),
                                 LogicalName = "privavia_resource"
                             };
-                            if (price.Attributes.Contains("privavia_cost")) aeBT["privavia_cost"] = (Money)price.Attributes["privavia_cost"];
-                            if (price.Attributes.Contains("privavia_price")) aeBT["privavia_price"] = (Money)price.Attributes["privavia_price"];
-                            aeBT["privavia_defaultworktypeid"] = price.Attributes["privavia_defaultworktypeid"];
-                            service.Create(aeBT);
+                            if (price.Attributes.Contains("privavia_cost")) resourceWorkTypeCost["privavia_cost"] = (Money)price.Attributes["privavia_cost"];
+                            if (price.Attributes.Contains("privavia_price")) resourceWorkTypeCost["privavia_price"] = (Money)price.Attributes["privavia_price"];
+                            resourceWorkTypeCost["privavia_defaultworktypeid"] = price.Attributes["privavia_defaultworktypeid"];
+                            service.Create(resourceWorkTypeCost);
                             
                         }
                     }

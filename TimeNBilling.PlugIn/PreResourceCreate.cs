@@ -34,37 +34,37 @@ namespace TimeNBilling.PlugIn
 
                     if (target.Attributes.Contains("privavia_resourcegroupid") && target.Attributes["privavia_resourcegroupid"] != null)
                     {
-                        var conUser = (from r in ctx.privavia_resourcegroupSet
+                        var resourceGroup = (from r in ctx.privavia_resourcegroupSet
                                        where r.Id.Equals(((EntityReference)target.Attributes["privavia_resourcegroupid"]).Id)
                                        select r).FirstOrDefault();
 
-                        target["privavia_cantimepostforfuturedates"] = conUser["privavia_cantimepostforfuturedates"];
+                        target["privavia_cantimepostforfuturedates"] = resourceGroup["privavia_cantimepostforfuturedates"];
                         trace.Trace("1", new object[0]);
-                        target["privavia_canapprovetimepostings"] = conUser["privavia_canapproverejecttimepostings"];
+                        target["privavia_canapprovetimepostings"] = resourceGroup["privavia_canapproverejecttimepostings"];
                         trace.Trace("2", new object[0]);
-                        target["privavia_canapproverejecttimesheets"] = conUser["privavia_canapproverejecttimesheets"];
+                        target["privavia_canapproverejecttimesheets"] = resourceGroup["privavia_canapproverejecttimesheets"];
                         trace.Trace("3", new object[0]);
-                        target["privavia_canapproverejectexpenses"] = conUser["privavia_canapproverejectexpenses"];
+                        target["privavia_canapproverejectexpenses"] = resourceGroup["privavia_canapproverejectexpenses"];
                         trace.Trace("4", new object[0]);
-                        target["privavia_cancompletestopjobtask"] = conUser["privavia_cancompletestopjobtasks"];
+                        target["privavia_cancompletestopjobtask"] = resourceGroup["privavia_cancompletestopjobtasks"];
                         trace.Trace("5", new object[0]);
-                        target["privavia_cancreateexpensetimepostforothers"] = conUser["privavia_cancreateexpensetimepostingsforothers"];
+                        target["privavia_cancreateexpensetimepostforothers"] = resourceGroup["privavia_cancreateexpensetimepostingsforothers"];
                         trace.Trace("6", new object[0]);
-                        target["privavia_cantimepostforjob"] = conUser["privavia_cantimepostforjob"];
+                        target["privavia_cantimepostforjob"] = resourceGroup["privavia_cantimepostforjob"];
                         trace.Trace("7", new object[0]);
-                        target["privavia_cantimepostforjobtask"] = conUser["privavia_cantimepostforjobtask"];
+                        target["privavia_cantimepostforjobtask"] = resourceGroup["privavia_cantimepostforjobtask"];
                         trace.Trace("8", new object[0]);
-                        target["privavia_cantimepostforaccount"] = conUser["privavia_cantimepostforaccount"];
+                        target["privavia_cantimepostforaccount"] = resourceGroup["privavia_cantimepostforaccount"];
                         trace.Trace("9", new object[0]);
-                        target["privavia_cantimepostforcase"] = conUser["privavia_cantimepostforcase"];
+                        target["privavia_cantimepostforcase"] = resourceGroup["privavia_cantimepostforcase"];
                         trace.Trace("10", new object[0]);
-                        target["privavia_cantimepostforcontact"] = conUser["privavia_timepostforcontact"];
+                        target["privavia_cantimepostforcontact"] = resourceGroup["privavia_timepostforcontact"];
                         trace.Trace("11", new object[0]);
-                        target["privavia_defaultworktypeid"] = conUser.Contains("privavia_defaultworktypeid") ? conUser["privavia_defaultworktypeid"] : null;
-                        target["privavia_canunapprovetimesheets"] = conUser["privavia_canunapprovetimesheets"];
+                        target["privavia_defaultworktypeid"] = resourceGroup.Contains("privavia_defaultworktypeid") ? resourceGroup["privavia_defaultworktypeid"] : null;
+                        target["privavia_canunapprovetimesheets"] = resourceGroup["privavia_canunapprovetimesheets"];
                         trace.Trace("12", new object[0]);
-                        target["privavia_canunapproveexpenses"] = conUser["privavia_canunapproveexpenses"];
-                        target["privavia_cantimepostforissue"] = conUser["privavia_cantimepostforissue"];
+                        target["privavia_canunapproveexpenses"] = resourceGroup["privavia_canunapproveexpenses"];
+                        target["privavia_cantimepostforissue"] = resourceGroup["privavia_cantimepostforissue"];
 
                     }
                 }
