@@ -16,7 +16,7 @@ namespace TimeNBilling.PlugIn
             IOrganizationServiceFactory factory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
             IOrganizationService service = factory.CreateOrganizationService(context.UserId);
             Xrm.XrmContext xrm = new Xrm.XrmContext(service);
-            ITracingService tracloing = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
+            ITracingService tracingService = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
             if (context.Depth > 1)
                 return;
 
@@ -24,54 +24,54 @@ namespace TimeNBilling.PlugIn
             {
                 Guid resourceGroupid = Guid.Empty;
                 Guid defWorktypeId = Guid.Empty;
-                Entity aentity = new Entity();
+                Entity groupWorkTypeCost = new Entity();
                 if (context.MessageName.ToString() == "Create" || context.MessageName.ToString() == "Delete")
                 {
                     if (context.InputParameters.Contains("Target") &&
                         context.InputParameters["Target"] is Entity)
                     {
-                        aentity = context.InputParameters["Target"] as Entity;
+                        groupWorkTypeCost = context.InputParameters["Target"] as Entity;
                     }
                 }
                 if (context.MessageName.ToString() == "Update" || context.MessageName.ToString() == "Delete")
                 {
-                    aentity = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
+                    groupWorkTypeCost = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
                 }
-                if (aentity.Id != Guid.Empty)
+                if (groupWorkTypeCost.Id != Guid.Empty)
                 {
-                    resourceGroupid = aentity.Attributes.Contains("privavia_resourcegroupid") ? aentity.GetAttributeValue<EntityReference>("privavia_resourcegroupid").Id : Guid.Empty;
-                    defWorktypeId = aentity.Attributes.Contains("privavia_defaultworktypeid") ? aentity.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
+                    resourceGroupid = groupWorkTypeCost.Attributes.Contains("privavia_resourcegroupid") ? groupWorkTypeCost.GetAttributeValue<EntityReference>("privavia_resourcegroupid").Id : Guid.Empty;
+                    defWorktypeId = groupWorkTypeCost.Attributes.Contains("privavia_defaultworktypeid") ? groupWorkTypeCost.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
                     Money cost = new Money();
-                    if (aentity.Attributes.Contains("privavia_cost"))
-                        cost = (Money)aentity["privavia_cost"];
+                    if (groupWorkTypeCost.Attributes.Contains("privavia_cost"))
+                        cost = (Money)groupWorkTypeCost["privavia_cost"];
                     string resourceCost = Convert.ToString(cost);
                     if (resourceCost == string.Empty)
                         cost = new Money(0);
-                    decimal resourceCost1 = cost.Value;
+                    decimal costAmount = cost.Value;
                     Money price = new Money();
-                    if (aentity.Attributes.Contains("privavia_price"))
-                        price = (Money)aentity["privavia_price"];
+                    if (groupWorkTypeCost.Attributes.Contains("privavia_price"))
+                        price = (Money)groupWorkTypeCost["privavia_price"];
                     string resourcePrice = Convert.ToString(price);
                     if (resourcePrice == string.Empty)
                         price = new Money(0);
-                    decimal resourcePrice1 = price.Value;
-                    tracloing.Trace("Message Name:" + context.MessageName.ToString());
+                    decimal priceAmount = price.Value;
+                    tracingService.Trace("Message Name:" + context.MessageName.ToString());
                     
                     if (context.MessageName.ToString() == "Create")
                     {
-                        string fresourceWTQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroupid + "' /></filter></entity></fetch>";
-                        EntityCollection fresourceWT = service.RetrieveMultiple(new FetchExpression(fresourceWTQuery));
-                        if (fresourceWT.Entities.Count() != 0)
+                        string groupResourcesQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroupid + "' /></filter></entity></fetch>";
+                        EntityCollection groupResources = service.RetrieveMultiple(new FetchExpression(groupResourcesQuery));
+                        if (groupResources.Entities.Count() != 0)
                         {
                             int j = 0;
-                            foreach (var item in fresourceWT.Entities)
+                            foreach (var item in groupResources.Entities)
                             {
-                                Entity ffRWCTobj = new Entity("privavia_resourceworktypecost");
-                                ffRWCTobj["privavia_resourceid"] = new EntityReference("privavia_resource", fresourceWT.Entities[j].Id);
-                                ffRWCTobj["privavia_cost"] = (new Money(resourceCost1));
-                                ffRWCTobj["privavia_price"] = (new Money(resourcePrice1));
-                                ffRWCTobj["privavia_defaultworktypeid"] = (new EntityReference("privavia_worktype", defWorktypeId));
-                                service.Create(ffRWCTobj);
+                                Entity resourceWorkTypeCost = new Entity("privavia_resourceworktypecost");
+                                resourceWorkTypeCost["privavia_resourceid"] = new EntityReference("privavia_resource", groupResources.Entities[j].Id);
+                                resourceWorkTypeCost["privavia_cost"] = (new Money(costAmount));
+                                resourceWorkTypeCost["privavia_price"] = (new Money(priceAmount));
+                                resourceWorkTypeCost["privavia_defaultworktypeid"] = (new EntityReference("privavia_worktype", defWorktypeId));
+                                service.Create(resourceWorkTypeCost);
                                 j++;
 
                             }
@@ -87,35 +87,35 @@ namespace TimeNBilling.PlugIn
                         bool resourceCostch = false;
                         bool resoucePriceCh = false;
                         Guid resourceGroup = Guid.Empty;
-                        Guid uResourceWT = Guid.Empty;
+                        Guid updatedWorkTypeId = Guid.Empty;
                         Money oldCost = new Money();
                         Money oldPrice = new Money();
                         decimal oldPreCost = 0;
                         decimal oldPrePrice = 0;
-                        decimal prTotalCost = 0;
-                        decimal prTotalPrice = 0;
-                        Entity objqwtc = new Entity();
+                        decimal updatedCost = 0;
+                        decimal updatedPrice = 0;
+                        Entity workTypeCost = new Entity();
                         if (context.PreEntityImages.Contains("Preimage"))
                         {
-                            objqwtc = context.PreEntityImages["Preimage"];
-                            if (objqwtc.Contains("privavia_resourcegroupid")) oldPreResourceGrup = ((EntityReference)objqwtc["privavia_resourcegroupid"]).Id;
-                            if (objqwtc.Contains("privavia_defaultworktypeid")) oldPreResourceWType = ((EntityReference)objqwtc["privavia_defaultworktypeid"]).Id;
-                            if (objqwtc.Contains("privavia_cost")) oldCost = (Money)objqwtc["privavia_cost"];
+                            workTypeCost = context.PreEntityImages["Preimage"];
+                            if (workTypeCost.Contains("privavia_resourcegroupid")) oldPreResourceGrup = ((EntityReference)workTypeCost["privavia_resourcegroupid"]).Id;
+                            if (workTypeCost.Contains("privavia_defaultworktypeid")) oldPreResourceWType = ((EntityReference)workTypeCost["privavia_defaultworktypeid"]).Id;
+                            if (workTypeCost.Contains("privavia_cost")) oldCost = (Money)workTypeCost["privavia_cost"];
                             else
                                 oldCost = new Money(0);
                             oldPreCost = oldCost.Value;
-                            if (objqwtc.Contains("privavia_price")) oldPrice = (Money)objqwtc["privavia_price"];
+                            if (workTypeCost.Contains("privavia_price")) oldPrice = (Money)workTypeCost["privavia_price"];
                             else
                                 oldPrice = new Money(0);
                             oldPrePrice = oldPrice.Value;
-                            if (oldPreCost != resourceCost1) resourceCostch = true;
-                            if (resourceCostch) prTotalCost = resourceCost1;
+                            if (oldPreCost != costAmount) resourceCostch = true;
+                            if (resourceCostch) updatedCost = costAmount;
                             else
-                                prTotalCost = oldPreCost;
-                            if (oldPrePrice != resourcePrice1) resoucePriceCh = true;
-                            if (resoucePriceCh) prTotalPrice = resourcePrice1;
+                                updatedCost = oldPreCost;
+                            if (oldPrePrice != priceAmount) resoucePriceCh = true;
+                            if (resoucePriceCh) updatedPrice = priceAmount;
                             else
-                                prTotalPrice = oldPrePrice;
+                                updatedPrice = oldPrePrice;
                             if (resourceGroupid != Guid.Empty)
                             {
                                 if (oldPreResourceGrup != resourceGroupid) resourceGrpChange = true;
@@ -129,38 +129,38 @@ namespace TimeNBilling.PlugIn
                             if (defWorktypeId != Guid.Empty)
                             {
                                 if (oldPreResourceWType != defWorktypeId) resourceWTChange = true;
-                                if (resourceWTChange) uResourceWT = defWorktypeId;
+                                if (resourceWTChange) updatedWorkTypeId = defWorktypeId;
                                 else
-                                    uResourceWT = oldPreResourceWType;
+                                    updatedWorkTypeId = oldPreResourceWType;
                             }
                             else
-                                uResourceWT = oldPreResourceWType;
+                                updatedWorkTypeId = oldPreResourceWType;
                             if (resoucePriceCh || resourceCostch || resourceWTChange)
                             {
                                 #region costAndPriceAndWorkType
-                                string fresourceWTQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroup + "' /></filter></entity></fetch>";
-                                EntityCollection fresourceWT = service.RetrieveMultiple(new FetchExpression(fresourceWTQuery));
-                                if (fresourceWT.Entities.Count() != 0)
+                                string groupResourcesQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroup + "' /></filter></entity></fetch>";
+                                EntityCollection groupResources = service.RetrieveMultiple(new FetchExpression(groupResourcesQuery));
+                                if (groupResources.Entities.Count() != 0)
                                 {
                                     int j = 0;
-                                    foreach (var item in fresourceWT.Entities)
+                                    foreach (var item in groupResources.Entities)
                                     {
                                         Entity fre = item;
-                                        string fRWCT = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + fre.Id + "' /></filter></entity></fetch>";
-                                        EntityCollection fRWCT1 = service.RetrieveMultiple(new FetchExpression(fRWCT));
-                                        if (fRWCT1.Entities.Count() != 0)
+                                        string workTypeCostsQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + fre.Id + "' /></filter></entity></fetch>";
+                                        EntityCollection workTypeCosts = service.RetrieveMultiple(new FetchExpression(workTypeCostsQuery));
+                                        if (workTypeCosts.Entities.Count() != 0)
                                         {
-                                            foreach (var item2 in fRWCT1.Entities)
+                                            foreach (var item2 in workTypeCosts.Entities)
                                             {
-                                                objqwtc = item2;
-                                                Guid workType = objqwtc.Attributes.Contains("privavia_defaultworktypeid") ? objqwtc.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
+                                                workTypeCost = item2;
+                                                Guid workType = workTypeCost.Attributes.Contains("privavia_defaultworktypeid") ? workTypeCost.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
                                                 if (workType == oldPreResourceWType)
                                                 {
-                                                    objqwtc["privavia_resourceid"] = (new EntityReference("privavia_resource", fresourceWT.Entities[j].Id));
-                                                    objqwtc["privavia_cost"] = (new Money(prTotalCost));
-                                                    objqwtc["privavia_price"] = (new Money(prTotalPrice));
-                                                    objqwtc["privavia_defaultworktypeid"] = (new EntityReference("privavia_worktype", uResourceWT));
-                                                    service.Update(objqwtc);
+                                                    workTypeCost["privavia_resourceid"] = (new EntityReference("privavia_resource", groupResources.Entities[j].Id));
+                                                    workTypeCost["privavia_cost"] = (new Money(updatedCost));
+                                                    workTypeCost["privavia_price"] = (new Money(updatedPrice));
+                                                    workTypeCost["privavia_defaultworktypeid"] = (new EntityReference("privavia_worktype", updatedWorkTypeId));
+                                                    service.Update(workTypeCost);
                                                 }
                                             }
                                         }
@@ -172,59 +172,59 @@ namespace TimeNBilling.PlugIn
                             if (resourceGrpChange || (resourceGrpChange && resourceWTChange))
                             {
                                 #region newRG
-                                string fresourceWT1Query = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroupid + "' /></filter></entity></fetch>";
-                                EntityCollection fresourceWT1 = service.RetrieveMultiple(new FetchExpression(fresourceWT1Query));
-                                if (fresourceWT1.Entities.Count() != 0)
+                                string newGroupResourcesQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroupid + "' /></filter></entity></fetch>";
+                                EntityCollection newGroupResources = service.RetrieveMultiple(new FetchExpression(newGroupResourcesQuery));
+                                if (newGroupResources.Entities.Count() != 0)
                                 {
-                                    foreach (var item in fresourceWT1.Entities)
+                                    foreach (var item in newGroupResources.Entities)
                                     {
-                                        string fRWCT2 = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + item.Id + "' /></filter></entity></fetch>";
-                                        EntityCollection fRWCT3 = service.RetrieveMultiple(new FetchExpression(fRWCT2));
-                                        if (fRWCT3.Entities.Any(e => (e.GetAttributeValue<EntityReference>("privavia_defaultworktypeid")?.Id ?? Guid.Empty) == defWorktypeId))
+                                        string workTypeCostsQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + item.Id + "' /></filter></entity></fetch>";
+                                        EntityCollection workTypeCosts = service.RetrieveMultiple(new FetchExpression(workTypeCostsQuery));
+                                        if (workTypeCosts.Entities.Any(e => (e.GetAttributeValue<EntityReference>("privavia_defaultworktypeid")?.Id ?? Guid.Empty) == defWorktypeId))
                                         {
-                                            foreach (var item2 in fRWCT3.Entities)
+                                            foreach (var item2 in workTypeCosts.Entities)
                                             {
-                                                objqwtc = item2;
-                                                Guid DefWT = objqwtc.Attributes.Contains("privavia_defaultworktypeid") ? objqwtc.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
+                                                workTypeCost = item2;
+                                                Guid DefWT = workTypeCost.Attributes.Contains("privavia_defaultworktypeid") ? workTypeCost.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
                                                 if (DefWT == defWorktypeId)
                                                 {
-                                                    objqwtc["privavia_resourceid"] = (new EntityReference("privavia_resource", item.Id));
-                                                    objqwtc["privavia_cost"] = (new Money(prTotalCost));
-                                                    objqwtc["privavia_price"] = (new Money(prTotalPrice));
-                                                    objqwtc["privavia_defaultworktypeid"] = (new EntityReference("privavia_worktype", uResourceWT));
-                                                    service.Update(objqwtc);
+                                                    workTypeCost["privavia_resourceid"] = (new EntityReference("privavia_resource", item.Id));
+                                                    workTypeCost["privavia_cost"] = (new Money(updatedCost));
+                                                    workTypeCost["privavia_price"] = (new Money(updatedPrice));
+                                                    workTypeCost["privavia_defaultworktypeid"] = (new EntityReference("privavia_worktype", updatedWorkTypeId));
+                                                    service.Update(workTypeCost);
                                                 }
                                             }
                                         }
                                         else
                                         {
-                                            Entity owCObj1 = new Entity("privavia_resourceworktypecost");
-                                            owCObj1["privavia_resourceid"] = (new EntityReference("privavia_resource", item.Id));
-                                            owCObj1["privavia_cost"] = (new Money(prTotalCost));
-                                            owCObj1["privavia_price"] = (new Money(prTotalPrice));
-                                            owCObj1["privavia_defaultworktypeid"] = (new EntityReference("privavia_worktype", defWorktypeId));
-                                            service.Create(owCObj1);
+                                            Entity resourceWorkTypeCost = new Entity("privavia_resourceworktypecost");
+                                            resourceWorkTypeCost["privavia_resourceid"] = (new EntityReference("privavia_resource", item.Id));
+                                            resourceWorkTypeCost["privavia_cost"] = (new Money(updatedCost));
+                                            resourceWorkTypeCost["privavia_price"] = (new Money(updatedPrice));
+                                            resourceWorkTypeCost["privavia_defaultworktypeid"] = (new EntityReference("privavia_worktype", defWorktypeId));
+                                            service.Create(resourceWorkTypeCost);
 
                                         }
                                     }
                                     #region oldRG
-                                    string fresourceWT3 = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + oldPreResourceGrup + "' /></filter></entity></fetch>";
-                                    EntityCollection fresourceWT4 = service.RetrieveMultiple(new FetchExpression(fresourceWT3));
-                                    if (fresourceWT4.Entities.Count() != 0)
+                                    string oldGroupResourcesQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + oldPreResourceGrup + "' /></filter></entity></fetch>";
+                                    EntityCollection oldGroupResources = service.RetrieveMultiple(new FetchExpression(oldGroupResourcesQuery));
+                                    if (oldGroupResources.Entities.Count() != 0)
                                     {
-                                        foreach (var item in fresourceWT4.Entities)
+                                        foreach (var item in oldGroupResources.Entities)
                                         {
-                                            string fRWCT4Query = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + item.Id + "' /></filter></entity></fetch>";
-                                            EntityCollection fRWCT4 = service.RetrieveMultiple(new FetchExpression(fRWCT4Query));
-                                            if (fRWCT4.Entities.Count() != 0)
+                                            string workTypeCostsQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + item.Id + "' /></filter></entity></fetch>";
+                                            EntityCollection workTypeCosts = service.RetrieveMultiple(new FetchExpression(workTypeCostsQuery));
+                                            if (workTypeCosts.Entities.Count() != 0)
                                             {
-                                                foreach (var item2 in fRWCT4.Entities)
+                                                foreach (var item2 in workTypeCosts.Entities)
                                                 {
-                                                    objqwtc = item2;
-                                                    Guid defAWT = objqwtc.Attributes.Contains("privavia_defaultworktypeid") ? objqwtc.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
-                                                    if (defAWT == oldPreResourceWType)
+                                                    workTypeCost = item2;
+                                                    Guid workType = workTypeCost.Attributes.Contains("privavia_defaultworktypeid") ? workTypeCost.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
+                                                    if (workType == oldPreResourceWType)
                                                     {
-                                                        service.Delete("privavia_resourceworktypecost", objqwtc.Id);
+                                                        service.Delete("privavia_resourceworktypecost", workTypeCost.Id);
                                                     }
                                                 }
                                             }
@@ -240,25 +240,25 @@ namespace TimeNBilling.PlugIn
                     }
                     if (context.MessageName.ToString() == "Delete")
                     {
-                        Entity objqwtc = new Entity();
-                        string fresourceWTQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroupid + "' /></filter></entity></fetch>";
-                        EntityCollection fresourceWT = service.RetrieveMultiple(new FetchExpression(fresourceWTQuery));
-                        if (fresourceWT.Entities.Count() != 0)
+                        Entity workTypeCost = new Entity();
+                        string groupResourcesQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroupid + "' /></filter></entity></fetch>";
+                        EntityCollection groupResources = service.RetrieveMultiple(new FetchExpression(groupResourcesQuery));
+                        if (groupResources.Entities.Count() != 0)
                         {
-                            foreach (var item in fresourceWT.Entities)
+                            foreach (var item in groupResources.Entities)
                             {
-                                string fRWCT = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + item.Id + "' /></filter></entity></fetch>";
-                                EntityCollection fRWCT1 = service.RetrieveMultiple(new FetchExpression(fRWCT));
-                                if (fRWCT1.Entities.Count() != 0)
+                                string workTypeCostsQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + item.Id + "' /></filter></entity></fetch>";
+                                EntityCollection workTypeCosts = service.RetrieveMultiple(new FetchExpression(workTypeCostsQuery));
+                                if (workTypeCosts.Entities.Count() != 0)
                                 {
-                                    foreach (var item2 in fRWCT1.Entities)
+                                    foreach (var item2 in workTypeCosts.Entities)
                                     {
-                                        objqwtc = item2;
-                                        Guid DefWT = objqwtc.Attributes.Contains("privavia_defaultworktypeid") ? objqwtc.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
+                                        workTypeCost = item2;
+                                        Guid DefWT = workTypeCost.Attributes.Contains("privavia_defaultworktypeid") ? workTypeCost.GetAttributeValue<EntityReference>("privavia_defaultworktypeid").Id : Guid.Empty;
                                         if (DefWT == defWorktypeId)
                                         {
 
-                                            service.Delete("privavia_resourceworktypecost", objqwtc.Id);
+                                            service.Delete("privavia_resourceworktypecost", workTypeCost.Id);
                                         }
                                     }
                                 }
