@@ -81,7 +81,7 @@ namespace TimeNBilling.PlugIn
   </entity>
 </fetch>";
                             EntityCollection collectionNew = service.RetrieveMultiple(new FetchExpression(fetchExpressionNew));
-                            string fetchExpression2 = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='true'>
+                            string fetchExpressionCurrent = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='true'>
   <entity name='privavia_worktype'>
     <attribute name='privavia_name' />
     <attribute name='createdon' />
@@ -98,7 +98,7 @@ namespace TimeNBilling.PlugIn
     </link-entity>
   </entity>
 </fetch>";
-                            EntityCollection collectionCurrent = service.RetrieveMultiple(new FetchExpression(fetchExpression2));
+                            EntityCollection collectionCurrent = service.RetrieveMultiple(new FetchExpression(fetchExpressionCurrent));
                             EntityReferenceCollection worktypeReferenceNew = new EntityReferenceCollection();
                             EntityReferenceCollection worktypeReferenceExist = new EntityReferenceCollection();
                             Relationship newresource_n_n = new Relationship("new_privavia_resource_privavia_worktype");
@@ -155,7 +155,7 @@ namespace TimeNBilling.PlugIn
 
 
 
-                        string fetchExpression3 = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'>
+                        string groupWorkTypeCostsFetch = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'>
   <entity name='privavia_resourceworktypecost'>
     <attribute name='privavia_name' />
     <attribute name='createdon' />
@@ -173,7 +173,7 @@ namespace TimeNBilling.PlugIn
   </entity>
 </fetch>";
 
-                        string fetchExpression4 = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'>
+                        string resourceWorkTypeCostsFetch = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'>
   <entity name='privavia_resourceworktypecost'>
     <attribute name='privavia_name' />
     <attribute name='createdon' />
@@ -192,17 +192,17 @@ namespace TimeNBilling.PlugIn
 </fetch>";
 
 
-                        EntityCollection collection = service.RetrieveMultiple(new FetchExpression(fetchExpression3));
-                        EntityCollection collection2 = service.RetrieveMultiple(new FetchExpression(fetchExpression4));
-                        if (collection.Entities.Count > 0)
+                        EntityCollection groupWorkTypeCosts = service.RetrieveMultiple(new FetchExpression(groupWorkTypeCostsFetch));
+                        EntityCollection resourceWorkTypeCosts = service.RetrieveMultiple(new FetchExpression(resourceWorkTypeCostsFetch));
+                        if (groupWorkTypeCosts.Entities.Count > 0)
                         {
-                            foreach (Entity x in collection.Entities)
+                            foreach (Entity x in groupWorkTypeCosts.Entities)
                             {
                                 Boolean found = false;
                                 Guid foundResourceWorkCostId = new Guid();
-                                if (collection2.Entities.Count > 0)
+                                if (resourceWorkTypeCosts.Entities.Count > 0)
                                 {
-                                    foreach (Entity y in collection2.Entities)
+                                    foreach (Entity y in resourceWorkTypeCosts.Entities)
                                     {
                                         if (((EntityReference)x.Attributes["privavia_defaultworktypeid"]).Id == ((EntityReference)y.Attributes["privavia_defaultworktypeid"]).Id)
                                         {
@@ -242,10 +242,10 @@ namespace TimeNBilling.PlugIn
                                 }
                             }
 
-                            foreach (Entity x in collection2.Entities)
+                            foreach (Entity x in resourceWorkTypeCosts.Entities)
                             {
                                 Boolean delete = false;
-                                foreach (Entity y in collection.Entities)
+                                foreach (Entity y in groupWorkTypeCosts.Entities)
                                 {
                                     if (((EntityReference)x.Attributes["privavia_defaultworktypeid"]).Id == ((EntityReference)y.Attributes["privavia_defaultworktypeid"]).Id)
                                         delete = true;
@@ -258,9 +258,9 @@ namespace TimeNBilling.PlugIn
                             }
                         }
 
-                        if (collection.Entities.Count == 0 && collection2.Entities.Count > 0)
+                        if (groupWorkTypeCosts.Entities.Count == 0 && resourceWorkTypeCosts.Entities.Count > 0)
                         {
-                            foreach (Entity y in collection2.Entities)
+                            foreach (Entity y in resourceWorkTypeCosts.Entities)
                             {
                                 service.Delete("privavia_resourceworktypecost", y.Id);
                             }
