@@ -23,7 +23,7 @@ namespace TimeNBilling.PlugIn
             IOrganizationService service = serviceFactory.CreateOrganizationService(context.UserId);
 
 
-                    XrmContext xrmService = new XrmContext(service);
+                    XrmContext xrmContext = new XrmContext(service);
                     ITracingService trService = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
 
             if (context.Depth > 1)
