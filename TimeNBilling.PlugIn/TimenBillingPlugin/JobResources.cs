@@ -52,11 +52,11 @@ namespace TimenBillingPlugin
                 {
                     Trace.Trace("Entered");
                     Trace.Trace("Id" + entity.Id);
-                    Guid Resource = ((EntityReference)entity["privavia_resourceid"]).Id;
-                    Trace.Trace("ResourceId" + Resource);
+                    Guid resourceId = ((EntityReference)entity["privavia_resourceid"]).Id;
+                    Trace.Trace("ResourceId" + resourceId);
                     if (entity.Contains("privavia_projectid") && entity["privavia_projectid"] != null)
                     {
-                        CheckResourceInJobTask(((EntityReference)entity["privavia_projectid"]).Id, Resource, Trace, Service);
+                        CheckResourceInJobTask(((EntityReference)entity["privavia_projectid"]).Id, resourceId, Trace, Service);
                     }
 
                 }
@@ -92,7 +92,7 @@ namespace TimenBillingPlugin
         public void CheckResourceInJobTask(Guid JobId, Guid resourceId, ITracingService Trace, IOrganizationService Service)
         {
 
-            String Jobttask = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'>
+            String jobTaskResourcesFetch = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'>
   <entity name='privavia_jobtaskresource'>
     <attribute name='privavia_jobtaskresourceid' />
     <attribute name='privavia_resource' />
@@ -107,8 +107,8 @@ namespace TimenBillingPlugin
   </entity>
 </fetch>";
             Guid ResourceId = Guid.Empty;
-            EntityCollection _Jobtask = Service.RetrieveMultiple(new Microsoft.Xrm.Sdk.Query.FetchExpression(Jobttask));
-            foreach (var item in _Jobtask.Entities)
+            EntityCollection jobTaskResources = Service.RetrieveMultiple(new Microsoft.Xrm.Sdk.Query.FetchExpression(jobTaskResourcesFetch));
+            foreach (var item in jobTaskResources.Entities)
             {
                 if (item.Contains("privavia_resource"))
                 {
