@@ -36,7 +36,7 @@ namespace TimeNBilling.PlugIn
             EntityReferenceCollection relatedEntities = null;
             string LogicalName = string.Empty;
 
-            trService.Trace("message name:" + context.MessageName.ToString());
+            trService.Trace("message name:" + context.MessageName);
 
              bool isValid = LiceneCheck.checkLicensing(service);
 
@@ -80,7 +80,7 @@ namespace TimeNBilling.PlugIn
                          {
                              if (resourcegroup.Attributes.Contains("privavia_defaultworktypeid"))
                                  defaultworktypeId = ((EntityReference)resourcegroup["privavia_defaultworktypeid"]).Id;
-                             if (worktypeRelation && relatedEntities != null && context.MessageName.ToString() == "Disassociate" && relatedEntities.Any(r => r.Id == defaultworktypeId))
+                             if (worktypeRelation && relatedEntities != null && context.MessageName == "Disassociate" && relatedEntities.Any(r => r.Id == defaultworktypeId))
                                  throw new InvalidPluginExecutionException("Cannot Disassociate this Worktype as it is the defaultworktype");
                              string fetchXML = "<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='createdon' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + entityRef.Id + "' /><condition attribute='privavia_defaultworktypeid' operator='eq' value='" + defaultworktypeId + "' /></filter></entity></fetch>";
                              EntityCollection entityCollection = service.RetrieveMultiple(new FetchExpression(fetchXML));
@@ -94,7 +94,7 @@ namespace TimeNBilling.PlugIn
                                      {
                                          if (relatedEntities != null)
                                          {
-                                             if (context.MessageName.ToString() == "Associate")
+                                             if (context.MessageName == "Associate")
                                              {
                                                  foreach (EntityReference relatedEntity in (Collection<EntityReference>)relatedEntities)
                                                  {
@@ -106,7 +106,7 @@ namespace TimeNBilling.PlugIn
                                                      service.Associate(privavia_resource.EntityLogicalName, resource.Id, relationship, relatedEntities_worktype);
                                                  }
                                              }
-                                             if (context.MessageName.ToString() == "Disassociate")
+                                             if (context.MessageName == "Disassociate")
                                              {
                                                  foreach (EntityReference relatedEntity in (Collection<EntityReference>)relatedEntities)
                                                  {
@@ -139,7 +139,7 @@ namespace TimeNBilling.PlugIn
 
                              if (worktypeRelation)
                              { 
-                                 if (context.MessageName.ToString() == "Disassociate")
+                                 if (context.MessageName == "Disassociate")
                                  {
                                      foreach (EntityReference relatedEntity in (Collection<EntityReference>)relatedEntities)
                                      {

@@ -25,7 +25,7 @@ namespace TimeNBilling.PlugIn
                 Guid resourceGroupid = Guid.Empty;
                 Guid defWorktypeId = Guid.Empty;
                 Entity groupWorkTypeCost = new Entity();
-                if (context.MessageName.ToString() == "Create" || context.MessageName.ToString() == "Delete")
+                if (context.MessageName == "Create" || context.MessageName == "Delete")
                 {
                     if (context.InputParameters.Contains("Target") &&
                         context.InputParameters["Target"] is Entity)
@@ -33,7 +33,7 @@ namespace TimeNBilling.PlugIn
                         groupWorkTypeCost = context.InputParameters["Target"] as Entity;
                     }
                 }
-                if (context.MessageName.ToString() == "Update" || context.MessageName.ToString() == "Delete")
+                if (context.MessageName == "Update" || context.MessageName == "Delete")
                 {
                     groupWorkTypeCost = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
                 }
@@ -55,9 +55,9 @@ namespace TimeNBilling.PlugIn
                     if (resourcePrice == string.Empty)
                         price = new Money(0);
                     decimal priceAmount = price.Value;
-                    tracingService.Trace("Message Name:" + context.MessageName.ToString());
+                    tracingService.Trace("Message Name:" + context.MessageName);
                     
-                    if (context.MessageName.ToString() == "Create")
+                    if (context.MessageName == "Create")
                     {
                         string groupResourcesQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroupid + "' /></filter></entity></fetch>";
                         EntityCollection groupResources = service.RetrieveMultiple(new FetchExpression(groupResourcesQuery));
@@ -78,7 +78,7 @@ namespace TimeNBilling.PlugIn
 
                         }
                     }
-                    if (context.MessageName.ToString() == "Update")
+                    if (context.MessageName == "Update")
                     {
                         Guid oldPreResourceGrup = Guid.Empty;
                         Guid oldPreResourceWType = Guid.Empty;
@@ -238,7 +238,7 @@ namespace TimeNBilling.PlugIn
 
                         }
                     }
-                    if (context.MessageName.ToString() == "Delete")
+                    if (context.MessageName == "Delete")
                     {
                         Entity workTypeCost = new Entity();
                         string groupResourcesQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resource'><attribute name='privavia_resourceid' /><attribute name='privavia_name' /><attribute name='privavia_user' /><attribute name='privavia_resourcegroupid' /><attribute name='privavia_defaultworktypeid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourcegroupid' operator='eq' value='" + resourceGroupid + "' /></filter></entity></fetch>";

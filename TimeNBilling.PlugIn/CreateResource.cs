@@ -20,7 +20,7 @@ namespace TimeNBilling.PlugIn
             Xrm.XrmContext xrm = new Xrm.XrmContext(service);
             if (LiceneCheck.checkLicensing(service))
             {
-                if (context.MessageName.ToLower().ToString() == "create")
+                if (context.MessageName.ToLower() == "create")
                 {
                     Entity resource = new Entity();
                     if (context.InputParameters.Contains("Target") &&

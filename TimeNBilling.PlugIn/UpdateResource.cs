@@ -21,7 +21,7 @@ namespace TimeNBilling.PlugIn
                 if (localcontext.MessageName.ToLower() == "update")
                 {
                     Entity target = localcontext.InputParameters["Target"] as Entity;
-                    Entity preImage = (Entity)localcontext.PreEntityImages["pre"];
+                    Entity preImage = localcontext.PreEntityImages["pre"];
 
                     if ((target.Attributes.Contains("privavia_resourcegroupid")) && ((target.Attributes["privavia_resourcegroupid"] != null)))
                     {

@@ -20,7 +20,7 @@ namespace TimeNBilling.PlugIn
                 if (context.MessageName.ToLower() == "update")
                 {
                     Entity target = new Entity();
-                    trace.Trace("Message Name:" + context.MessageName.ToString());
+                    trace.Trace("Message Name:" + context.MessageName);
 
                     target = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new Microsoft.Xrm.Sdk.Query.ColumnSet(true));
                     trace.Trace("logicalname:" + target.LogicalName);
