@@ -145,8 +145,7 @@ namespace TimeNBilling.PlugIn
                                     int j = 0;
                                     foreach (var item in groupResources.Entities)
                                     {
-                                        Entity fre = item;
-                                        string workTypeCostsQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + fre.Id + "' /></filter></entity></fetch>";
+                                        string workTypeCostsQuery = @"<fetch version='1.0' output-format='xml-platform' mapping='logical' distinct='false'><entity name='privavia_resourceworktypecost'><attribute name='privavia_name' /><attribute name='privavia_defaultworktypeid' /><attribute name='privavia_resourceid' /><attribute name='privavia_price' /><attribute name='privavia_cost' /><attribute name='privavia_resourceworktypecostid' /><attribute name='privavia_resourcegroupid' /><order attribute='privavia_name' descending='false' /><filter type='and'><condition attribute='privavia_resourceid' operator='eq' value= '" + item.Id + "' /></filter></entity></fetch>";
                                         EntityCollection workTypeCosts = service.RetrieveMultiple(new FetchExpression(workTypeCostsQuery));
                                         if (workTypeCosts.Entities.Count() != 0)
                                         {

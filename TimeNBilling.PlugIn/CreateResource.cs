@@ -48,8 +48,7 @@ namespace TimeNBilling.PlugIn
                         EntityCollection result = service.RetrieveMultiple(new FetchExpression(fetch));
                         EntityReferenceCollection populateTO = new EntityReferenceCollection();
                         foreach (var item in result.Entities) {
-                            var item1= item;
-                            populateTO.Add(new EntityReference("privavia_worktype", item1.Id));
+                            populateTO.Add(new EntityReference("privavia_worktype", item.Id));
                         }
                         Relationship relatShip = new Relationship("new_privavia_resource_privavia_worktype");
                         service.Associate("privavia_resource", resource.Id, relatShip, populateTO);

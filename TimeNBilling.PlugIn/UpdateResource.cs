@@ -110,8 +110,7 @@ namespace TimeNBilling.PlugIn
                                     Boolean found = false;
                                     foreach (Entity y in collectionCurrent.Entities)
                                     {
-                                        Entity z = y;
-                                        if (w.Attributes["privavia_worktypeid"] == z.Attributes["privavia_worktypeid"])
+                                        if (w.Attributes["privavia_worktypeid"] == y.Attributes["privavia_worktypeid"])
                                             found = true;
                                     }
 
@@ -128,8 +127,7 @@ namespace TimeNBilling.PlugIn
                                     Boolean found = false;
                                     foreach (Entity y in collectionNew.Entities)
                                     {
-                                        Entity w = y;
-                                        if (z.Attributes["privavia_worktypeid"] == w.Attributes["privavia_worktypeid"])
+                                        if (z.Attributes["privavia_worktypeid"] == y.Attributes["privavia_worktypeid"])
                                             found = true;
                                     }
 
@@ -144,8 +142,7 @@ namespace TimeNBilling.PlugIn
                             {
                                 foreach (Entity x in collectionCurrent.Entities)
                                 {
-                                    Entity z = x;
-                                    worktypeReferenceExist.Add(new EntityReference("privavia_worktype", (Guid)z.Attributes["privavia_worktypeid"]));
+                                    worktypeReferenceExist.Add(new EntityReference("privavia_worktype", (Guid)x.Attributes["privavia_worktypeid"]));
                                 }
                             }
 
