@@ -33,7 +33,7 @@ namespace ElveRo
                         if (projectTask.privavia_billingtype != null)
                         {
                             target.Attributes["privavia_billingtype"] = projectTask.privavia_billingtype;
-                            if (projectTask.privavia_billingtype.Value == 468780002)//fixed cost
+                            if (projectTask.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Fixed)//fixed cost
                             {
                                 if (projectTask.privavia_fixedcost != null)
                                 {
@@ -44,7 +44,7 @@ namespace ElveRo
                                     target.Attributes["privavia_perhourcost"] = new Money(0);
                                 }
                             }
-                            if (projectTask.privavia_billingtype.Value == 468780001)//per hour
+                            if (projectTask.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)//per hour
                             {
                                 if (projectTask.privavia_perhourcost != null)
                                 {
@@ -56,7 +56,7 @@ namespace ElveRo
                                     target.Attributes["privavia_fixedcost"] = new Money(0);
                                 }
                             }
-                            if (projectTask.privavia_billingtype.Value == 468780000)//resource
+                            if (projectTask.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.ResourcewIse)//resource
                             {
                                 var resource = _context.privavia_resourceSet.SingleOrDefault(rs => rs.privavia_resourceId == ((EntityReference)bliEnt.Attributes["privavia_resource"]).Id);
                                 if (resource.privavia_priceperhour.HasValue)
@@ -93,7 +93,7 @@ namespace ElveRo
                             if (project != null && project.privavia_billingtype != null)
                             {
                                 target.Attributes["privavia_billingtype"] = project.privavia_billingtype;
-                                if (project.privavia_billingtype.Value == 468780002)//fixed cost
+                                if (project.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Fixed)//fixed cost
                                 {
                                     if (project.privavia_fixedcost != null)
                                     {
@@ -104,7 +104,7 @@ namespace ElveRo
                                         target.Attributes["privavia_perhourcost"] = new Money(0);
                                     }
                                 }
-                                if (project.privavia_billingtype.Value == 468780001)//per hour
+                                if (project.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)//per hour
                                 {
                                     if (project.privavia_perhourcost != null)
                                     {
@@ -116,7 +116,7 @@ namespace ElveRo
                                         target.Attributes["privavia_fixedcost"] = new Money(0);
                                     }
                                 }
-                                if (project.privavia_billingtype.Value == 468780000)//resource
+                                if (project.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.ResourcewIse)//resource
                                 {
                                     var resource = _context.privavia_resourceSet.SingleOrDefault(rs => rs.privavia_resourceId == ((EntityReference)bliEnt.Attributes["privavia_resource"]).Id);
                                     if (resource.privavia_priceperhour.HasValue)
@@ -158,7 +158,7 @@ namespace ElveRo
                     {
                         _tracer.Trace("Project Billing type : " + project.privavia_billingtype.ExtensionData);
                         target.Attributes["privavia_billingtype"] = project.privavia_billingtype;
-                        if (project.privavia_billingtype.Value == 468780002)//fixed cost
+                        if (project.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Fixed)//fixed cost
                         {
                             if (project.privavia_fixedcost != null)
                             {
@@ -169,7 +169,7 @@ namespace ElveRo
                                 target.Attributes["privavia_perhourcost"] = new Money(0);
                             }
                         }
-                        if (project.privavia_billingtype.Value == 468780001)//per hour
+                        if (project.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)//per hour
                         {
                             if (project.privavia_perhourcost != null)
                             {
@@ -181,7 +181,7 @@ namespace ElveRo
                                 target.Attributes["privavia_fixedcost"] = new Money(0);
                             }
                         }
-                        if (project.privavia_billingtype.Value == 468780000)//resource
+                        if (project.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.ResourcewIse)//resource
                         {
                             var resource = _context.privavia_resourceSet.SingleOrDefault(rs => rs.privavia_resourceId == ((EntityReference)bliEnt.Attributes["privavia_resource"]).Id);
                             if (resource.privavia_priceperhour.HasValue)
@@ -216,7 +216,7 @@ namespace ElveRo
                     if (incident.privavia_billingtype != null)
                     {
                         target.Attributes["privavia_billingtype"] = incident.privavia_billingtype;
-                        if (incident.privavia_billingtype.Value == 468780002)//fixed cost
+                        if (incident.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Fixed)//fixed cost
                         {
                             if (incident.privavia_fixedcost != null)
                             {
@@ -226,7 +226,7 @@ namespace ElveRo
                                 target.Attributes["privavia_totalhours"] = 1M;
                             }
                         }
-                        if (incident.privavia_billingtype.Value == 468780001)//per hour
+                        if (incident.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)//per hour
                         {
                             if (incident.privavia_perhourcost != null)
                             {
@@ -238,7 +238,7 @@ namespace ElveRo
                                 target.Attributes["privavia_fixedcost"] = new Money(0);
                             }
                         }
-                        if (incident.privavia_billingtype.Value == 468780000)//resource
+                        if (incident.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.ResourcewIse)//resource
                         {
                             var resource = _context.privavia_resourceSet.SingleOrDefault(rs => rs.privavia_resourceId == ((EntityReference)bliEnt.Attributes["privavia_resource"]).Id);
                             if (resource.privavia_priceperhour.HasValue)
@@ -273,7 +273,7 @@ namespace ElveRo
                     if (account.privavia_billingtype != null)
                     {
                         target.Attributes["privavia_billingtype"] = account.privavia_billingtype;
-                        if (account.privavia_billingtype.Value == 468780002)//fixed cost
+                        if (account.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Fixed)//fixed cost
                         {
                             isBLIUpdated = true;
                             target.Attributes["privavia_totalamount"] = new Money(0);
@@ -281,7 +281,7 @@ namespace ElveRo
                             target.Attributes["privavia_totalhours"] = 1M;
                             target.Attributes["privavia_perhourcost"] = new Money(0);
                         }
-                        if (account.privavia_billingtype.Value == 468780001)//per hour
+                        if (account.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)//per hour
                         {
                             if (account.privavia_perhourcost != null)
                             {
@@ -293,7 +293,7 @@ namespace ElveRo
                                 target.Attributes["privavia_fixedcost"] = new Money(0);
                             }
                         }
-                        if (account.privavia_billingtype.Value == 468780000)//resource
+                        if (account.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.ResourcewIse)//resource
                         {
                             var resource = _context.privavia_resourceSet.SingleOrDefault(rs => rs.privavia_resourceId == ((EntityReference)bliEnt.Attributes["privavia_resource"]).Id);
                             if (resource.privavia_priceperhour.HasValue)
@@ -327,7 +327,7 @@ namespace ElveRo
                     var contact = _context.ContactSet.SingleOrDefault(con => con.ContactId == ((EntityReference)bliEnt.Attributes["mtc_contactid"]).Id);
                     if (contact.privavia_billingtype != null)
                     {
-                        if (contact.privavia_billingtype.Value == 468780002)//fixed cost
+                        if (contact.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Fixed)//fixed cost
                         {
                             target.Attributes["privavia_billingtype"] = contact.privavia_billingtype;
                             isBLIUpdated = true;
@@ -336,7 +336,7 @@ namespace ElveRo
                             target.Attributes["privavia_totalhours"] = 1M;
                             target.Attributes["privavia_perhourcost"] = new Money(0);
                         }
-                        if (contact.privavia_billingtype.Value == 468780001)//per hour
+                        if (contact.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)//per hour
                         {
                             target.Attributes["privavia_billingtype"] = contact.privavia_billingtype;
                             if (contact.privavia_perhourcost != null)
@@ -349,7 +349,7 @@ namespace ElveRo
                                 target.Attributes["privavia_fixedcost"] = new Money(0);
                             }
                         }
-                        if (contact.privavia_billingtype.Value == 468780000)//resource
+                        if (contact.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.ResourcewIse)//resource
                         {
                             target.Attributes["privavia_billingtype"] = contact.privavia_billingtype;
                             var resource = _context.privavia_resourceSet.SingleOrDefault(rs => rs.privavia_resourceId == ((EntityReference)bliEnt.Attributes["privavia_resource"]).Id);
