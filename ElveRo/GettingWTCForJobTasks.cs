@@ -36,7 +36,7 @@ namespace ElveRo
                                 {
                                     List<privavia_worktypecost> wtccoll = xrmContext.privavia_worktypecostSet.Where(w => w.privavia_accountid.Id == account.Id).ToList<privavia_worktypecost>();
                                     tracing.Trace(wtccoll.Count.ToString());
-                                    createWorkTypeCostForJob(wtccoll, target, xrmContext, tracing);
+                                    createWorkTypeCostForJobTask(wtccoll, target, xrmContext, tracing);
 
                                     tracing.Trace("Created Account");
                                 }
@@ -50,7 +50,7 @@ namespace ElveRo
                                 {
                                     tracing.Trace("ContactId" + ((EntityReference)target["privavia_contactid"]).Id);
                                     List<privavia_worktypecost> wtccoll = xrmContext.privavia_worktypecostSet.Where(w => w.privavia_contactid.Id == cont.Id).ToList<privavia_worktypecost>();
-                                    createWorkTypeCostForJob(wtccoll, target, xrmContext, tracing);
+                                    createWorkTypeCostForJobTask(wtccoll, target, xrmContext, tracing);
 
                                     tracing.Trace("Created Contact");
                                 }
@@ -60,7 +60,7 @@ namespace ElveRo
                     }
             }
         }
-        public void createWorkTypeCostForJob(List<privavia_worktypecost> wtccoll, Entity target, XrmContext xrmContext, ITracingService traceing)
+        public void createWorkTypeCostForJobTask(List<privavia_worktypecost> wtccoll, Entity target, XrmContext xrmContext, ITracingService traceing)
         {
             foreach (var wtc in wtccoll)
             {
