@@ -36,11 +36,11 @@ namespace ElveRo
 
                      if (customer.LogicalName == "account")
                      {
-                         var recordForCustomer = xrmContext.AccountSet.Where(a => a.Id == (Guid)customer.Id).SingleOrDefault();
+                         var recordForCustomer = xrmContext.AccountSet.Where(a => a.Id == customer.Id).SingleOrDefault();
                          if (recordForCustomer.Attributes.Contains("privavia_billingtype") && ((OptionSetValue)recordForCustomer.Attributes["privavia_billingtype"]).Value == 468780004)
                          {
 
-                             wtclist = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_accountid.Id == (Guid)customer.Id).ToList();
+                             wtclist = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_accountid.Id == customer.Id).ToList();
                              createWorkTypeCostForCase(wtclist, target, xrmContext, trace);
                              
                          }
@@ -51,11 +51,11 @@ namespace ElveRo
                      }
                      else
                      {
-                         var recordForCustomer = xrmContext.ContactSet.Where(a => a.Id == (Guid)customer.Id).SingleOrDefault();
+                         var recordForCustomer = xrmContext.ContactSet.Where(a => a.Id == customer.Id).SingleOrDefault();
                          if (recordForCustomer.Attributes.Contains("privavia_billingtype") && ((OptionSetValue)recordForCustomer.Attributes["privavia_billingtype"]).Value == 468780004)
                          {
                              
-                             wtclist = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_contactid.Id == (Guid)customer.Id).ToList();
+                             wtclist = xrmContext.privavia_worktypecostSet.Where(wtc => wtc.privavia_contactid.Id == customer.Id).ToList();
                              createWorkTypeCostForCase(wtclist, target, xrmContext, trace);
                              
                          }
