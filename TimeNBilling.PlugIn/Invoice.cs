@@ -18,30 +18,30 @@ namespace TimeNBilling.PlugIn
             {
                 if (context.InputParameters.Contains("Target") && context.InputParameters["Target"] != null)
                 {
-                    Entity invoci = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
-                    int stataecode = 0;
+                    Entity invoice = service.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
+                    int statecode = 0;
                     int statuscode = 0;
                     Guid Id = Guid.Empty;
-                    if (invoci != null)
+                    if (invoice != null)
                     {
-                        if (invoci.Contains("statecode") && invoci.Attributes["statecode"] != null) //  statecode
-                            stataecode = ((OptionSetValue)invoci.Attributes["statecode"]).Value;
-                        if (invoci.Contains("statuscode") && invoci.Attributes["statuscode"] != null)
-                            statuscode = ((OptionSetValue)invoci.Attributes["statuscode"]).Value;
+                        if (invoice.Contains("statecode") && invoice.Attributes["statecode"] != null) //  statecode
+                            statecode = ((OptionSetValue)invoice.Attributes["statecode"]).Value;
+                        if (invoice.Contains("statuscode") && invoice.Attributes["statuscode"] != null)
+                            statuscode = ((OptionSetValue)invoice.Attributes["statuscode"]).Value;
                         // condition for paid and each paymnet
-                        if ((stataecode == 2 && statuscode == 100001) || (stataecode == 2 && statuscode == 100002))
+                        if ((statecode == 2 && statuscode == 100001) || (statecode == 2 && statuscode == 100002))
                         {
                             string AttributeName = string.Empty;
                             string EntityName = string.Empty;
-                            if (invoci.Contains("privavia_projectid") && invoci.Attributes["privavia_projectid"] != null)
+                            if (invoice.Contains("privavia_projectid") && invoice.Attributes["privavia_projectid"] != null)
                             {
-                                Id = ((EntityReference)invoci.Attributes["privavia_projectid"]).Id;
+                                Id = ((EntityReference)invoice.Attributes["privavia_projectid"]).Id;
                                 AttributeName = "privavia_projectid";
                                 EntityName = "privavia_project";
                             }
-                            if (invoci.Contains("privavia_caseid") && invoci.Attributes["privavia_caseid"] != null)
+                            if (invoice.Contains("privavia_caseid") && invoice.Attributes["privavia_caseid"] != null)
                             {
-                                Id = ((EntityReference)invoci.Attributes["privavia_caseid"]).Id;
+                                Id = ((EntityReference)invoice.Attributes["privavia_caseid"]).Id;
                                 AttributeName = "privavia_caseid";
                                 EntityName = "incident";
                             }
@@ -80,26 +80,26 @@ namespace TimeNBilling.PlugIn
             if (responseQuery.EntityCollection.Entities.Count > 0)
             {
 
-                int stataecode = 0;
+                int statecode = 0;
                 int statuscode = 0;
                 decimal amount = 0;
 
                 foreach (Entity invEntity in responseQuery.EntityCollection.Entities)
                 {
                     if (invEntity.Contains("statecode") && invEntity.Attributes["statecode"] != null)
-                        stataecode = ((OptionSetValue)invEntity.Attributes["statecode"]).Value;
+                        statecode = ((OptionSetValue)invEntity.Attributes["statecode"]).Value;
                     if (invEntity.Contains("statuscode") && invEntity.Attributes["statuscode"] != null)
                         statuscode = ((OptionSetValue)invEntity.Attributes["statuscode"]).Value;
                     //invoice conditon
-                    if ((stataecode == 2 && statuscode == 100001) || (stataecode == 2 && statuscode == 100002))
+                    if ((statecode == 2 && statuscode == 100001) || (statecode == 2 && statuscode == 100002))
                     {
                         if (invEntity.Contains("totalamount") && invEntity.Attributes["totalamount"] != null)
                             amount += Convert.ToDecimal(((Money)invEntity.Attributes["totalamount"]).Value);
                     }
                 }
                 var results = responseQuery.EntityCollection.Entities.OrderBy(e => e.Attributes["modifiedon"]);
-                DateTime torder = Convert.ToDateTime(responseQuery.EntityCollection.Entities[0].Attributes["modifiedon"]);
-                Entity invLastEntity = responseQuery.EntityCollection.Entities.SingleOrDefault(e => Convert.ToDateTime(e.Attributes["modifiedon"]) == torder);
+                DateTime modifiedOn = Convert.ToDateTime(responseQuery.EntityCollection.Entities[0].Attributes["modifiedon"]);
+                Entity invLastEntity = responseQuery.EntityCollection.Entities.SingleOrDefault(e => Convert.ToDateTime(e.Attributes["modifiedon"]) == modifiedOn);
 
                 Entity ProjectDetails = service.Retrieve(entityName, ProjectId, new ColumnSet(true));
 
@@ -107,10 +107,10 @@ namespace TimeNBilling.PlugIn
                 if (ProjectDetails.Contains("privavia_nobilledamount") && ProjectDetails.Attributes["privavia_nobilledamount"] != null) //nobilledamount
                 {
                     decimal CaseBudget = Convert.ToDecimal(((Money)ProjectDetails.Attributes["privavia_nobilledamount"]).Value);
-                    decimal Sum = CaseBudget - amount;
-                    if (Sum > 0)
+                    decimal Remaining = CaseBudget - amount;
+                    if (Remaining > 0)
                     {
-                        ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(Sum);
+                        ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(Remaining);
                     }
                     else
                     {
