@@ -106,8 +106,7 @@ namespace TimeNBilling.PlugIn
                 ProjectDetails.Attributes["privavia_billedtilldate"] = new Money(amount);
                 if (ProjectDetails.Contains("privavia_nobilledamount") && ProjectDetails.Attributes["privavia_nobilledamount"] != null) //nobilledamount
                 {
-                    decimal CaseBudget = Convert.ToDecimal(((Money)ProjectDetails.Attributes["privavia_nobilledamount"]).Value);
-                    decimal Remaining = CaseBudget - amount;
+                    decimal Remaining = Convert.ToDecimal(((Money)ProjectDetails.Attributes["privavia_nobilledamount"]).Value) - amount;
                     if (Remaining > 0)
                     {
                         ProjectDetails.Attributes["privavia_nobilledamount"] = new Money(Remaining);
