@@ -20,35 +20,35 @@ namespace TimeNBilling.PlugIn
             {
                 if (context.InputParameters.Contains("Target") && context.InputParameters["Target"] != null)
                 {
-                    Entity objPre = crmService.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
+                    Entity invoiceProduct = crmService.Retrieve(context.PrimaryEntityName, context.PrimaryEntityId, new ColumnSet(true));
                     int State = -1; int Status = -1;
-                    if (objPre != null)
+                    if (invoiceProduct != null)
                     {
                         if (context.MessageName == "Create")
                         {
-                            if (objPre.Contains("privavia_billinglineitem"))
+                            if (invoiceProduct.Contains("privavia_billinglineitem"))
                             {
-                                Entity retrieveBilling = crmService.Retrieve("privavia_billinglineitems", ((EntityReference)objPre.Attributes["privavia_billinglineitem"]).Id, new ColumnSet(true));
+                                Entity retrieveBilling = crmService.Retrieve("privavia_billinglineitems", ((EntityReference)invoiceProduct.Attributes["privavia_billinglineitem"]).Id, new ColumnSet(true));
                                 State = 1; Status = 2;
 
-                                objPre.Attributes["isproductoverridden"] = true;
+                                invoiceProduct.Attributes["isproductoverridden"] = true;
 
                                 if (retrieveBilling.Contains("privavia_name") && retrieveBilling.Attributes["privavia_name"] != null)
-                                    objPre.Attributes["productdescription"] = retrieveBilling.Attributes["privavia_name"];
+                                    invoiceProduct.Attributes["productdescription"] = retrieveBilling.Attributes["privavia_name"];
                                 if (retrieveBilling.Contains("privavia_perhourcost") && retrieveBilling.Attributes["privavia_perhourcost"] != null)
-                                    objPre.Attributes["priceperunit"] = retrieveBilling.Attributes["privavia_perhourcost"];
+                                    invoiceProduct.Attributes["priceperunit"] = retrieveBilling.Attributes["privavia_perhourcost"];
                                 if (retrieveBilling.Contains("privavia_totalhours") && retrieveBilling.Attributes["privavia_totalhours"] != null)
-                                    objPre.Attributes["quantity"] = retrieveBilling.Attributes["privavia_totalhours"];
+                                    invoiceProduct.Attributes["quantity"] = retrieveBilling.Attributes["privavia_totalhours"];
                                 else
-                                    objPre.Attributes["quantity"] = Convert.ToDecimal(1);
+                                    invoiceProduct.Attributes["quantity"] = Convert.ToDecimal(1);
 
-                                crmService.Update(objPre);
+                                crmService.Update(invoiceProduct);
 
                                 SetStateRequest request = new SetStateRequest
                                 {
                                     EntityMoniker = new EntityReference
                                     {
-                                        Id = ((EntityReference)objPre.Attributes["privavia_billinglineitem"]).Id,
+                                        Id = ((EntityReference)invoiceProduct.Attributes["privavia_billinglineitem"]).Id,
                                         Name = "privavia_billinglineitems",
                                         LogicalName = "privavia_billinglineitems"
                                     },
@@ -57,39 +57,39 @@ namespace TimeNBilling.PlugIn
                                 };
                                 crmService.Execute(request);
 
-                                Entity EBilling = null;
+                                Entity jobOrCase = null;
                                 if (retrieveBilling.Contains("privavia_project") || retrieveBilling.Contains("privavia_caseid"))
                                 {
                                     if (retrieveBilling.Contains("privavia_project"))
                                     {
-                                        EBilling = crmService.Retrieve("privavia_project", ((EntityReference)retrieveBilling.Attributes["privavia_project"]).Id, new ColumnSet(true));
-                                        EBilling.Attributes["privavia_lastbilled"] = retrieveBilling.Attributes["modifiedon"];
-                                        crmService.Update(EBilling);
+                                        jobOrCase = crmService.Retrieve("privavia_project", ((EntityReference)retrieveBilling.Attributes["privavia_project"]).Id, new ColumnSet(true));
+                                        jobOrCase.Attributes["privavia_lastbilled"] = retrieveBilling.Attributes["modifiedon"];
+                                        crmService.Update(jobOrCase);
                                     }
                                     if (retrieveBilling.Contains("privavia_caseid"))
                                     {
-                                        EBilling = crmService.Retrieve("incident", ((EntityReference)retrieveBilling.Attributes["privavia_caseid"]).Id, new ColumnSet(true));
-                                        if (((OptionSetValue)EBilling.Attributes["statecode"]).Value != 1 && ((OptionSetValue)EBilling.Attributes["statecode"]).Value != 2)
+                                        jobOrCase = crmService.Retrieve("incident", ((EntityReference)retrieveBilling.Attributes["privavia_caseid"]).Id, new ColumnSet(true));
+                                        if (((OptionSetValue)jobOrCase.Attributes["statecode"]).Value != 1 && ((OptionSetValue)jobOrCase.Attributes["statecode"]).Value != 2)
                                         {
-                                            EBilling.Attributes["privavia_lastbilled"] = retrieveBilling.Attributes["modifiedon"];
-                                            crmService.Update(EBilling);
+                                            jobOrCase.Attributes["privavia_lastbilled"] = retrieveBilling.Attributes["modifiedon"];
+                                            crmService.Update(jobOrCase);
                                         }
                                     }
                                 }
                             }
-                            if (objPre.Contains("privavia_expenses"))
+                            if (invoiceProduct.Contains("privavia_expenses"))
                             {
-                                Entity retrieveExpenses = crmService.Retrieve("privavia_expense", ((EntityReference)objPre.Attributes["privavia_expenses"]).Id, new ColumnSet(true));
+                                Entity retrieveExpenses = crmService.Retrieve("privavia_expense", ((EntityReference)invoiceProduct.Attributes["privavia_expenses"]).Id, new ColumnSet(true));
 
                                 State = 1; Status = 2;
-                                objPre.Attributes["quantity"] = Convert.ToDecimal(1);
-                                objPre.Attributes["isproductoverridden"] = true;
+                                invoiceProduct.Attributes["quantity"] = Convert.ToDecimal(1);
+                                invoiceProduct.Attributes["isproductoverridden"] = true;
 
                                 if (retrieveExpenses.Contains("privavia_name") && retrieveExpenses.Attributes["privavia_name"] != null)
-                                    objPre.Attributes["productdescription"] = retrieveExpenses.Attributes["privavia_name"];
+                                    invoiceProduct.Attributes["productdescription"] = retrieveExpenses.Attributes["privavia_name"];
                                 if (retrieveExpenses.Contains("privavia_amount") && retrieveExpenses.Attributes["privavia_amount"] != null)
-                                    objPre.Attributes["priceperunit"] = retrieveExpenses.Attributes["privavia_amount"];
-                                crmService.Update(objPre);
+                                    invoiceProduct.Attributes["priceperunit"] = retrieveExpenses.Attributes["privavia_amount"];
+                                crmService.Update(invoiceProduct);
 
                                 retrieveExpenses.Attributes["privavia_isbilled"] = true;
                                 crmService.Update(retrieveExpenses);
@@ -98,7 +98,7 @@ namespace TimeNBilling.PlugIn
                                 {
                                     EntityMoniker = new EntityReference
                                     {
-                                        Id = ((EntityReference)objPre.Attributes["privavia_expenses"]).Id,
+                                        Id = ((EntityReference)invoiceProduct.Attributes["privavia_expenses"]).Id,
                                         Name = "privavia_expense",
                                         LogicalName = "privavia_expense"
                                     },
@@ -107,24 +107,24 @@ namespace TimeNBilling.PlugIn
                                 };
                                 crmService.Execute(request);
 
-                                Entity EE = null;
+                                Entity jobOrCase = null;
                                 if (retrieveExpenses.Contains("privavia_job") || retrieveExpenses.Contains("privavia_case"))
                                 {
                                     if (retrieveExpenses.Contains("privavia_case"))
                                     {
-                                        EE = crmService.Retrieve("incident", ((EntityReference)retrieveExpenses.Attributes["privavia_case"]).Id, new ColumnSet(true));
-                                        if (((OptionSetValue)EE.Attributes["statecode"]).Value != 1 && ((OptionSetValue)EE.Attributes["statecode"]).Value != 2)
+                                        jobOrCase = crmService.Retrieve("incident", ((EntityReference)retrieveExpenses.Attributes["privavia_case"]).Id, new ColumnSet(true));
+                                        if (((OptionSetValue)jobOrCase.Attributes["statecode"]).Value != 1 && ((OptionSetValue)jobOrCase.Attributes["statecode"]).Value != 2)
                                         {
-                                            EE.Attributes["privavia_lastbilled"] = retrieveExpenses.Attributes["modifiedon"];
-                                            crmService.Update(EE);
+                                            jobOrCase.Attributes["privavia_lastbilled"] = retrieveExpenses.Attributes["modifiedon"];
+                                            crmService.Update(jobOrCase);
                                         }
 
                                     }
                                     else if (retrieveExpenses.Contains("privavia_job"))
                                     {
-                                        EE = crmService.Retrieve("privavia_project", ((EntityReference)retrieveExpenses.Attributes["privavia_job"]).Id, new ColumnSet(true));
-                                        EE.Attributes["privavia_lastbilled"] = retrieveExpenses.Attributes["modifiedon"];
-                                        crmService.Update(EE);
+                                        jobOrCase = crmService.Retrieve("privavia_project", ((EntityReference)retrieveExpenses.Attributes["privavia_job"]).Id, new ColumnSet(true));
+                                        jobOrCase.Attributes["privavia_lastbilled"] = retrieveExpenses.Attributes["modifiedon"];
+                                        crmService.Update(jobOrCase);
                                     }
                                 }
                             }
