@@ -31,12 +31,12 @@ namespace TimeNBilling.PlugIn
                     {
                         if (invprod != null && invprod.Contains("privavia_billinglineitem") && invprod.Attributes["privavia_billinglineitem"] != null)
                         {
-                            privavia_billinglineitems List = xrm.privavia_billinglineitemsSet.Where(b => b.Id == ((EntityReference)invprod.Attributes["privavia_billinglineitem"]).Id).FirstOrDefault();
-                            if (List != null && List.Contains("statuscode") && List.Attributes["statuscode"] != null)
+                            privavia_billinglineitems billingLineItem = xrm.privavia_billinglineitemsSet.Where(b => b.Id == ((EntityReference)invprod.Attributes["privavia_billinglineitem"]).Id).FirstOrDefault();
+                            if (billingLineItem != null && billingLineItem.Contains("statuscode") && billingLineItem.Attributes["statuscode"] != null)
                             {
                                 // Activate the BLI
                                 SetStateRequest setStateReq = new SetStateRequest();
-                                setStateReq.EntityMoniker = new EntityReference("privavia_billinglineitems", List.Id);
+                                setStateReq.EntityMoniker = new EntityReference("privavia_billinglineitems", billingLineItem.Id);
                                 setStateReq.State = new OptionSetValue(0);
                                 setStateReq.Status = new OptionSetValue(1);
                                 service.Execute(setStateReq);
