@@ -37,7 +37,7 @@ namespace TimeNBilling.PlugIn
                                 // Activate the BLI
                                 SetStateRequest setStateReq = new SetStateRequest();
                                 setStateReq.EntityMoniker = new EntityReference("privavia_billinglineitems", billingLineItem.Id);
-                                setStateReq.State = new OptionSetValue(0);
+                                setStateReq.State = new OptionSetValue((int)privavia_billinglineitemsState.Active);
                                 setStateReq.Status = new OptionSetValue(1);
                                 service.Execute(setStateReq);
                             }
