@@ -79,7 +79,7 @@ namespace TimeNBilling.PlugIn
                                     bl.lantebex_contactid = new EntityReference(cases.CustomerId.LogicalName, cases.CustomerId.Id);
                             }
                         }
-                        service.Update((Entity)bl);
+                        service.Update(bl);
                     }
                     if (target.LogicalName == privavia_expense.EntityLogicalName)
                     {
@@ -91,7 +91,7 @@ namespace TimeNBilling.PlugIn
                             if (job != null && job.Attributes.Contains("privavia_account") && job.privavia_account != null)
                             {
                                 exp.privavia_account = new EntityReference(job.privavia_account.LogicalName, job.privavia_account.Id);
-                                trace.Trace(exp.privavia_account.Id.ToString() + "-----" + exp.privavia_account.LogicalName.ToString());
+                                trace.Trace(exp.privavia_account.Id.ToString() + "-----" + exp.privavia_account.LogicalName);
                                 trace.Trace("in job account");
                             }
                             if (job != null && job.Attributes.Contains("privavia_contactid") && job.privavia_contactid != null)
