@@ -45,14 +45,14 @@ namespace TimeNBilling.PlugIn
                         (bl => bl.privavia_project.Id == projectId && bl.statecode == privavia_billinglineitemsState.Active).ToList().Sum(bl =>
                         bl.privavia_totalamount != null ? bl.privavia_totalamount.Value : 0);
 
-                    Entity billingamt = new Entity(privavia_project.EntityLogicalName);
-                    billingamt.Id = projectId;
+                    Entity updateJob = new Entity(privavia_project.EntityLogicalName);
+                    updateJob.Id = projectId;
 
-                    billingamt.Attributes.Add("privavia_billedtilldate", new Money(totalbillingamount));
-                    billingamt.Attributes.Add("privavia_nobilledamount", new Money(totalnonbilled));
-                    billingamt.Attributes.Add("privavia_lastbilled", DateTime.UtcNow);
+                    updateJob.Attributes.Add("privavia_billedtilldate", new Money(totalbillingamount));
+                    updateJob.Attributes.Add("privavia_nobilledamount", new Money(totalnonbilled));
+                    updateJob.Attributes.Add("privavia_lastbilled", DateTime.UtcNow);
 
-                    service.Update(billingamt);
+                    service.Update(updateJob);
 
                 }
             }
