@@ -32,11 +32,11 @@ namespace TimeNBilling.PlugIn
                     {
                         var Expense = XrmCon.privavia_expenseSet.Where(E => E.Id == context.PrimaryEntityId).FirstOrDefault();
 
-                        int st2 = 0;
+                        int statusCode = 0;
                         if ((Expense.Contains("statuscode")) && Expense.Attributes["statuscode"] != null)
-                            st2 = ((OptionSetValue)Expense["statuscode"]).Value;
+                            statusCode = ((OptionSetValue)Expense["statuscode"]).Value;
 
-                        if (st2 == 468780002)
+                        if (statusCode == 468780002)
                         {
                             string amount = "0";
                             if ((Expense.Contains("privavia_amount")) && Expense.Attributes["privavia_amount"] != null)
@@ -103,12 +103,12 @@ namespace TimeNBilling.PlugIn
 
 
                                 decimal noBilledAmt = XrmCon.privavia_billinglineitemsSet.Where(bl => bl.privavia_project.Id == BLI.privavia_project.Id && bl.statuscode == new OptionSetValue(1)).ToList().Sum(a => a.privavia_totalamount != null ? a.privavia_totalamount.Value : 0);
-                                decimal totalExpense1 = XrmCon.privavia_expenseSet.Where(E => E.privavia_job.Id == BLI.privavia_project.Id && E.statuscode == new OptionSetValue(468780002)).ToList().Sum(a => a.privavia_amount != null ? a.privavia_amount.Value : 0);
+                                decimal totalExpense = XrmCon.privavia_expenseSet.Where(E => E.privavia_job.Id == BLI.privavia_project.Id && E.statuscode == new OptionSetValue(468780002)).ToList().Sum(a => a.privavia_amount != null ? a.privavia_amount.Value : 0);
 
                                 decimal billedAmt = XrmCon.privavia_billinglineitemsSet.Where(bl => bl.privavia_project.Id == BLI.privavia_project.Id && bl.statuscode == new OptionSetValue(2)).ToList().Sum(a => a.privavia_totalamount != null ? a.privavia_totalamount.Value : 0);
                                 decimal billedExpenseAmt = XrmCon.privavia_expenseSet.Where(E => E.privavia_job.Id == BLI.privavia_project.Id && E.statuscode == new OptionSetValue(2) && E.privavia_isbilled == true).ToList().Sum(a => a.privavia_amount != null ? a.privavia_amount.Value : 0);
 
-                                Job.privavia_nobilledamount = new Money(noBilledAmt + totalExpense1);
+                                Job.privavia_nobilledamount = new Money(noBilledAmt + totalExpense);
                                 Job.privavia_billedtilldate = new Money(billedAmt + billedExpenseAmt);
                                 try
                                 {
@@ -117,7 +117,7 @@ namespace TimeNBilling.PlugIn
                                 }
                                 catch
                                 {
-                                    updateJob.privavia_nobilledamount = new Money(noBilledAmt + totalExpense1);
+                                    updateJob.privavia_nobilledamount = new Money(noBilledAmt + totalExpense);
                                     updateJob.privavia_billedtilldate = new Money(billedAmt + billedExpenseAmt);
                                     service.Update(updateJob);
                                 }
