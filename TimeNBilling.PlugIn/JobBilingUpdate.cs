@@ -25,7 +25,7 @@ namespace TimeNBilling.PlugIn
 
             if (LiceneCheck.checkLicensing(service))
             {
-                if (context.MessageName.ToString() == "Delete")
+                if (context.MessageName == "Delete")
                 {
                     EntityReference entDelete = (EntityReference)context.InputParameters["Target"];
                     if (entDelete.LogicalName == "privavia_expense")
