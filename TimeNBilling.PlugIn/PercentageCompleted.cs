@@ -22,9 +22,9 @@ namespace TimeNBilling.PlugIn
             {
                 if (context.InputParameters["Target"] != null && context.InputParameters.Contains("Target"))
                 {
-                    var jobtask = new Xrm.XrmContext(service);
+                    var xrm = new Xrm.XrmContext(service);
                     var entity = context.InputParameters["Target"] as Entity;
-                    var Task = jobtask.privavia_projecttaskSet.SingleOrDefault(p => p.Id == context.PrimaryEntityId);
+                    var Task = xrm.privavia_projecttaskSet.SingleOrDefault(p => p.Id == context.PrimaryEntityId);
                     float completedpercentage1 = 0;
                     if (Task != null)
                     {
@@ -73,14 +73,14 @@ namespace TimeNBilling.PlugIn
                             if (Task.Attributes.Contains("privavia_milestoneid"))
                             {
                                 double msCompletedpercentage = 0;
-                                var milestone = Task.GetAttributeValue<EntityReference>("privavia_milestoneid").Id;
+                                var milestoneId = Task.GetAttributeValue<EntityReference>("privavia_milestoneid").Id;
                                 Trace.Trace("in mile");
                                 string Query1 = @"<fetch version='1.0' output-format='xml-platform' mapping='logical'  aggregate='true' distinct='false' >
                                                     <entity name='privavia_projecttask'>                                                      
                                                     <attribute name='privavia_percentagecompleted' alias='Avgpercentage_avg' aggregate='avg' />   
                                                      attribute name='privavia_projectid' alias='tsk' groupby='true' />
                                                      <filter type='and'>
-                                                          <condition attribute='privavia_milestoneid' operator='eq'  value='" + milestone + @"' />
+                                                          <condition attribute='privavia_milestoneid' operator='eq'  value='" + milestoneId + @"' />
                                                      </filter>   
                                                   </entity>
                                                 </fetch>";
@@ -88,11 +88,11 @@ namespace TimeNBilling.PlugIn
                                 if (milestonecollection != null)
                                     msCompletedpercentage = (double)(((AliasedValue)milestonecollection.Entities[0].Attributes["Avgpercentage_avg"]).Value);
 
-                                Entity milestoneQupdate = new Entity();
-                                milestoneQupdate.Id = milestone;
-                                milestoneQupdate.LogicalName = "privavia_milestone";
-                                milestoneQupdate["privavia_percentagecompleted"] = msCompletedpercentage;
-                                service.Update(milestoneQupdate);
+                                Entity milestoneupdate = new Entity();
+                                milestoneupdate.Id = milestoneId;
+                                milestoneupdate.LogicalName = "privavia_milestone";
+                                milestoneupdate["privavia_percentagecompleted"] = msCompletedpercentage;
+                                service.Update(milestoneupdate);
 
                             }
                             //Phase
