@@ -81,7 +81,7 @@ namespace TimeNBilling.PlugIn
 
                                     // per task
 
-                                    if (((OptionSetValue)project.Attributes["privavia_billingtype"]).Value == 468780000)
+                                    if (((OptionSetValue)project.Attributes["privavia_billingtype"]).Value == (int)privavia_Billingtype.ResourcewIse)
                                     {
                                         if (project.Contains("privavia_consumedhours") && project.Attributes["privavia_consumedhours"] != null)
                                         {
