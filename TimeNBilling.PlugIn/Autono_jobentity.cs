@@ -23,7 +23,7 @@ namespace TimeNBilling.PlugIn
 
             IOrganizationService service = serviceFactory.CreateOrganizationService(context.UserId);
 
-            ITracingService trService = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
+            ITracingService tracingService = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
 
           
 
@@ -40,9 +40,9 @@ namespace TimeNBilling.PlugIn
              {
                  if (context.MessageName.ToLower() == "create")
                  {
-                     trService.Trace("in auto number job");
+                     tracingService.Trace("in auto number job");
                      Xrm.privavia_project prj = (from j in xrm.privavia_projectSet where j.privavia_projectId == context.PrimaryEntityId select j).Single();
-                     trService.Trace(prj.Id.ToString());
+                     tracingService.Trace(prj.Id.ToString());
 
 
                      List<Xrm.privavia_project> jobList = xrm.privavia_projectSet.ToList();

@@ -11,8 +11,8 @@ namespace TimeNBilling.PlugIn
         {
             #region [D E C L A R A T I O N S]
             var context = (Microsoft.Xrm.Sdk.IPluginExecutionContext)serviceProvider.GetService(typeof(Microsoft.Xrm.Sdk.IPluginExecutionContext));
-            Microsoft.Xrm.Sdk.IOrganizationServiceFactory factory = (Microsoft.Xrm.Sdk.IOrganizationServiceFactory)serviceProvider.GetService(typeof(Microsoft.Xrm.Sdk.IOrganizationServiceFactory));
-            IOrganizationService odsService = factory.CreateOrganizationService(context.UserId);
+            Microsoft.Xrm.Sdk.IOrganizationServiceFactory serviceFactory = (Microsoft.Xrm.Sdk.IOrganizationServiceFactory)serviceProvider.GetService(typeof(Microsoft.Xrm.Sdk.IOrganizationServiceFactory));
+            IOrganizationService odsService = serviceFactory.CreateOrganizationService(context.UserId);
             Microsoft.Xrm.Sdk.ITracingService tracingService = (Microsoft.Xrm.Sdk.ITracingService)serviceProvider.GetService(typeof(Microsoft.Xrm.Sdk.ITracingService));
             #endregion [D E C L A R A T I O N S]
 
@@ -20,15 +20,15 @@ namespace TimeNBilling.PlugIn
                 return;
             #region [C O D I N G]
 
-            Xrm.XrmContext _context = new Xrm.XrmContext(odsService);
+            Xrm.XrmContext xrm = new Xrm.XrmContext(odsService);
             if (LiceneCheck.checkLicensing(odsService))
             {
                 if (context.MessageName.ToLower() == "create")
                 {
-                    var jobtask = _context.privavia_projecttaskSet.Where(jt => jt.privavia_projecttaskId == context.PrimaryEntityId).SingleOrDefault();
+                    var jobtask = xrm.privavia_projecttaskSet.Where(jt => jt.privavia_projecttaskId == context.PrimaryEntityId).SingleOrDefault();
                     if (jobtask.privavia_milestoneid != null)
                     {
-                        var milestone = _context.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == jobtask.privavia_milestoneid.Id).SingleOrDefault();
+                        var milestone = xrm.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == jobtask.privavia_milestoneid.Id).SingleOrDefault();
                         if (milestone.privavia_AutoNumber != null)
                         {
                             int i = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
@@ -49,7 +49,7 @@ namespace TimeNBilling.PlugIn
                         tracingService.Trace("in function");
                         if (jobtask.privavia_projectid != null)
                         {
-                            var p = _context.privavia_projectSet.Where(j => j.privavia_projectId == jobtask.privavia_projectid.Id).SingleOrDefault();
+                            var p = xrm.privavia_projectSet.Where(j => j.privavia_projectId == jobtask.privavia_projectid.Id).SingleOrDefault();
                             if (p.privavia_AutoNumber != null)
                             {
                                 tracingService.Trace("from auto number");
@@ -94,7 +94,7 @@ namespace TimeNBilling.PlugIn
                 }
                 if (context.MessageName.ToLower() == "update")
                 {
-                    var jobtask = _context.privavia_projecttaskSet.Where(jt => jt.privavia_projecttaskId == context.PrimaryEntityId).SingleOrDefault();
+                    var jobtask = xrm.privavia_projecttaskSet.Where(jt => jt.privavia_projecttaskId == context.PrimaryEntityId).SingleOrDefault();
                     Microsoft.Xrm.Sdk.Entity preEntity = new Microsoft.Xrm.Sdk.Entity();
                     Microsoft.Xrm.Sdk.Entity postjobtask = new Microsoft.Xrm.Sdk.Entity();
                     if (context.PreEntityImages.Contains("Pre"))
@@ -103,7 +103,7 @@ namespace TimeNBilling.PlugIn
                         postjobtask = context.PostEntityImages["Post"];
                     if (postjobtask.Attributes.Contains("privavia_milestoneid"))
                     {
-                        var milestone = _context.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == ((Microsoft.Xrm.Sdk.EntityReference)postjobtask["privavia_milestoneid"]).Id).SingleOrDefault();
+                        var milestone = xrm.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == ((Microsoft.Xrm.Sdk.EntityReference)postjobtask["privavia_milestoneid"]).Id).SingleOrDefault();
                         #region
                         try
                         {
@@ -139,7 +139,7 @@ namespace TimeNBilling.PlugIn
                     {
                         if (postjobtask.Attributes.Contains("privavia_projectid"))
                         {
-                            var p = _context.privavia_projectSet.Where(j => j.privavia_projectId == ((Microsoft.Xrm.Sdk.EntityReference)postjobtask["privavia_projectid"]).Id).SingleOrDefault();
+                            var p = xrm.privavia_projectSet.Where(j => j.privavia_projectId == ((Microsoft.Xrm.Sdk.EntityReference)postjobtask["privavia_projectid"]).Id).SingleOrDefault();
                             if (p.privavia_AutoNumber != null)
                             {
                                 try
@@ -148,8 +148,8 @@ namespace TimeNBilling.PlugIn
                                     int d = p.privavia_AutoNumber.ToString().LastIndexOf("0");
                                     string text = p.privavia_AutoNumber.ToString().Substring(0, d);
                                     jobtask.privavia_AutoNumber = (text + (i + 1)).ToString();
-                                    _context.UpdateObject(jobtask);
-                                    _context.SaveChanges();
+                                    xrm.UpdateObject(jobtask);
+                                    xrm.SaveChanges();
 
                                     Xrm.privavia_project pr = new Xrm.privavia_project();
                                     pr.Id = jobtask.privavia_projectid.Id;

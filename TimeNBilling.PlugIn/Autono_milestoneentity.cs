@@ -21,20 +21,20 @@ namespace TimeNBilling.PlugIn
 
             if (context.Depth > 1)
                 return;
-            XrmContext xRMSVC = new XrmContext(service);
+            XrmContext xrm = new XrmContext(service);
             if (!LiceneCheck.checkLicensing(service))
             {
                 throw new Exception(" Please Purchase the License From LANTEBEX");
             }
             if (context.MessageName.ToLower() == "create")
             {
-                privavia_milestone milestone = xRMSVC.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == (Guid?)context.PrimaryEntityId).Single();
+                privavia_milestone milestone = xrm.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == (Guid?)context.PrimaryEntityId).Single();
                 if (milestone.Attributes.Contains("privavia_phase"))
                 {
                 }
                 else if (milestone.Attributes.Contains("privavia_projectid"))
                 {
-                    privavia_project projecct = xRMSVC.privavia_projectSet.Where(j => j.privavia_projectId == milestone.privavia_projectid.Id).Single();
+                    privavia_project projecct = xrm.privavia_projectSet.Where(j => j.privavia_projectId == milestone.privavia_projectid.Id).Single();
                     if (projecct.Attributes.Contains("privavia_autonumber"))
                     {
                         int milestonenumber = projecct.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(projecct.privavia_MileStoneNumber) : 0;
@@ -53,7 +53,7 @@ namespace TimeNBilling.PlugIn
             }
             if (context.MessageName.ToLower() == "update")
             {
-                privavia_milestone milestone = xRMSVC.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == (Guid?)context.PrimaryEntityId).Single();
+                privavia_milestone milestone = xrm.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == (Guid?)context.PrimaryEntityId).Single();
                 Entity premilestone = new Entity();
                 Entity postmilestone = new Entity();
                 if (((DataCollection<string, Entity>)context.PreEntityImages).Contains("Pre"))
@@ -62,7 +62,7 @@ namespace TimeNBilling.PlugIn
                     postmilestone = ((DataCollection<string, Entity>)context.PostEntityImages)["Post"];
                 if (postmilestone.Attributes.Contains("privavia_phase"))
                 {
-                    privavia_phase phase = xRMSVC.privavia_phaseSet.Where(p => p.privavia_phaseId == ((EntityReference)postmilestone.Attributes["privavia_phase"]).Id).Single();
+                    privavia_phase phase = xrm.privavia_phaseSet.Where(p => p.privavia_phaseId == ((EntityReference)postmilestone.Attributes["privavia_phase"]).Id).Single();
                     if (phase.Attributes.Contains("privavia_autonumber"))
                     {
                         int milestonenumber = phase.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(phase.privavia_MileStoneNumber) : 0;
@@ -81,7 +81,7 @@ namespace TimeNBilling.PlugIn
                 }
                 else if (postmilestone.Attributes.Contains("privavia_projectid"))
                 {
-                    privavia_project project = xRMSVC.privavia_projectSet.Where(j => j.privavia_projectId == ((EntityReference)postmilestone.Attributes["privavia_projectid"]).Id).Single();
+                    privavia_project project = xrm.privavia_projectSet.Where(j => j.privavia_projectId == ((EntityReference)postmilestone.Attributes["privavia_projectid"]).Id).Single();
 
                     if (project.Attributes.Contains("privavia_autonumber"))
                     {

@@ -21,18 +21,18 @@ namespace TimeNBilling.PlugIn
 
             if (context.Depth > 1)
                 return;
-            XrmContext xRMSVC = new XrmContext(service);
+            XrmContext xrm = new XrmContext(service);
             if (!LiceneCheck.checkLicensing(service))
             {
                 throw new Exception(" Please Purchase the License From LANTEBEX");
             }
             if (context.MessageName.ToLower() == "create")
             {
-                privavia_phase phase = xRMSVC.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
+                privavia_phase phase = xrm.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
 
                 if (phase.Attributes.Contains("privavia_projectid"))
                 {
-                    privavia_project projecct = xRMSVC.privavia_projectSet.Where(j => j.privavia_projectId == phase.privavia_projectid.Id).Single();
+                    privavia_project projecct = xrm.privavia_projectSet.Where(j => j.privavia_projectId == phase.privavia_projectid.Id).Single();
                     if (projecct.Attributes.Contains("privavia_autonumber"))
                     {
                         int phasenumberfromproject = projecct.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(projecct.privavia_PhaseNumber) : 0;
@@ -51,7 +51,7 @@ namespace TimeNBilling.PlugIn
             }
             if (context.MessageName.ToLower() == "update")
             {
-                privavia_phase phase1 = xRMSVC.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
+                privavia_phase phase1 = xrm.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
                 Entity prephase = new Entity();
                 Entity postphase = new Entity();
                 if (((DataCollection<string, Entity>)context.PreEntityImages).Contains("Pre"))
@@ -60,7 +60,7 @@ namespace TimeNBilling.PlugIn
                     postphase = ((DataCollection<string, Entity>)context.PostEntityImages)["Post"];
                 if (postphase.Attributes.Contains("privavia_projectid"))
                 {
-                    privavia_project project = xRMSVC.privavia_projectSet.Where(j => j.privavia_projectId == ((EntityReference)postphase.Attributes["privavia_projectid"]).Id).Single();
+                    privavia_project project = xrm.privavia_projectSet.Where(j => j.privavia_projectId == ((EntityReference)postphase.Attributes["privavia_projectid"]).Id).Single();
                     if (project.Attributes.Contains("privavia_autonumber"))
                     {
                         int phasenumberfromproject = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
