@@ -31,16 +31,16 @@ namespace TimeNBilling.PlugIn
                         var milestone = xrm.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == jobtask.privavia_milestoneid.Id).SingleOrDefault();
                         if (milestone.privavia_AutoNumber != null)
                         {
-                            int i = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
-                            int d = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
-                            string text = milestone.privavia_AutoNumber.ToString().Substring(0, d);
+                            int jobtasknumber = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
+                            int lastindex = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
+                            string prefix = milestone.privavia_AutoNumber.ToString().Substring(0, lastindex);
                             Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
                             e.Id = jobtask.Id;
-                            e.privavia_AutoNumber = (text + (i + 1)).ToString();
+                            e.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
                             odsService.Update(e);
                             Xrm.privavia_milestone m = new Xrm.privavia_milestone();
                             m.Id = milestone.Id;
-                            m.privavia_JobTaskNumber = (i + 1).ToString();                          
+                            m.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();                          
                             odsService.Update(m);
                         }
                     }
@@ -49,21 +49,21 @@ namespace TimeNBilling.PlugIn
                         tracingService.Trace("in function");
                         if (jobtask.privavia_projectid != null)
                         {
-                            var p = xrm.privavia_projectSet.Where(j => j.privavia_projectId == jobtask.privavia_projectid.Id).SingleOrDefault();
-                            if (p.privavia_AutoNumber != null)
+                            var project = xrm.privavia_projectSet.Where(j => j.privavia_projectId == jobtask.privavia_projectid.Id).SingleOrDefault();
+                            if (project.privavia_AutoNumber != null)
                             {
                                 tracingService.Trace("from auto number");
-                                int i = p.privavia_JobTaskNumber != null ? Convert.ToInt32(p.privavia_JobTaskNumber) : 0;
-                                int d = p.privavia_AutoNumber.ToString().LastIndexOf("0");
-                                string text = p.privavia_AutoNumber.ToString().Substring(0, d);
+                                int jobtasknumber = project.privavia_JobTaskNumber != null ? Convert.ToInt32(project.privavia_JobTaskNumber) : 0;
+                                int lastindex = project.privavia_AutoNumber.ToString().LastIndexOf("0");
+                                string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
                                 Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
                                 e.Id = jobtask.Id;
-                                e.privavia_AutoNumber = (text + (i + 1));
+                                e.privavia_AutoNumber = (prefix + (jobtasknumber + 1));
                                 odsService.Update(e);
 
                                 Xrm.privavia_project pr = new Xrm.privavia_project();
                                 pr.Id = jobtask.privavia_projectid.Id;
-                                pr.privavia_JobTaskNumber = (i + 1).ToString();
+                                pr.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
                                 odsService.Update(pr);
                             }
                         }
@@ -109,17 +109,17 @@ namespace TimeNBilling.PlugIn
                         {
                             if (milestone.privavia_AutoNumber != null)
                             {
-                                int i = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
-                                int d = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
-                                string text = milestone.privavia_AutoNumber.ToString().Substring(0, d);
+                                int jobtasknumber = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
+                                int lastindex = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
+                                string prefix = milestone.privavia_AutoNumber.ToString().Substring(0, lastindex);
                                 Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
                                 e.Id = jobtask.Id;
-                                e.privavia_AutoNumber = (text + (i + 1)).ToString();
+                                e.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
                                 odsService.Update(e);
                                 
                                 Xrm.privavia_milestone m = new Xrm.privavia_milestone();
                                 m.Id = milestone.Id;
-                                m.privavia_JobTaskNumber = (i + 1).ToString();
+                                m.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
                                 odsService.Update(m);
                             }
                         }
@@ -139,21 +139,21 @@ namespace TimeNBilling.PlugIn
                     {
                         if (postjobtask.Attributes.Contains("privavia_projectid"))
                         {
-                            var p = xrm.privavia_projectSet.Where(j => j.privavia_projectId == ((Microsoft.Xrm.Sdk.EntityReference)postjobtask["privavia_projectid"]).Id).SingleOrDefault();
-                            if (p.privavia_AutoNumber != null)
+                            var project = xrm.privavia_projectSet.Where(j => j.privavia_projectId == ((Microsoft.Xrm.Sdk.EntityReference)postjobtask["privavia_projectid"]).Id).SingleOrDefault();
+                            if (project.privavia_AutoNumber != null)
                             {
                                 try
                                 {
-                                    int i = p.privavia_JobTaskNumber != null ? Convert.ToInt32(p.privavia_JobTaskNumber) : 0;
-                                    int d = p.privavia_AutoNumber.ToString().LastIndexOf("0");
-                                    string text = p.privavia_AutoNumber.ToString().Substring(0, d);
-                                    jobtask.privavia_AutoNumber = (text + (i + 1)).ToString();
+                                    int jobtasknumber = project.privavia_JobTaskNumber != null ? Convert.ToInt32(project.privavia_JobTaskNumber) : 0;
+                                    int lastindex = project.privavia_AutoNumber.ToString().LastIndexOf("0");
+                                    string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                                    jobtask.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
                                     xrm.UpdateObject(jobtask);
                                     xrm.SaveChanges();
 
                                     Xrm.privavia_project pr = new Xrm.privavia_project();
                                     pr.Id = jobtask.privavia_projectid.Id;
-                                    pr.privavia_JobTaskNumber = (i + 1).ToString();
+                                    pr.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
                                     odsService.Update(pr);
                                 }
                                 catch (Exception ex)

@@ -34,15 +34,15 @@ namespace TimeNBilling.PlugIn
                 }
                 else if (milestone.Attributes.Contains("privavia_projectid"))
                 {
-                    privavia_project projecct = xrm.privavia_projectSet.Where(j => j.privavia_projectId == milestone.privavia_projectid.Id).Single();
-                    if (projecct.Attributes.Contains("privavia_autonumber"))
+                    privavia_project project = xrm.privavia_projectSet.Where(j => j.privavia_projectId == milestone.privavia_projectid.Id).Single();
+                    if (project.Attributes.Contains("privavia_autonumber"))
                     {
-                        int milestonenumber = projecct.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(projecct.privavia_MileStoneNumber) : 0;
-                        int milestonelasindex = projecct.privavia_AutoNumber.LastIndexOf("0.0");
-                        string milestonestringtTobeAppedned = projecct.privavia_AutoNumber.ToString().Substring(0, milestonelasindex);
+                        int milestonenumber = project.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(project.privavia_MileStoneNumber) : 0;
+                        int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0");
+                        string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
                         privavia_milestone milestonecsnumber = new privavia_milestone();
                         milestonecsnumber.Id = milestone.Id;
-                        milestonecsnumber.privavia_AutoNumber = milestonestringtTobeAppedned + (milestonenumber + 1) + ".0";
+                        milestonecsnumber.privavia_AutoNumber = prefix + (milestonenumber + 1) + ".0";
                         service.Update(milestonecsnumber);
                         privavia_project xrmproject = new privavia_project();
                         xrmproject.Id = milestone.privavia_projectid.Id;
@@ -66,11 +66,11 @@ namespace TimeNBilling.PlugIn
                     if (phase.Attributes.Contains("privavia_autonumber"))
                     {
                         int milestonenumber = phase.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(phase.privavia_MileStoneNumber) : 0;
-                        int milestonelasindex = phase.privavia_AutoNumber.LastIndexOf("0.0");
-                        string milestonestringtTobeAppedned = phase.privavia_AutoNumber.ToString().Substring(0, milestonelasindex);
+                        int lastindex = phase.privavia_AutoNumber.LastIndexOf("0.0");
+                        string prefix = phase.privavia_AutoNumber.ToString().Substring(0, lastindex);
                         privavia_milestone milestonecsnumber = new privavia_milestone();
                         milestonecsnumber.Id = milestone.Id;
-                        milestonecsnumber.privavia_AutoNumber = (milestonestringtTobeAppedned + (milestonenumber + 1) + ".0").ToString();
+                        milestonecsnumber.privavia_AutoNumber = (prefix + (milestonenumber + 1) + ".0").ToString();
                         service.Update(milestonecsnumber);
                         privavia_phase xrmphase = new privavia_phase();
 
@@ -86,12 +86,12 @@ namespace TimeNBilling.PlugIn
                     if (project.Attributes.Contains("privavia_autonumber"))
                     {
                         int milestonenumber = project.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(project.privavia_MileStoneNumber) : 0;
-                        int milestonelasindex = project.privavia_AutoNumber.LastIndexOf("0.0");
-                        string milestonestringtTobeAppedned = project.privavia_AutoNumber.ToString().Substring(0, milestonelasindex);
+                        int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0");
+                        string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
 
                         privavia_milestone milestonecsnumber = new privavia_milestone();
                         milestonecsnumber.Id = milestone.Id;
-                        milestonecsnumber.privavia_AutoNumber = (milestonestringtTobeAppedned + (milestonenumber + 1) + ".0");
+                        milestonecsnumber.privavia_AutoNumber = (prefix + (milestonenumber + 1) + ".0");
                         service.Update(milestonecsnumber);
                         privavia_project xrmproject = new privavia_project();
                         xrmproject.Id = project.Id;

@@ -32,19 +32,19 @@ namespace TimeNBilling.PlugIn
 
                 if (phase.Attributes.Contains("privavia_projectid"))
                 {
-                    privavia_project projecct = xrm.privavia_projectSet.Where(j => j.privavia_projectId == phase.privavia_projectid.Id).Single();
-                    if (projecct.Attributes.Contains("privavia_autonumber"))
+                    privavia_project project = xrm.privavia_projectSet.Where(j => j.privavia_projectId == phase.privavia_projectid.Id).Single();
+                    if (project.Attributes.Contains("privavia_autonumber"))
                     {
-                        int phasenumberfromproject = projecct.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(projecct.privavia_PhaseNumber) : 0;
-                        int lasindex = projecct.privavia_AutoNumber.LastIndexOf("0.0.0");
-                        string stringtTobeAppedned = projecct.privavia_AutoNumber.ToString().Substring(0, lasindex);
+                        int phasenumber = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
+                        int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0.0");
+                        string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
                         privavia_phase phase1 = new privavia_phase();
                         phase1.Id = phase.Id;
-                        phase1.privavia_AutoNumber = (stringtTobeAppedned + (phasenumberfromproject + 1) + ".0.0").ToString();
+                        phase1.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0").ToString();
                         service.Update(phase1);
                         privavia_project xrmproject = new privavia_project();
-                        xrmproject.Id = projecct.Id;
-                        xrmproject.privavia_PhaseNumber = (phasenumberfromproject + 1).ToString();
+                        xrmproject.Id = project.Id;
+                        xrmproject.privavia_PhaseNumber = (phasenumber + 1).ToString();
                         service.Update(xrmproject);
                     }
                 }
@@ -63,16 +63,16 @@ namespace TimeNBilling.PlugIn
                     privavia_project project = xrm.privavia_projectSet.Where(j => j.privavia_projectId == ((EntityReference)postphase.Attributes["privavia_projectid"]).Id).Single();
                     if (project.Attributes.Contains("privavia_autonumber"))
                     {
-                        int phasenumberfromproject = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
-                        int lasindexvalue = project.privavia_AutoNumber.LastIndexOf("0.0.0");
-                        string stringTobeAppeddedpostphase = project.privavia_AutoNumber.ToString().Substring(0, lasindexvalue);
+                        int phasenumber = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
+                        int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0.0");
+                        string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
                         privavia_phase phase = new privavia_phase();
                         phase.Id = phase1.Id;
-                        phase.privavia_AutoNumber = (stringTobeAppeddedpostphase + (phasenumberfromproject + 1) + ".0.0").ToString();
+                        phase.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0").ToString();
                         service.Update(phase);
                         privavia_project xrmproject = new privavia_project();
                         xrmproject.Id = project.Id;
-                        xrmproject.privavia_PhaseNumber = (phasenumberfromproject + 1).ToString();
+                        xrmproject.privavia_PhaseNumber = (phasenumber + 1).ToString();
                         service.Update(xrmproject);
                     }
                 }
