@@ -41,8 +41,8 @@ namespace TimeNBilling.PlugIn
                  if (context.MessageName.ToLower() == "create")
                  {
                      tracingService.Trace("in auto number job");
-                     Xrm.privavia_project prj = (from j in xrm.privavia_projectSet where j.privavia_projectId == context.PrimaryEntityId select j).Single();
-                     tracingService.Trace(prj.Id.ToString());
+                     Xrm.privavia_project job = (from j in xrm.privavia_projectSet where j.privavia_projectId == context.PrimaryEntityId select j).Single();
+                     tracingService.Trace(job.Id.ToString());
 
 
                      List<Xrm.privavia_project> jobList = xrm.privavia_projectSet.ToList();
@@ -50,19 +50,19 @@ namespace TimeNBilling.PlugIn
                      List<Xrm.privavia_timeandbillingsettings> settingsList = xrm.privavia_timeandbillingsettingsSet.ToList();
                      if (jobList.Count == 1 && settingsList.Count > 0)
                      {
-                         Xrm.privavia_project job = new Xrm.privavia_project();
-                         job.Id = prj.Id;
-                         job.privavia_AutoNumber = "1.0.0.0";
-                         service.Update(job);
-                         foreach (Xrm.privavia_timeandbillingsettings time in settingsList)
+                         Xrm.privavia_project jobupdate = new Xrm.privavia_project();
+                         jobupdate.Id = job.Id;
+                         jobupdate.privavia_AutoNumber = "1.0.0.0";
+                         service.Update(jobupdate);
+                         foreach (Xrm.privavia_timeandbillingsettings settings in settingsList)
                          {
 
-                             Xrm.privavia_timeandbillingsettings tim = new Xrm.privavia_timeandbillingsettings();
-                             tim.Id = time.Id;
+                             Xrm.privavia_timeandbillingsettings settingsupdate = new Xrm.privavia_timeandbillingsettings();
+                             settingsupdate.Id = settings.Id;
 
-                             tim.privavia_JobNumber = (1).ToString();
+                             settingsupdate.privavia_JobNumber = (1).ToString();
 
-                             service.Update(tim);
+                             service.Update(settingsupdate);
 
 
                          }
@@ -71,7 +71,7 @@ namespace TimeNBilling.PlugIn
                      {
 
 
-                         GenerateSerialNo(service, prj, settingsList);
+                         GenerateSerialNo(service, job, settingsList);
 
 
                      }
@@ -91,9 +91,9 @@ namespace TimeNBilling.PlugIn
         public Guid createtimebilling(IOrganizationService service)
         {
 
-            Xrm.privavia_timeandbillingsettings tim = new Xrm.privavia_timeandbillingsettings();
-            tim["privavia_name"] = "Settings";
-            Guid id =service.Create(tim);
+            Xrm.privavia_timeandbillingsettings settings = new Xrm.privavia_timeandbillingsettings();
+            settings["privavia_name"] = "Settings";
+            Guid id =service.Create(settings);
             return id;
         }
 
@@ -104,40 +104,40 @@ namespace TimeNBilling.PlugIn
           
             if (timebillingsettings.Count() == 0)
             {
-                 Guid  billingid= createtimebilling(service);
+                 Guid  settingsid= createtimebilling(service);
 
-                Xrm.privavia_project job_update = new Xrm.privavia_project();
-                job_update.Id = job.Id;
-                job_update.privavia_AutoNumber = "1.0.0.0";
-                service.Update(job_update);
+                Xrm.privavia_project jobupdate = new Xrm.privavia_project();
+                jobupdate.Id = job.Id;
+                jobupdate.privavia_AutoNumber = "1.0.0.0";
+                service.Update(jobupdate);
 
-                Xrm.privavia_timeandbillingsettings tim_settings = new Xrm.privavia_timeandbillingsettings();
+                Xrm.privavia_timeandbillingsettings settingsupdate = new Xrm.privavia_timeandbillingsettings();
 
-                tim_settings.Id = billingid;
-                tim_settings.privavia_JobNumber = (1).ToString();
+                settingsupdate.Id = settingsid;
+                settingsupdate.privavia_JobNumber = (1).ToString();
 
-                service.Update(tim_settings);
+                service.Update(settingsupdate);
 
             }
             else if (timebillingsettings.Count() > 0)
             {
 
-                foreach (Xrm.privavia_timeandbillingsettings by in timebillingsettings)
+                foreach (Xrm.privavia_timeandbillingsettings settings in timebillingsettings)
                 {
-                    count = (by.Attributes.Contains("privavia_jobnumber")) ? Convert.ToInt32(by.privavia_JobNumber) : 0;
+                    count = (settings.Attributes.Contains("privavia_jobnumber")) ? Convert.ToInt32(settings.privavia_JobNumber) : 0;
 
                     serialNo = count + 1;
-                    Xrm.privavia_project job_update = new Xrm.privavia_project();
-                    job_update.Id = job.Id;
-                    job_update.privavia_AutoNumber = serialNo + ".0.0.0";
-                    service.Update(job_update);
+                    Xrm.privavia_project jobupdate = new Xrm.privavia_project();
+                    jobupdate.Id = job.Id;
+                    jobupdate.privavia_AutoNumber = serialNo + ".0.0.0";
+                    service.Update(jobupdate);
 
-                    Xrm.privavia_timeandbillingsettings time = new Xrm.privavia_timeandbillingsettings();
+                    Xrm.privavia_timeandbillingsettings settingsupdate = new Xrm.privavia_timeandbillingsettings();
 
-                    time.Id = by.Id;
-                    time.privavia_JobNumber = (serialNo).ToString();
+                    settingsupdate.Id = settings.Id;
+                    settingsupdate.privavia_JobNumber = (serialNo).ToString();
 
-                    service.Update(time);
+                    service.Update(settingsupdate);
 
                 }
             }

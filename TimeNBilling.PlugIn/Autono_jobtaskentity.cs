@@ -34,14 +34,14 @@ namespace TimeNBilling.PlugIn
                             int jobtasknumber = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
                             int lastindex = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
                             string prefix = milestone.privavia_AutoNumber.ToString().Substring(0, lastindex);
-                            Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
-                            e.Id = jobtask.Id;
-                            e.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
-                            odsService.Update(e);
-                            Xrm.privavia_milestone m = new Xrm.privavia_milestone();
-                            m.Id = milestone.Id;
-                            m.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();                          
-                            odsService.Update(m);
+                            Xrm.privavia_projecttask jobtaskupdate = new Xrm.privavia_projecttask();
+                            jobtaskupdate.Id = jobtask.Id;
+                            jobtaskupdate.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
+                            odsService.Update(jobtaskupdate);
+                            Xrm.privavia_milestone milestoneupdate = new Xrm.privavia_milestone();
+                            milestoneupdate.Id = milestone.Id;
+                            milestoneupdate.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();                          
+                            odsService.Update(milestoneupdate);
                         }
                     }
                     else
@@ -56,15 +56,15 @@ namespace TimeNBilling.PlugIn
                                 int jobtasknumber = project.privavia_JobTaskNumber != null ? Convert.ToInt32(project.privavia_JobTaskNumber) : 0;
                                 int lastindex = project.privavia_AutoNumber.ToString().LastIndexOf("0");
                                 string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
-                                Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
-                                e.Id = jobtask.Id;
-                                e.privavia_AutoNumber = (prefix + (jobtasknumber + 1));
-                                odsService.Update(e);
+                                Xrm.privavia_projecttask jobtaskupdate = new Xrm.privavia_projecttask();
+                                jobtaskupdate.Id = jobtask.Id;
+                                jobtaskupdate.privavia_AutoNumber = (prefix + (jobtasknumber + 1));
+                                odsService.Update(jobtaskupdate);
 
-                                Xrm.privavia_project pr = new Xrm.privavia_project();
-                                pr.Id = jobtask.privavia_projectid.Id;
-                                pr.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
-                                odsService.Update(pr);
+                                Xrm.privavia_project projectupdate = new Xrm.privavia_project();
+                                projectupdate.Id = jobtask.privavia_projectid.Id;
+                                projectupdate.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
+                                odsService.Update(projectupdate);
                             }
                         }
                         else
@@ -72,10 +72,10 @@ namespace TimeNBilling.PlugIn
                             try
                             {
                                 
-                                    Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
-                                    e.Id = jobtask.Id;
-                                    e.privavia_AutoNumber = "AD-HOC";
-                                    odsService.Update(e);
+                                    Xrm.privavia_projecttask jobtaskupdate = new Xrm.privavia_projecttask();
+                                    jobtaskupdate.Id = jobtask.Id;
+                                    jobtaskupdate.privavia_AutoNumber = "AD-HOC";
+                                    odsService.Update(jobtaskupdate);
 
                             }
                             catch (Exception ex)
@@ -95,10 +95,10 @@ namespace TimeNBilling.PlugIn
                 if (context.MessageName.ToLower() == "update")
                 {
                     var jobtask = xrm.privavia_projecttaskSet.Where(jt => jt.privavia_projecttaskId == context.PrimaryEntityId).SingleOrDefault();
-                    Microsoft.Xrm.Sdk.Entity preEntity = new Microsoft.Xrm.Sdk.Entity();
+                    Microsoft.Xrm.Sdk.Entity prejobtask = new Microsoft.Xrm.Sdk.Entity();
                     Microsoft.Xrm.Sdk.Entity postjobtask = new Microsoft.Xrm.Sdk.Entity();
                     if (context.PreEntityImages.Contains("Pre"))
-                        preEntity = context.PreEntityImages["Pre"];
+                        prejobtask = context.PreEntityImages["Pre"];
                     if (context.PostEntityImages.Contains("Post"))
                         postjobtask = context.PostEntityImages["Post"];
                     if (postjobtask.Attributes.Contains("privavia_milestoneid"))
@@ -112,15 +112,15 @@ namespace TimeNBilling.PlugIn
                                 int jobtasknumber = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
                                 int lastindex = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
                                 string prefix = milestone.privavia_AutoNumber.ToString().Substring(0, lastindex);
-                                Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
-                                e.Id = jobtask.Id;
-                                e.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
-                                odsService.Update(e);
+                                Xrm.privavia_projecttask jobtaskupdate = new Xrm.privavia_projecttask();
+                                jobtaskupdate.Id = jobtask.Id;
+                                jobtaskupdate.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
+                                odsService.Update(jobtaskupdate);
                                 
-                                Xrm.privavia_milestone m = new Xrm.privavia_milestone();
-                                m.Id = milestone.Id;
-                                m.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
-                                odsService.Update(m);
+                                Xrm.privavia_milestone milestoneupdate = new Xrm.privavia_milestone();
+                                milestoneupdate.Id = milestone.Id;
+                                milestoneupdate.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
+                                odsService.Update(milestoneupdate);
                             }
                         }
                         catch (Exception ex)
@@ -151,10 +151,10 @@ namespace TimeNBilling.PlugIn
                                     xrm.UpdateObject(jobtask);
                                     xrm.SaveChanges();
 
-                                    Xrm.privavia_project pr = new Xrm.privavia_project();
-                                    pr.Id = jobtask.privavia_projectid.Id;
-                                    pr.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
-                                    odsService.Update(pr);
+                                    Xrm.privavia_project projectupdate = new Xrm.privavia_project();
+                                    projectupdate.Id = jobtask.privavia_projectid.Id;
+                                    projectupdate.privavia_JobTaskNumber = (jobtasknumber + 1).ToString();
+                                    odsService.Update(projectupdate);
                                 }
                                 catch (Exception ex)
                                 {
@@ -166,12 +166,12 @@ namespace TimeNBilling.PlugIn
                         {
                             try
                             {
-                                if (!postjobtask.Attributes.Contains("privavia_projectid") && preEntity.Attributes.Contains("privavia_projectid"))
+                                if (!postjobtask.Attributes.Contains("privavia_projectid") && prejobtask.Attributes.Contains("privavia_projectid"))
                                 {
-                                    Xrm.privavia_projecttask e = new Xrm.privavia_projecttask();
-                                    e.Id = jobtask.Id;
-                                    e.privavia_AutoNumber = "AD-HOC";
-                                    odsService.Update(e);
+                                    Xrm.privavia_projecttask jobtaskupdate = new Xrm.privavia_projecttask();
+                                    jobtaskupdate.Id = jobtask.Id;
+                                    jobtaskupdate.privavia_AutoNumber = "AD-HOC";
+                                    odsService.Update(jobtaskupdate);
                                 }
                             }
                             catch (Exception ex)

@@ -40,14 +40,14 @@ namespace TimeNBilling.PlugIn
                         int milestonenumber = project.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(project.privavia_MileStoneNumber) : 0;
                         int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0");
                         string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
-                        privavia_milestone milestonecsnumber = new privavia_milestone();
-                        milestonecsnumber.Id = milestone.Id;
-                        milestonecsnumber.privavia_AutoNumber = prefix + (milestonenumber + 1) + ".0";
-                        service.Update(milestonecsnumber);
-                        privavia_project xrmproject = new privavia_project();
-                        xrmproject.Id = milestone.privavia_projectid.Id;
-                        xrmproject.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
-                        service.Update(xrmproject);
+                        privavia_milestone milestoneupdate = new privavia_milestone();
+                        milestoneupdate.Id = milestone.Id;
+                        milestoneupdate.privavia_AutoNumber = prefix + (milestonenumber + 1) + ".0";
+                        service.Update(milestoneupdate);
+                        privavia_project projectupdate = new privavia_project();
+                        projectupdate.Id = milestone.privavia_projectid.Id;
+                        projectupdate.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
+                        service.Update(projectupdate);
                     }
                 }
             }
@@ -68,15 +68,15 @@ namespace TimeNBilling.PlugIn
                         int milestonenumber = phase.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(phase.privavia_MileStoneNumber) : 0;
                         int lastindex = phase.privavia_AutoNumber.LastIndexOf("0.0");
                         string prefix = phase.privavia_AutoNumber.ToString().Substring(0, lastindex);
-                        privavia_milestone milestonecsnumber = new privavia_milestone();
-                        milestonecsnumber.Id = milestone.Id;
-                        milestonecsnumber.privavia_AutoNumber = (prefix + (milestonenumber + 1) + ".0").ToString();
-                        service.Update(milestonecsnumber);
-                        privavia_phase xrmphase = new privavia_phase();
+                        privavia_milestone milestoneupdate = new privavia_milestone();
+                        milestoneupdate.Id = milestone.Id;
+                        milestoneupdate.privavia_AutoNumber = (prefix + (milestonenumber + 1) + ".0").ToString();
+                        service.Update(milestoneupdate);
+                        privavia_phase phaseupdate = new privavia_phase();
 
-                        xrmphase.Id = phase.Id;
-                        xrmphase.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
-                        service.Update(xrmphase);
+                        phaseupdate.Id = phase.Id;
+                        phaseupdate.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
+                        service.Update(phaseupdate);
                     }
                 }
                 else if (postmilestone.Attributes.Contains("privavia_projectid"))
@@ -89,14 +89,14 @@ namespace TimeNBilling.PlugIn
                         int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0");
                         string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
 
-                        privavia_milestone milestonecsnumber = new privavia_milestone();
-                        milestonecsnumber.Id = milestone.Id;
-                        milestonecsnumber.privavia_AutoNumber = (prefix + (milestonenumber + 1) + ".0");
-                        service.Update(milestonecsnumber);
-                        privavia_project xrmproject = new privavia_project();
-                        xrmproject.Id = project.Id;
-                        xrmproject.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
-                        service.Update(xrmproject);
+                        privavia_milestone milestoneupdate = new privavia_milestone();
+                        milestoneupdate.Id = milestone.Id;
+                        milestoneupdate.privavia_AutoNumber = (prefix + (milestonenumber + 1) + ".0");
+                        service.Update(milestoneupdate);
+                        privavia_project projectupdate = new privavia_project();
+                        projectupdate.Id = project.Id;
+                        projectupdate.privavia_MileStoneNumber = (milestonenumber + 1).ToString();
+                        service.Update(projectupdate);
                     }
                 }
             }

@@ -38,20 +38,20 @@ namespace TimeNBilling.PlugIn
                         int phasenumber = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
                         int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0.0");
                         string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
-                        privavia_phase phase1 = new privavia_phase();
-                        phase1.Id = phase.Id;
-                        phase1.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0").ToString();
-                        service.Update(phase1);
-                        privavia_project xrmproject = new privavia_project();
-                        xrmproject.Id = project.Id;
-                        xrmproject.privavia_PhaseNumber = (phasenumber + 1).ToString();
-                        service.Update(xrmproject);
+                        privavia_phase phaseupdate = new privavia_phase();
+                        phaseupdate.Id = phase.Id;
+                        phaseupdate.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0").ToString();
+                        service.Update(phaseupdate);
+                        privavia_project projectupdate = new privavia_project();
+                        projectupdate.Id = project.Id;
+                        projectupdate.privavia_PhaseNumber = (phasenumber + 1).ToString();
+                        service.Update(projectupdate);
                     }
                 }
             }
             if (context.MessageName.ToLower() == "update")
             {
-                privavia_phase phase1 = xrm.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
+                privavia_phase phase = xrm.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
                 Entity prephase = new Entity();
                 Entity postphase = new Entity();
                 if (((DataCollection<string, Entity>)context.PreEntityImages).Contains("Pre"))
@@ -66,14 +66,14 @@ namespace TimeNBilling.PlugIn
                         int phasenumber = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
                         int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0.0");
                         string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
-                        privavia_phase phase = new privavia_phase();
-                        phase.Id = phase1.Id;
-                        phase.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0").ToString();
-                        service.Update(phase);
-                        privavia_project xrmproject = new privavia_project();
-                        xrmproject.Id = project.Id;
-                        xrmproject.privavia_PhaseNumber = (phasenumber + 1).ToString();
-                        service.Update(xrmproject);
+                        privavia_phase phaseupdate = new privavia_phase();
+                        phaseupdate.Id = phase.Id;
+                        phaseupdate.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0").ToString();
+                        service.Update(phaseupdate);
+                        privavia_project projectupdate = new privavia_project();
+                        projectupdate.Id = project.Id;
+                        projectupdate.privavia_PhaseNumber = (phasenumber + 1).ToString();
+                        service.Update(projectupdate);
                     }
                 }
             }
