@@ -32,11 +32,11 @@ namespace TimeNBilling.PlugIn
                         if (milestone.privavia_AutoNumber != null)
                         {
                             int jobtasknumber = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
-                            int lastindex = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
-                            string prefix = milestone.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                            int lastindex = milestone.privavia_AutoNumber.LastIndexOf("0");
+                            string prefix = milestone.privavia_AutoNumber.Substring(0, lastindex);
                             Xrm.privavia_projecttask jobtaskupdate = new Xrm.privavia_projecttask();
                             jobtaskupdate.Id = jobtask.Id;
-                            jobtaskupdate.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
+                            jobtaskupdate.privavia_AutoNumber = (prefix + (jobtasknumber + 1));
                             odsService.Update(jobtaskupdate);
                             Xrm.privavia_milestone milestoneupdate = new Xrm.privavia_milestone();
                             milestoneupdate.Id = milestone.Id;
@@ -54,8 +54,8 @@ namespace TimeNBilling.PlugIn
                             {
                                 tracingService.Trace("from auto number");
                                 int jobtasknumber = project.privavia_JobTaskNumber != null ? Convert.ToInt32(project.privavia_JobTaskNumber) : 0;
-                                int lastindex = project.privavia_AutoNumber.ToString().LastIndexOf("0");
-                                string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                                int lastindex = project.privavia_AutoNumber.LastIndexOf("0");
+                                string prefix = project.privavia_AutoNumber.Substring(0, lastindex);
                                 Xrm.privavia_projecttask jobtaskupdate = new Xrm.privavia_projecttask();
                                 jobtaskupdate.Id = jobtask.Id;
                                 jobtaskupdate.privavia_AutoNumber = (prefix + (jobtasknumber + 1));
@@ -83,7 +83,7 @@ namespace TimeNBilling.PlugIn
                                 if (ex.InnerException != null)
                                 {
                                     if (ex.InnerException.InnerException != null)
-                                    { throw new InvalidPluginExecutionException("hi 3" + ex.InnerException.InnerException.Message.ToString()); }
+                                    { throw new InvalidPluginExecutionException("hi 3" + ex.InnerException.InnerException.Message); }
                                 }
                                 throw;
                             }
@@ -110,11 +110,11 @@ namespace TimeNBilling.PlugIn
                             if (milestone.privavia_AutoNumber != null)
                             {
                                 int jobtasknumber = milestone.privavia_JobTaskNumber != null ? Convert.ToInt32(milestone.privavia_JobTaskNumber) : 0;
-                                int lastindex = milestone.privavia_AutoNumber.ToString().LastIndexOf("0");
-                                string prefix = milestone.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                                int lastindex = milestone.privavia_AutoNumber.LastIndexOf("0");
+                                string prefix = milestone.privavia_AutoNumber.Substring(0, lastindex);
                                 Xrm.privavia_projecttask jobtaskupdate = new Xrm.privavia_projecttask();
                                 jobtaskupdate.Id = jobtask.Id;
-                                jobtaskupdate.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
+                                jobtaskupdate.privavia_AutoNumber = (prefix + (jobtasknumber + 1));
                                 odsService.Update(jobtaskupdate);
                                 
                                 Xrm.privavia_milestone milestoneupdate = new Xrm.privavia_milestone();
@@ -128,7 +128,7 @@ namespace TimeNBilling.PlugIn
                             if (ex.InnerException != null)
                             {
                                 if (ex.InnerException.InnerException != null)
-                                { throw new InvalidPluginExecutionException("hi 4" + ex.InnerException.InnerException.Message.ToString()); }
+                                { throw new InvalidPluginExecutionException("hi 4" + ex.InnerException.InnerException.Message); }
                             }
                             throw;
                         }
@@ -145,9 +145,9 @@ namespace TimeNBilling.PlugIn
                                 try
                                 {
                                     int jobtasknumber = project.privavia_JobTaskNumber != null ? Convert.ToInt32(project.privavia_JobTaskNumber) : 0;
-                                    int lastindex = project.privavia_AutoNumber.ToString().LastIndexOf("0");
-                                    string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
-                                    jobtask.privavia_AutoNumber = (prefix + (jobtasknumber + 1)).ToString();
+                                    int lastindex = project.privavia_AutoNumber.LastIndexOf("0");
+                                    string prefix = project.privavia_AutoNumber.Substring(0, lastindex);
+                                    jobtask.privavia_AutoNumber = (prefix + (jobtasknumber + 1));
                                     xrm.UpdateObject(jobtask);
                                     xrm.SaveChanges();
 
@@ -158,7 +158,7 @@ namespace TimeNBilling.PlugIn
                                 }
                                 catch (Exception ex)
                                 {
-                                    throw new Exception(ex.Message.ToString());
+                                    throw new Exception(ex.Message);
                                 }
                             }
                         }
@@ -179,7 +179,7 @@ namespace TimeNBilling.PlugIn
                                 if (ex.InnerException != null)
                                 {
                                     if (ex.InnerException.InnerException != null)
-                                    { throw new InvalidPluginExecutionException("hi 6" + ex.InnerException.InnerException.Message.ToString()); }
+                                    { throw new InvalidPluginExecutionException("hi 6" + ex.InnerException.InnerException.Message); }
                                 }
                                 throw;
 

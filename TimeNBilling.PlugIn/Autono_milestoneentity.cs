@@ -39,7 +39,7 @@ namespace TimeNBilling.PlugIn
                     {
                         int milestonenumber = project.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(project.privavia_MileStoneNumber) : 0;
                         int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0");
-                        string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                        string prefix = project.privavia_AutoNumber.Substring(0, lastindex);
                         privavia_milestone milestoneupdate = new privavia_milestone();
                         milestoneupdate.Id = milestone.Id;
                         milestoneupdate.privavia_AutoNumber = prefix + (milestonenumber + 1) + ".0";
@@ -67,10 +67,10 @@ namespace TimeNBilling.PlugIn
                     {
                         int milestonenumber = phase.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(phase.privavia_MileStoneNumber) : 0;
                         int lastindex = phase.privavia_AutoNumber.LastIndexOf("0.0");
-                        string prefix = phase.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                        string prefix = phase.privavia_AutoNumber.Substring(0, lastindex);
                         privavia_milestone milestoneupdate = new privavia_milestone();
                         milestoneupdate.Id = milestone.Id;
-                        milestoneupdate.privavia_AutoNumber = (prefix + (milestonenumber + 1) + ".0").ToString();
+                        milestoneupdate.privavia_AutoNumber = (prefix + (milestonenumber + 1) + ".0");
                         service.Update(milestoneupdate);
                         privavia_phase phaseupdate = new privavia_phase();
 
@@ -87,7 +87,7 @@ namespace TimeNBilling.PlugIn
                     {
                         int milestonenumber = project.Attributes.Contains("privavia_milestonenumber") ? Convert.ToInt32(project.privavia_MileStoneNumber) : 0;
                         int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0");
-                        string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                        string prefix = project.privavia_AutoNumber.Substring(0, lastindex);
 
                         privavia_milestone milestoneupdate = new privavia_milestone();
                         milestoneupdate.Id = milestone.Id;

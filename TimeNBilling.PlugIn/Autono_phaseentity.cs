@@ -37,10 +37,10 @@ namespace TimeNBilling.PlugIn
                     {
                         int phasenumber = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
                         int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0.0");
-                        string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                        string prefix = project.privavia_AutoNumber.Substring(0, lastindex);
                         privavia_phase phaseupdate = new privavia_phase();
                         phaseupdate.Id = phase.Id;
-                        phaseupdate.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0").ToString();
+                        phaseupdate.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0");
                         service.Update(phaseupdate);
                         privavia_project projectupdate = new privavia_project();
                         projectupdate.Id = project.Id;
@@ -65,10 +65,10 @@ namespace TimeNBilling.PlugIn
                     {
                         int phasenumber = project.Attributes.Contains("privavia_phasenumber") ? Convert.ToInt32(project.privavia_PhaseNumber) : 0;
                         int lastindex = project.privavia_AutoNumber.LastIndexOf("0.0.0");
-                        string prefix = project.privavia_AutoNumber.ToString().Substring(0, lastindex);
+                        string prefix = project.privavia_AutoNumber.Substring(0, lastindex);
                         privavia_phase phaseupdate = new privavia_phase();
                         phaseupdate.Id = phase.Id;
-                        phaseupdate.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0").ToString();
+                        phaseupdate.privavia_AutoNumber = (prefix + (phasenumber + 1) + ".0.0");
                         service.Update(phaseupdate);
                         privavia_project projectupdate = new privavia_project();
                         projectupdate.Id = project.Id;
