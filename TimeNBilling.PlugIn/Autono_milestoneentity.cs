@@ -56,10 +56,10 @@ namespace TimeNBilling.PlugIn
                 privavia_milestone milestone = xrm.privavia_milestoneSet.Where(ms => ms.privavia_milestoneId == (Guid?)context.PrimaryEntityId).Single();
                 Entity premilestone = new Entity();
                 Entity postmilestone = new Entity();
-                if (((DataCollection<string, Entity>)context.PreEntityImages).Contains("Pre"))
-                    premilestone = ((DataCollection<string, Entity>)context.PreEntityImages)["Pre"];
-                if (((DataCollection<string, Entity>)context.PostEntityImages).Contains("Post"))
-                    postmilestone = ((DataCollection<string, Entity>)context.PostEntityImages)["Post"];
+                if (context.PreEntityImages.Contains("Pre"))
+                    premilestone = context.PreEntityImages["Pre"];
+                if (context.PostEntityImages.Contains("Post"))
+                    postmilestone = context.PostEntityImages["Post"];
                 if (postmilestone.Attributes.Contains("privavia_phase"))
                 {
                     privavia_phase phase = xrm.privavia_phaseSet.Where(p => p.privavia_phaseId == ((EntityReference)postmilestone.Attributes["privavia_phase"]).Id).Single();

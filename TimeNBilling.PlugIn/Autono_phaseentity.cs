@@ -54,10 +54,10 @@ namespace TimeNBilling.PlugIn
                 privavia_phase phase = xrm.privavia_phaseSet.Where(p => p.privavia_phaseId == (Guid?)context.PrimaryEntityId).Single();
                 Entity prephase = new Entity();
                 Entity postphase = new Entity();
-                if (((DataCollection<string, Entity>)context.PreEntityImages).Contains("Pre"))
-                    prephase = ((DataCollection<string, Entity>)context.PreEntityImages)["Pre"];
-                if (((DataCollection<string, Entity>)context.PostEntityImages).Contains("Post"))
-                    postphase = ((DataCollection<string, Entity>)context.PostEntityImages)["Post"];
+                if (context.PreEntityImages.Contains("Pre"))
+                    prephase = context.PreEntityImages["Pre"];
+                if (context.PostEntityImages.Contains("Post"))
+                    postphase = context.PostEntityImages["Post"];
                 if (postphase.Attributes.Contains("privavia_projectid"))
                 {
                     privavia_project project = xrm.privavia_projectSet.Where(j => j.privavia_projectId == ((EntityReference)postphase.Attributes["privavia_projectid"]).Id).Single();
