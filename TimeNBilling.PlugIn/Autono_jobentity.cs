@@ -93,8 +93,7 @@ namespace TimeNBilling.PlugIn
 
             Xrm.privavia_timeandbillingsettings settings = new Xrm.privavia_timeandbillingsettings();
             settings["privavia_name"] = "Settings";
-            Guid id =service.Create(settings);
-            return id;
+            return service.Create(settings);
         }
 
         public void GenerateSerialNo(IOrganizationService service, Entity job, IEnumerable<Xrm.privavia_timeandbillingsettings> timebillingsettings )
