@@ -12,7 +12,7 @@ namespace TimeNBilling.PlugIn
    public class Autono_jobentity : IPlugin
     {
 
-        int count = 0;
+        [ThreadStatic] static int count = 0;
 
         public void Execute(IServiceProvider serviceProvider)
         {

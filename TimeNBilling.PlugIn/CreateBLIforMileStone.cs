@@ -37,7 +37,7 @@ namespace TimeNBilling.PlugIn
                             int tempBillingType = 0;
                             if (milestone.Attributes.Contains("privavia_projectid") && milestone.Attributes["privavia_projectid"] != null)
                             {
-                                var pro = _context.privavia_projectSet.Where(a => a.privavia_projectId == projectId).FirstOrDefault();
+                                var pro = _context.privavia_projectSet.Where(a => a.privavia_projectId == ((EntityReference)milestone["privavia_projectid"]).Id).FirstOrDefault();
 
                                 tempBillingType = pro.Contains("privavia_billingtype") && (OptionSetValue)pro.Attributes["privavia_billingtype"] != null ? ((OptionSetValue)pro.Attributes["privavia_billingtype"]).Value : 0;
                             }

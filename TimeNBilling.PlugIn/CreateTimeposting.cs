@@ -207,7 +207,7 @@ namespace TimeNBilling.PlugIn
                                     }
 
 
-                                    else
+                                    else if (ptask.Contains(privavia_projecttask.Fields.privavia_ProjectId))
                                     {
                                         privavia_project proj = tbContext.privavia_projectSet.Where(p => p.Id == (ptask.privavia_projectid.Id)).FirstOrDefault();
                                         if (customerType == 3)
@@ -591,7 +591,7 @@ namespace TimeNBilling.PlugIn
 
 
                 Entity timesheet = new Entity();
-                timesheet.Id = tmshtrc.Entities[0].Id;
+                timesheet.Id = dr.Id;
                 timesheet.LogicalName = privavia_timesheet.EntityLogicalName;
                 timesheet[privavia_timesheet.Fields.privavia_billablehours] = billableHours / 60;
                 timesheet[privavia_timesheet.Fields.privavia_nonbillablehours] = nonBillableHours / 60;

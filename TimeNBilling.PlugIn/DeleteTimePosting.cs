@@ -149,18 +149,18 @@ namespace TimeNBilling.PlugIn
                         {
                             tracer.Trace("Biilabe Hours");
                             //Getting the New Value of the Billing Hours
-                            newHours = (decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime;
+                            newHours = blitoupdate.GetAttributeValue<decimal>("privavia_totalhours") - workedTime;
                             tracer.Trace("Biilabe Hours" + newHours);
                            
                             decimal actual = (workedTimePerHourCost * newHours);
                             actual = actual < 0 ? 0 : actual;
-                            decimal totalhr = ((decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime) < 0 ? 0 : ((decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime);
+                            decimal totalhr = (blitoupdate.GetAttributeValue<decimal>("privavia_totalhours") - workedTime) < 0 ? 0 : (blitoupdate.GetAttributeValue<decimal>("privavia_totalhours") - workedTime);
 
                             tracer.Trace(actual.ToString());
                             privavia_billinglineitems updateBilllingitem = new privavia_billinglineitems
                             {
                                 Id = blitoupdate.Id,
-                                privavia_totalhours = ((decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime) < 0 ? 0 : ((decimal)blitoupdate.Attributes["privavia_totalhours"] - workedTime),
+                                privavia_totalhours = (blitoupdate.GetAttributeValue<decimal>("privavia_totalhours") - workedTime) < 0 ? 0 : (blitoupdate.GetAttributeValue<decimal>("privavia_totalhours") - workedTime),
                                 privavia_totalamount = new Money(actual)
                             };
                             service.Update(updateBilllingitem);

@@ -99,7 +99,7 @@ namespace TimeNBilling.PlugIn
                 }
                 var results = responseQuery.EntityCollection.Entities.OrderBy(e => e.Attributes["modifiedon"]);
                 DateTime modifiedOn = Convert.ToDateTime(responseQuery.EntityCollection.Entities[0].Attributes["modifiedon"]);
-                Entity invLastEntity = responseQuery.EntityCollection.Entities.SingleOrDefault(e => Convert.ToDateTime(e.Attributes["modifiedon"]) == modifiedOn);
+                Entity invLastEntity = responseQuery.EntityCollection.Entities.FirstOrDefault(e => Convert.ToDateTime(e.Attributes["modifiedon"]) == modifiedOn);
 
                 Entity ProjectDetails = service.Retrieve(entityName, ProjectId, new ColumnSet(true));
 

@@ -57,7 +57,7 @@ namespace TimeNBilling.PlugIn
                                     if (projectcollection != null)
                                     {
                                         pjcompletedpercentage = (double)(((AliasedValue)projectcollection.Entities[0].Attributes["Avgpercentage_avg"]).Value);
-                                        if (pjcompletedpercentage > 0)
+                                        if (pjcompletedpercentage >= 0)
                                         {
                                             Entity projectupdate = new Entity();
 

@@ -81,7 +81,7 @@ namespace TimeNBilling.PlugIn
 
                             trace.Trace("TimesheetBillablehrs---." + Billableminutes + "TimesheetNonBillablehrs----" + Nonbillableminutes + "TimesheetTotalhrs---" + Totalminutes, new object[0]);
                             Entity entity = new Entity();
-                            entity.Id = result.Entities[0].Id;
+                            entity.Id = e.Id;
                             entity.LogicalName = "privavia_timesheet";
                             entity["privavia_billablehours"] = Billableminutes / 60;
                             entity["privavia_nonbillablehours"] = Nonbillableminutes / 60;

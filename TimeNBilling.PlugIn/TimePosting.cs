@@ -20,11 +20,11 @@ namespace TimeNBilling.PlugIn
 		private RetrieveMultipleRequest req;
         private RetrieveMultipleResponse res;
         private QueryExpression queryExpression;
-        int intStatuscode = 0;
-        int intStatecode = 0;
+        [ThreadStatic] static int intStatuscode = 0;
+        [ThreadStatic] static int intStatecode = 0;
         private string strEntityName = string.Empty;
         private Guid filterId = default(Guid);
-        private decimal dblHours = 0;
+        [ThreadStatic] private static decimal dblHours = 0;
         private decimal dblNonHours = 0;
 		/// <summary>
 		/// Executes the plug-in.

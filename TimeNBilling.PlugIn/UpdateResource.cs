@@ -25,7 +25,7 @@ namespace TimeNBilling.PlugIn
 
                     if ((target.Attributes.Contains("privavia_resourcegroupid")) && ((target.Attributes["privavia_resourcegroupid"] != null)))
                     {
-                        if (((!target.Attributes.Contains("privavia_resourcegroupid") && preImage.Attributes.Contains("privavia_resourcegroupid")) || (target.Attributes.Contains("privavia_resourcegroupid") && !preImage.Attributes.Contains("privavia_resourcegroupid")) || (target.Attributes["privavia_resourcegroupid"] != preImage.Attributes["privavia_resourcegroupid"])))
+                        if (((!target.Attributes.Contains("privavia_resourcegroupid") && preImage.Attributes.Contains("privavia_resourcegroupid")) || (target.Attributes.Contains("privavia_resourcegroupid") && !preImage.Attributes.Contains("privavia_resourcegroupid")) || (!target.Attributes["privavia_resourcegroupid"].Equals(preImage.Attributes["privavia_resourcegroupid"]))))
                         {
                             var rs = from a in context.privavia_resourcegroupSet where a.Id == ((EntityReference)target.Attributes["privavia_resourcegroupid"]).Id select a;
                             Xrm.privavia_resourcegroup resourceGroup = rs.FirstOrDefault<Xrm.privavia_resourcegroup>();

@@ -63,14 +63,14 @@ namespace TimenBillingPlugin
                     if (Resource.Contains("privavia_resource"))
                     {
                         if (Resource.privavia_resource.Id == ((EntityReference)entity["privavia_resource"]).Id && Resource.Id != entity.Id)
-                            throw new Exception("A Job Task Resources dont have a two resources based on job task");
+                            throw new InvalidPluginExecutionException("A Job Task Resources dont have a two resources based on job task");
                     }
 
                 }
                 else if (Resource.Contains("privavia_resource") && Currententity.Contains("privavia_resource"))
                 {
                     if (Resource.privavia_resource.Id == ((EntityReference)Currententity["privavia_resource"]).Id && Resource.Id != entity.Id)
-                        throw new Exception("A Job Task Resources dont have a two resources based on job task");
+                        throw new InvalidPluginExecutionException("A Job Task Resources dont have a two resources based on job task");
                 }
 
             }

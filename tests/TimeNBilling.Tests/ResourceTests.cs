@@ -90,8 +90,8 @@ namespace TimeNBilling.Tests
             var again = new Entity("privavia_jobtaskresource", Guid.NewGuid()) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", resource) };
             var another = new Entity("privavia_jobtaskresource", Guid.NewGuid()) { ["privavia_jobtask"] = Ref("privavia_projecttask", task), ["privavia_resource"] = Ref("privavia_resource", Guid.NewGuid()) };
 
-            var error = Assert.ThrowsAny<Exception>(() => Org.Run(org, new JobTaskResources(), "Create", again));
-            var moveError = Assert.ThrowsAny<Exception>(() => Org.Run(org, new JobTaskResources(), "Update", new Entity("privavia_jobtaskresource", elsewhere) { ["privavia_jobtask"] = Ref("privavia_projecttask", task) }));
+            var error = Assert.Throws<InvalidPluginExecutionException>(() => Org.Run(org, new JobTaskResources(), "Create", again));
+            var moveError = Assert.Throws<InvalidPluginExecutionException>(() => Org.Run(org, new JobTaskResources(), "Update", new Entity("privavia_jobtaskresource", elsewhere) { ["privavia_jobtask"] = Ref("privavia_projecttask", task) }));
             Org.Run(org, new JobTaskResources(), "Create", another);
 
             Assert.Equal("A Job Task Resources dont have a two resources based on job task", error.Message);
