@@ -17,7 +17,7 @@ namespace ElveRo
     {
         string strEntityName = string.Empty;
         Guid filterId = new Guid();
-        decimal dblHours = 0;
+        [ThreadStatic] static decimal dblHours = 0;
         decimal dblNonHours = 0;
 
         /// <summary>

@@ -15,8 +15,8 @@ namespace ElveRo
         private RetrieveMultipleResponse res;
         private QueryExpression queryExpression;
 
-        int intStatuscode;
-        int intStatecode;
+        [ThreadStatic] static int intStatuscode;
+        [ThreadStatic] static int intStatecode;
 
         public void Execute(IServiceProvider serviceProvider)
         {

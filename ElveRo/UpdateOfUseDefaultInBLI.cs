@@ -224,6 +224,7 @@ namespace ElveRo
                                 target.Attributes["privavia_totalamount"] = new Money(incident.privavia_fixedcost.Value);
                                 target.Attributes["privavia_fixedcost"] = new Money(incident.privavia_fixedcost.Value);
                                 target.Attributes["privavia_totalhours"] = 1M;
+                                target.Attributes["privavia_perhourcost"] = new Money(0);
                             }
                         }
                         if (incident.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)//per hour

@@ -207,6 +207,7 @@ namespace TimeNBilling.PlugIn
                                     bliEnt_Target.Attributes["privavia_totalamount"] = new Money(incident.privavia_fixedcost.Value);
                                     bliEnt_Target.Attributes["privavia_fixedcost"] = incident.privavia_fixedcost;
                                     bliEnt_Target.Attributes["privavia_totalhours"] = 1M;
+                                    bliEnt_Target.Attributes["privavia_perhourcost"] = new Money( 0);
                                 }
                             }
                             if (incident.privavia_billingtype.Value == (int)Xrm.privavia_Billingtype.Time)

@@ -131,6 +131,27 @@ namespace TimeNBilling.Tests
             Assert.Equal(2m, target["privavia_totalhours"]);
         }
 
+        [Theory]
+        [InlineData(typeof(TimeNBilling.PlugIn.UpdateOfUseDefaultInBLI))]
+        [InlineData(typeof(ElveRo.UpdateOfUseDefaultInBLI))]
+        public void UpdateOfUseDefaultInBLI_FixedCase_TakesItsFixedCostAndDropsTheHourlyRate(Type job)
+        {
+            Guid bli = Guid.NewGuid(), incident = Guid.NewGuid();
+            var org = Org.New(
+                new Entity("incident", incident) { ["privavia_billingtype"] = new OptionSetValue(468780002), ["privavia_fixedcost"] = new Money(900m) },
+                new Entity("privavia_billinglineitems", bli)
+                {
+                    ["privavia_caseid"] = new EntityReference("incident", incident), ["privavia_override"] = true, ["privavia_perhourcost"] = new Money(50m)
+                });
+            var target = new Entity("privavia_billinglineitems", bli) { ["privavia_override"] = false };
+
+            Org.Run(org, (IPlugin)Activator.CreateInstance(job), "Update", target);
+
+            Assert.Equal(900m, target.GetAttributeValue<Money>("privavia_totalamount").Value);
+            Assert.Equal(1m, target["privavia_totalhours"]);
+            Assert.Equal(0m, target.GetAttributeValue<Money>("privavia_perhourcost")?.Value);
+        }
+
         static Entity Posting(Guid bli, int status, int billable, int nonBillable) => new Entity("privavia_timeposting", Guid.NewGuid())
         {
             ["privavia_billinglineitem"] = new EntityReference("privavia_billinglineitems", bli), ["statuscode"] = new OptionSetValue(status),
